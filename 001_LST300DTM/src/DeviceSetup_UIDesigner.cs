@@ -1,6 +1,6 @@
 namespace LST300DTM
 {
-	public partial class DeviceSetup : System.Windows.Forms.UserControl, ABB.DTM500.Library.IView
+	public partial class DeviceSetup : System.Windows.Forms.UserControl, DRAVEVIO.DTM500.Library.IView
 	{
 		/// <summary>
 		/// Designer-generated layout; limit and high alarms pair index 0, low alarms index 1.
@@ -10,48 +10,48 @@ namespace LST300DTM
 			this.grpBasicSetting1 = new System.Windows.Forms.GroupBox();
 			this.button2 = new System.Windows.Forms.Button();
 			this.btnSet = new System.Windows.Forms.Button();
-			this.dtgLblCmbUnit2 = new ABB.DTM500.Library.DTGLblCmbUnit();
-			this.dtgLblCmbUnit1 = new ABB.DTM500.Library.DTGLblCmbUnit();
-			this.cmbOperateMode1 = new ABB.DTM500.Library.DTGLblCmbUnit();
-			this.txtEmptyDistance1 = new ABB.DTM500.Library.DTGLabelTextUnit();
-			this.txtSpan1 = new ABB.DTM500.Library.DTGLabelTextUnit();
-			this.txtBlanking1 = new ABB.DTM500.Library.DTGLabelTextUnit();
-			this.txtMaxChangeRate1 = new ABB.DTM500.Library.DTGLabelTextUnit();
-			this.cmbEchoSelection1 = new ABB.DTM500.Library.DTGLblCmbUnit();
+			this.dtgLblCmbUnit2 = new DRAVEVIO.DTM500.Library.DTGLblCmbUnit();
+			this.dtgLblCmbUnit1 = new DRAVEVIO.DTM500.Library.DTGLblCmbUnit();
+			this.cmbOperateMode1 = new DRAVEVIO.DTM500.Library.DTGLblCmbUnit();
+			this.txtEmptyDistance1 = new DRAVEVIO.DTM500.Library.DTGLabelTextUnit();
+			this.txtSpan1 = new DRAVEVIO.DTM500.Library.DTGLabelTextUnit();
+			this.txtBlanking1 = new DRAVEVIO.DTM500.Library.DTGLabelTextUnit();
+			this.txtMaxChangeRate1 = new DRAVEVIO.DTM500.Library.DTGLabelTextUnit();
+			this.cmbEchoSelection1 = new DRAVEVIO.DTM500.Library.DTGLblCmbUnit();
 			this.grpUnitSetting1 = new System.Windows.Forms.GroupBox();
-			this.cmbUnitLength1 = new ABB.DTM500.Library.DTGLblCmbUnit();
-			this.cmbUnitFlow1 = new ABB.DTM500.Library.DTGLblCmbUnit();
-			this.cmbUnitTotalizer1 = new ABB.DTM500.Library.DTGLblCmbUnit();
-			this.cmbUnitVolume1 = new ABB.DTM500.Library.DTGLblCmbUnit();
-			this.cmbUnitTemperature1 = new ABB.DTM500.Library.DTGLblCmbUnit();
-			this.cmbUnitChangeRate1 = new ABB.DTM500.Library.DTGLblCmbUnit();
+			this.cmbUnitLength1 = new DRAVEVIO.DTM500.Library.DTGLblCmbUnit();
+			this.cmbUnitFlow1 = new DRAVEVIO.DTM500.Library.DTGLblCmbUnit();
+			this.cmbUnitTotalizer1 = new DRAVEVIO.DTM500.Library.DTGLblCmbUnit();
+			this.cmbUnitVolume1 = new DRAVEVIO.DTM500.Library.DTGLblCmbUnit();
+			this.cmbUnitTemperature1 = new DRAVEVIO.DTM500.Library.DTGLblCmbUnit();
+			this.cmbUnitChangeRate1 = new DRAVEVIO.DTM500.Library.DTGLblCmbUnit();
 			this.grpGroup201 = new System.Windows.Forms.GroupBox();
 			this.grpProcessValue1 = new System.Windows.Forms.GroupBox();
 			this.button1 = new System.Windows.Forms.Button();
-			this.cmbPV1 = new ABB.DTM500.Library.DTGLblCmbUnit();
-			this.cmbSV1 = new ABB.DTM500.Library.DTGLblCmbUnit();
-			this.cmbTV1 = new ABB.DTM500.Library.DTGLblCmbUnit();
-			this.cmbQV1 = new ABB.DTM500.Library.DTGLblCmbUnit();
-			this.txtPVUpperRange1 = new ABB.DTM500.Library.DTGLabelTextUnit();
-			this.txtPVLowerRange1 = new ABB.DTM500.Library.DTGLabelTextUnit();
+			this.cmbPV1 = new DRAVEVIO.DTM500.Library.DTGLblCmbUnit();
+			this.cmbSV1 = new DRAVEVIO.DTM500.Library.DTGLblCmbUnit();
+			this.cmbTV1 = new DRAVEVIO.DTM500.Library.DTGLblCmbUnit();
+			this.cmbQV1 = new DRAVEVIO.DTM500.Library.DTGLblCmbUnit();
+			this.txtPVUpperRange1 = new DRAVEVIO.DTM500.Library.DTGLabelTextUnit();
+			this.txtPVLowerRange1 = new DRAVEVIO.DTM500.Library.DTGLabelTextUnit();
 			this.grpReset1 = new System.Windows.Forms.GroupBox();
 			this.btnResetConfiguration1 = new System.Windows.Forms.Button();
 			this.grpAlarmLimits1 = new System.Windows.Forms.GroupBox();
-			this.txtDistanceHighAlarm1 = new ABB.DTM500.Library.DTGLabelTextUnit();
-			this.txtLevelHighAlarm1 = new ABB.DTM500.Library.DTGLabelTextUnit();
-			this.txtFlowHighAlarm1 = new ABB.DTM500.Library.DTGLabelTextUnit();
-			this.txtVolumeHighAlarm1 = new ABB.DTM500.Library.DTGLabelTextUnit();
-			this.txtDistanceLowAlarm1 = new ABB.DTM500.Library.DTGLabelTextUnit();
-			this.txtLevelLowAlarm1 = new ABB.DTM500.Library.DTGLabelTextUnit();
-			this.txtVolumeLowAlarm1 = new ABB.DTM500.Library.DTGLabelTextUnit();
-			this.txtFlowLowAlarm1 = new ABB.DTM500.Library.DTGLabelTextUnit();
+			this.txtDistanceHighAlarm1 = new DRAVEVIO.DTM500.Library.DTGLabelTextUnit();
+			this.txtLevelHighAlarm1 = new DRAVEVIO.DTM500.Library.DTGLabelTextUnit();
+			this.txtFlowHighAlarm1 = new DRAVEVIO.DTM500.Library.DTGLabelTextUnit();
+			this.txtVolumeHighAlarm1 = new DRAVEVIO.DTM500.Library.DTGLabelTextUnit();
+			this.txtDistanceLowAlarm1 = new DRAVEVIO.DTM500.Library.DTGLabelTextUnit();
+			this.txtLevelLowAlarm1 = new DRAVEVIO.DTM500.Library.DTGLabelTextUnit();
+			this.txtVolumeLowAlarm1 = new DRAVEVIO.DTM500.Library.DTGLabelTextUnit();
+			this.txtFlowLowAlarm1 = new DRAVEVIO.DTM500.Library.DTGLabelTextUnit();
 			this.grpTotalizer1 = new System.Windows.Forms.GroupBox();
-			this.txtIntervalOverflowNum1 = new ABB.DTM500.Library.DTGLabelTextUnit();
-			this.txtOverallOverflowNum1 = new ABB.DTM500.Library.DTGLabelTextUnit();
-			this.txtOverflowThresholdValue1 = new ABB.DTM500.Library.DTGLabelTextUnit();
-			this.cmbEnableTotalzier1 = new ABB.DTM500.Library.DTGLblCmbUnit();
-			this.txtIntervalTotalizer1 = new ABB.DTM500.Library.DTGLabelTextUnit();
-			this.txtOverallTotalizer1 = new ABB.DTM500.Library.DTGLabelTextUnit();
+			this.txtIntervalOverflowNum1 = new DRAVEVIO.DTM500.Library.DTGLabelTextUnit();
+			this.txtOverallOverflowNum1 = new DRAVEVIO.DTM500.Library.DTGLabelTextUnit();
+			this.txtOverflowThresholdValue1 = new DRAVEVIO.DTM500.Library.DTGLabelTextUnit();
+			this.cmbEnableTotalzier1 = new DRAVEVIO.DTM500.Library.DTGLblCmbUnit();
+			this.txtIntervalTotalizer1 = new DRAVEVIO.DTM500.Library.DTGLabelTextUnit();
+			this.txtOverallTotalizer1 = new DRAVEVIO.DTM500.Library.DTGLabelTextUnit();
 			this.btnResetIntervalTot1 = new System.Windows.Forms.Button();
 			this.grpBasicSetting1.SuspendLayout();
 			this.grpUnitSetting1.SuspendLayout();
@@ -137,7 +137,7 @@ namespace LST300DTM
 			this.dtgLblCmbUnit2.SelectedIndex = -1;
 			this.dtgLblCmbUnit2.SelectedItem = null;
 			this.dtgLblCmbUnit2.SelectedValue = null;
-			this.dtgLblCmbUnit2.SetIcon = ABB.DTM500.Library.ComboParameterIcon.Target;
+			this.dtgLblCmbUnit2.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.Target;
 			this.dtgLblCmbUnit2.ShowIcon = true;
 			this.dtgLblCmbUnit2.Size = new System.Drawing.Size(325, 21);
 			this.dtgLblCmbUnit2.Sorted = false;
@@ -188,7 +188,7 @@ namespace LST300DTM
 			this.dtgLblCmbUnit1.SelectedIndex = -1;
 			this.dtgLblCmbUnit1.SelectedItem = null;
 			this.dtgLblCmbUnit1.SelectedValue = null;
-			this.dtgLblCmbUnit1.SetIcon = ABB.DTM500.Library.ComboParameterIcon.Target;
+			this.dtgLblCmbUnit1.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.Target;
 			this.dtgLblCmbUnit1.ShowIcon = true;
 			this.dtgLblCmbUnit1.Size = new System.Drawing.Size(325, 21);
 			this.dtgLblCmbUnit1.Sorted = false;
@@ -239,7 +239,7 @@ namespace LST300DTM
 			this.cmbOperateMode1.SelectedIndex = -1;
 			this.cmbOperateMode1.SelectedItem = null;
 			this.cmbOperateMode1.SelectedValue = null;
-			this.cmbOperateMode1.SetIcon = ABB.DTM500.Library.ComboParameterIcon.Target;
+			this.cmbOperateMode1.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.Target;
 			this.cmbOperateMode1.ShowIcon = true;
 			this.cmbOperateMode1.Size = new System.Drawing.Size(286, 21);
 			this.cmbOperateMode1.Sorted = false;
@@ -288,7 +288,7 @@ namespace LST300DTM
 			this.txtEmptyDistance1.RegisterStatusText = false;
 			this.txtEmptyDistance1.RegisterStatusUnit = false;
 			this.txtEmptyDistance1.ScrollBars = System.Windows.Forms.ScrollBars.None;
-			this.txtEmptyDistance1.SetIcon = ABB.DTM500.Library.ParameterIcon.Disabled;
+			this.txtEmptyDistance1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.Disabled;
 			this.txtEmptyDistance1.SetPrecision = 3;
 			this.txtEmptyDistance1.ShowIcon = true;
 			this.txtEmptyDistance1.Size = new System.Drawing.Size(297, 20);
@@ -341,7 +341,7 @@ namespace LST300DTM
 			this.txtSpan1.RegisterStatusText = false;
 			this.txtSpan1.RegisterStatusUnit = false;
 			this.txtSpan1.ScrollBars = System.Windows.Forms.ScrollBars.None;
-			this.txtSpan1.SetIcon = ABB.DTM500.Library.ParameterIcon.Disabled;
+			this.txtSpan1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.Disabled;
 			this.txtSpan1.SetPrecision = 3;
 			this.txtSpan1.ShowIcon = true;
 			this.txtSpan1.Size = new System.Drawing.Size(298, 20);
@@ -394,7 +394,7 @@ namespace LST300DTM
 			this.txtBlanking1.RegisterStatusText = false;
 			this.txtBlanking1.RegisterStatusUnit = false;
 			this.txtBlanking1.ScrollBars = System.Windows.Forms.ScrollBars.None;
-			this.txtBlanking1.SetIcon = ABB.DTM500.Library.ParameterIcon.Disabled;
+			this.txtBlanking1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.Disabled;
 			this.txtBlanking1.SetPrecision = 3;
 			this.txtBlanking1.ShowIcon = true;
 			this.txtBlanking1.Size = new System.Drawing.Size(298, 20);
@@ -447,7 +447,7 @@ namespace LST300DTM
 			this.txtMaxChangeRate1.RegisterStatusText = false;
 			this.txtMaxChangeRate1.RegisterStatusUnit = false;
 			this.txtMaxChangeRate1.ScrollBars = System.Windows.Forms.ScrollBars.None;
-			this.txtMaxChangeRate1.SetIcon = ABB.DTM500.Library.ParameterIcon.Disabled;
+			this.txtMaxChangeRate1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.Disabled;
 			this.txtMaxChangeRate1.SetPrecision = 3;
 			this.txtMaxChangeRate1.ShowIcon = true;
 			this.txtMaxChangeRate1.Size = new System.Drawing.Size(297, 20);
@@ -502,7 +502,7 @@ namespace LST300DTM
 			this.cmbEchoSelection1.SelectedIndex = -1;
 			this.cmbEchoSelection1.SelectedItem = null;
 			this.cmbEchoSelection1.SelectedValue = null;
-			this.cmbEchoSelection1.SetIcon = ABB.DTM500.Library.ComboParameterIcon.Target;
+			this.cmbEchoSelection1.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.Target;
 			this.cmbEchoSelection1.ShowIcon = true;
 			this.cmbEchoSelection1.Size = new System.Drawing.Size(326, 21);
 			this.cmbEchoSelection1.Sorted = false;
@@ -569,7 +569,7 @@ namespace LST300DTM
 			this.cmbUnitLength1.SelectedIndex = -1;
 			this.cmbUnitLength1.SelectedItem = null;
 			this.cmbUnitLength1.SelectedValue = null;
-			this.cmbUnitLength1.SetIcon = ABB.DTM500.Library.ComboParameterIcon.Target;
+			this.cmbUnitLength1.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.Target;
 			this.cmbUnitLength1.ShowIcon = true;
 			this.cmbUnitLength1.Size = new System.Drawing.Size(326, 21);
 			this.cmbUnitLength1.Sorted = false;
@@ -620,7 +620,7 @@ namespace LST300DTM
 			this.cmbUnitFlow1.SelectedIndex = -1;
 			this.cmbUnitFlow1.SelectedItem = null;
 			this.cmbUnitFlow1.SelectedValue = null;
-			this.cmbUnitFlow1.SetIcon = ABB.DTM500.Library.ComboParameterIcon.Target;
+			this.cmbUnitFlow1.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.Target;
 			this.cmbUnitFlow1.ShowIcon = true;
 			this.cmbUnitFlow1.Size = new System.Drawing.Size(326, 21);
 			this.cmbUnitFlow1.Sorted = false;
@@ -671,7 +671,7 @@ namespace LST300DTM
 			this.cmbUnitTotalizer1.SelectedIndex = -1;
 			this.cmbUnitTotalizer1.SelectedItem = null;
 			this.cmbUnitTotalizer1.SelectedValue = null;
-			this.cmbUnitTotalizer1.SetIcon = ABB.DTM500.Library.ComboParameterIcon.Target;
+			this.cmbUnitTotalizer1.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.Target;
 			this.cmbUnitTotalizer1.ShowIcon = true;
 			this.cmbUnitTotalizer1.Size = new System.Drawing.Size(325, 21);
 			this.cmbUnitTotalizer1.Sorted = false;
@@ -722,7 +722,7 @@ namespace LST300DTM
 			this.cmbUnitVolume1.SelectedIndex = -1;
 			this.cmbUnitVolume1.SelectedItem = null;
 			this.cmbUnitVolume1.SelectedValue = null;
-			this.cmbUnitVolume1.SetIcon = ABB.DTM500.Library.ComboParameterIcon.Target;
+			this.cmbUnitVolume1.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.Target;
 			this.cmbUnitVolume1.ShowIcon = true;
 			this.cmbUnitVolume1.Size = new System.Drawing.Size(325, 21);
 			this.cmbUnitVolume1.Sorted = false;
@@ -773,7 +773,7 @@ namespace LST300DTM
 			this.cmbUnitTemperature1.SelectedIndex = -1;
 			this.cmbUnitTemperature1.SelectedItem = null;
 			this.cmbUnitTemperature1.SelectedValue = null;
-			this.cmbUnitTemperature1.SetIcon = ABB.DTM500.Library.ComboParameterIcon.Target;
+			this.cmbUnitTemperature1.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.Target;
 			this.cmbUnitTemperature1.ShowIcon = true;
 			this.cmbUnitTemperature1.Size = new System.Drawing.Size(325, 21);
 			this.cmbUnitTemperature1.Sorted = false;
@@ -824,7 +824,7 @@ namespace LST300DTM
 			this.cmbUnitChangeRate1.SelectedIndex = -1;
 			this.cmbUnitChangeRate1.SelectedItem = null;
 			this.cmbUnitChangeRate1.SelectedValue = null;
-			this.cmbUnitChangeRate1.SetIcon = ABB.DTM500.Library.ComboParameterIcon.Target;
+			this.cmbUnitChangeRate1.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.Target;
 			this.cmbUnitChangeRate1.ShowIcon = true;
 			this.cmbUnitChangeRate1.Size = new System.Drawing.Size(325, 21);
 			this.cmbUnitChangeRate1.Sorted = false;
@@ -909,7 +909,7 @@ namespace LST300DTM
 			this.cmbPV1.SelectedIndex = -1;
 			this.cmbPV1.SelectedItem = null;
 			this.cmbPV1.SelectedValue = null;
-			this.cmbPV1.SetIcon = ABB.DTM500.Library.ComboParameterIcon.Target;
+			this.cmbPV1.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.Target;
 			this.cmbPV1.ShowIcon = true;
 			this.cmbPV1.Size = new System.Drawing.Size(326, 21);
 			this.cmbPV1.Sorted = false;
@@ -960,7 +960,7 @@ namespace LST300DTM
 			this.cmbSV1.SelectedIndex = -1;
 			this.cmbSV1.SelectedItem = null;
 			this.cmbSV1.SelectedValue = null;
-			this.cmbSV1.SetIcon = ABB.DTM500.Library.ComboParameterIcon.Target;
+			this.cmbSV1.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.Target;
 			this.cmbSV1.ShowIcon = true;
 			this.cmbSV1.Size = new System.Drawing.Size(326, 21);
 			this.cmbSV1.Sorted = false;
@@ -1011,7 +1011,7 @@ namespace LST300DTM
 			this.cmbTV1.SelectedIndex = -1;
 			this.cmbTV1.SelectedItem = null;
 			this.cmbTV1.SelectedValue = null;
-			this.cmbTV1.SetIcon = ABB.DTM500.Library.ComboParameterIcon.Target;
+			this.cmbTV1.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.Target;
 			this.cmbTV1.ShowIcon = true;
 			this.cmbTV1.Size = new System.Drawing.Size(326, 21);
 			this.cmbTV1.Sorted = false;
@@ -1062,7 +1062,7 @@ namespace LST300DTM
 			this.cmbQV1.SelectedIndex = -1;
 			this.cmbQV1.SelectedItem = null;
 			this.cmbQV1.SelectedValue = null;
-			this.cmbQV1.SetIcon = ABB.DTM500.Library.ComboParameterIcon.Target;
+			this.cmbQV1.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.Target;
 			this.cmbQV1.ShowIcon = true;
 			this.cmbQV1.Size = new System.Drawing.Size(326, 21);
 			this.cmbQV1.Sorted = false;
@@ -1111,7 +1111,7 @@ namespace LST300DTM
 			this.txtPVUpperRange1.RegisterStatusText = false;
 			this.txtPVUpperRange1.RegisterStatusUnit = false;
 			this.txtPVUpperRange1.ScrollBars = System.Windows.Forms.ScrollBars.None;
-			this.txtPVUpperRange1.SetIcon = ABB.DTM500.Library.ParameterIcon.Disabled;
+			this.txtPVUpperRange1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.Disabled;
 			this.txtPVUpperRange1.SetPrecision = 3;
 			this.txtPVUpperRange1.ShowIcon = true;
 			this.txtPVUpperRange1.Size = new System.Drawing.Size(237, 20);
@@ -1164,7 +1164,7 @@ namespace LST300DTM
 			this.txtPVLowerRange1.RegisterStatusText = false;
 			this.txtPVLowerRange1.RegisterStatusUnit = false;
 			this.txtPVLowerRange1.ScrollBars = System.Windows.Forms.ScrollBars.None;
-			this.txtPVLowerRange1.SetIcon = ABB.DTM500.Library.ParameterIcon.Disabled;
+			this.txtPVLowerRange1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.Disabled;
 			this.txtPVLowerRange1.SetPrecision = 3;
 			this.txtPVLowerRange1.ShowIcon = true;
 			this.txtPVLowerRange1.Size = new System.Drawing.Size(237, 20);
@@ -1253,7 +1253,7 @@ namespace LST300DTM
 			this.txtDistanceHighAlarm1.RegisterStatusText = false;
 			this.txtDistanceHighAlarm1.RegisterStatusUnit = false;
 			this.txtDistanceHighAlarm1.ScrollBars = System.Windows.Forms.ScrollBars.None;
-			this.txtDistanceHighAlarm1.SetIcon = ABB.DTM500.Library.ParameterIcon.Disabled;
+			this.txtDistanceHighAlarm1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.Disabled;
 			this.txtDistanceHighAlarm1.SetPrecision = 3;
 			this.txtDistanceHighAlarm1.ShowIcon = true;
 			this.txtDistanceHighAlarm1.Size = new System.Drawing.Size(298, 20);
@@ -1306,7 +1306,7 @@ namespace LST300DTM
 			this.txtLevelHighAlarm1.RegisterStatusText = false;
 			this.txtLevelHighAlarm1.RegisterStatusUnit = false;
 			this.txtLevelHighAlarm1.ScrollBars = System.Windows.Forms.ScrollBars.None;
-			this.txtLevelHighAlarm1.SetIcon = ABB.DTM500.Library.ParameterIcon.Disabled;
+			this.txtLevelHighAlarm1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.Disabled;
 			this.txtLevelHighAlarm1.SetPrecision = 3;
 			this.txtLevelHighAlarm1.ShowIcon = true;
 			this.txtLevelHighAlarm1.Size = new System.Drawing.Size(298, 20);
@@ -1359,7 +1359,7 @@ namespace LST300DTM
 			this.txtFlowHighAlarm1.RegisterStatusText = false;
 			this.txtFlowHighAlarm1.RegisterStatusUnit = false;
 			this.txtFlowHighAlarm1.ScrollBars = System.Windows.Forms.ScrollBars.None;
-			this.txtFlowHighAlarm1.SetIcon = ABB.DTM500.Library.ParameterIcon.Disabled;
+			this.txtFlowHighAlarm1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.Disabled;
 			this.txtFlowHighAlarm1.SetPrecision = 3;
 			this.txtFlowHighAlarm1.ShowIcon = true;
 			this.txtFlowHighAlarm1.Size = new System.Drawing.Size(298, 20);
@@ -1412,7 +1412,7 @@ namespace LST300DTM
 			this.txtVolumeHighAlarm1.RegisterStatusText = false;
 			this.txtVolumeHighAlarm1.RegisterStatusUnit = false;
 			this.txtVolumeHighAlarm1.ScrollBars = System.Windows.Forms.ScrollBars.None;
-			this.txtVolumeHighAlarm1.SetIcon = ABB.DTM500.Library.ParameterIcon.Disabled;
+			this.txtVolumeHighAlarm1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.Disabled;
 			this.txtVolumeHighAlarm1.SetPrecision = 3;
 			this.txtVolumeHighAlarm1.ShowIcon = true;
 			this.txtVolumeHighAlarm1.Size = new System.Drawing.Size(298, 20);
@@ -1465,7 +1465,7 @@ namespace LST300DTM
 			this.txtDistanceLowAlarm1.RegisterStatusText = false;
 			this.txtDistanceLowAlarm1.RegisterStatusUnit = false;
 			this.txtDistanceLowAlarm1.ScrollBars = System.Windows.Forms.ScrollBars.None;
-			this.txtDistanceLowAlarm1.SetIcon = ABB.DTM500.Library.ParameterIcon.Disabled;
+			this.txtDistanceLowAlarm1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.Disabled;
 			this.txtDistanceLowAlarm1.SetPrecision = 3;
 			this.txtDistanceLowAlarm1.ShowIcon = true;
 			this.txtDistanceLowAlarm1.Size = new System.Drawing.Size(298, 20);
@@ -1518,7 +1518,7 @@ namespace LST300DTM
 			this.txtLevelLowAlarm1.RegisterStatusText = false;
 			this.txtLevelLowAlarm1.RegisterStatusUnit = false;
 			this.txtLevelLowAlarm1.ScrollBars = System.Windows.Forms.ScrollBars.None;
-			this.txtLevelLowAlarm1.SetIcon = ABB.DTM500.Library.ParameterIcon.Disabled;
+			this.txtLevelLowAlarm1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.Disabled;
 			this.txtLevelLowAlarm1.SetPrecision = 3;
 			this.txtLevelLowAlarm1.ShowIcon = true;
 			this.txtLevelLowAlarm1.Size = new System.Drawing.Size(298, 20);
@@ -1571,7 +1571,7 @@ namespace LST300DTM
 			this.txtVolumeLowAlarm1.RegisterStatusText = false;
 			this.txtVolumeLowAlarm1.RegisterStatusUnit = false;
 			this.txtVolumeLowAlarm1.ScrollBars = System.Windows.Forms.ScrollBars.None;
-			this.txtVolumeLowAlarm1.SetIcon = ABB.DTM500.Library.ParameterIcon.Disabled;
+			this.txtVolumeLowAlarm1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.Disabled;
 			this.txtVolumeLowAlarm1.SetPrecision = 3;
 			this.txtVolumeLowAlarm1.ShowIcon = true;
 			this.txtVolumeLowAlarm1.Size = new System.Drawing.Size(298, 20);
@@ -1624,7 +1624,7 @@ namespace LST300DTM
 			this.txtFlowLowAlarm1.RegisterStatusText = false;
 			this.txtFlowLowAlarm1.RegisterStatusUnit = false;
 			this.txtFlowLowAlarm1.ScrollBars = System.Windows.Forms.ScrollBars.None;
-			this.txtFlowLowAlarm1.SetIcon = ABB.DTM500.Library.ParameterIcon.Disabled;
+			this.txtFlowLowAlarm1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.Disabled;
 			this.txtFlowLowAlarm1.SetPrecision = 3;
 			this.txtFlowLowAlarm1.ShowIcon = true;
 			this.txtFlowLowAlarm1.Size = new System.Drawing.Size(298, 20);
@@ -1693,7 +1693,7 @@ namespace LST300DTM
 			this.txtIntervalOverflowNum1.RegisterStatusText = false;
 			this.txtIntervalOverflowNum1.RegisterStatusUnit = false;
 			this.txtIntervalOverflowNum1.ScrollBars = System.Windows.Forms.ScrollBars.None;
-			this.txtIntervalOverflowNum1.SetIcon = ABB.DTM500.Library.ParameterIcon.Disabled;
+			this.txtIntervalOverflowNum1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.Disabled;
 			this.txtIntervalOverflowNum1.SetPrecision = -1;
 			this.txtIntervalOverflowNum1.ShowIcon = true;
 			this.txtIntervalOverflowNum1.Size = new System.Drawing.Size(302, 20);
@@ -1746,7 +1746,7 @@ namespace LST300DTM
 			this.txtOverallOverflowNum1.RegisterStatusText = false;
 			this.txtOverallOverflowNum1.RegisterStatusUnit = false;
 			this.txtOverallOverflowNum1.ScrollBars = System.Windows.Forms.ScrollBars.None;
-			this.txtOverallOverflowNum1.SetIcon = ABB.DTM500.Library.ParameterIcon.Disabled;
+			this.txtOverallOverflowNum1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.Disabled;
 			this.txtOverallOverflowNum1.SetPrecision = -1;
 			this.txtOverallOverflowNum1.ShowIcon = true;
 			this.txtOverallOverflowNum1.Size = new System.Drawing.Size(302, 20);
@@ -1799,7 +1799,7 @@ namespace LST300DTM
 			this.txtOverflowThresholdValue1.RegisterStatusText = false;
 			this.txtOverflowThresholdValue1.RegisterStatusUnit = false;
 			this.txtOverflowThresholdValue1.ScrollBars = System.Windows.Forms.ScrollBars.None;
-			this.txtOverflowThresholdValue1.SetIcon = ABB.DTM500.Library.ParameterIcon.Disabled;
+			this.txtOverflowThresholdValue1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.Disabled;
 			this.txtOverflowThresholdValue1.SetPrecision = -1;
 			this.txtOverflowThresholdValue1.ShowIcon = true;
 			this.txtOverflowThresholdValue1.Size = new System.Drawing.Size(302, 20);
@@ -1854,7 +1854,7 @@ namespace LST300DTM
 			this.cmbEnableTotalzier1.SelectedIndex = -1;
 			this.cmbEnableTotalzier1.SelectedItem = null;
 			this.cmbEnableTotalzier1.SelectedValue = null;
-			this.cmbEnableTotalzier1.SetIcon = ABB.DTM500.Library.ComboParameterIcon.Target;
+			this.cmbEnableTotalzier1.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.Target;
 			this.cmbEnableTotalzier1.ShowIcon = true;
 			this.cmbEnableTotalzier1.Size = new System.Drawing.Size(435, 21);
 			this.cmbEnableTotalzier1.Sorted = false;
@@ -1903,7 +1903,7 @@ namespace LST300DTM
 			this.txtIntervalTotalizer1.RegisterStatusText = false;
 			this.txtIntervalTotalizer1.RegisterStatusUnit = false;
 			this.txtIntervalTotalizer1.ScrollBars = System.Windows.Forms.ScrollBars.None;
-			this.txtIntervalTotalizer1.SetIcon = ABB.DTM500.Library.ParameterIcon.Disabled;
+			this.txtIntervalTotalizer1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.Disabled;
 			this.txtIntervalTotalizer1.SetPrecision = -1;
 			this.txtIntervalTotalizer1.ShowIcon = true;
 			this.txtIntervalTotalizer1.Size = new System.Drawing.Size(322, 20);
@@ -1956,7 +1956,7 @@ namespace LST300DTM
 			this.txtOverallTotalizer1.RegisterStatusText = false;
 			this.txtOverallTotalizer1.RegisterStatusUnit = false;
 			this.txtOverallTotalizer1.ScrollBars = System.Windows.Forms.ScrollBars.None;
-			this.txtOverallTotalizer1.SetIcon = ABB.DTM500.Library.ParameterIcon.Disabled;
+			this.txtOverallTotalizer1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.Disabled;
 			this.txtOverallTotalizer1.SetPrecision = -1;
 			this.txtOverallTotalizer1.ShowIcon = true;
 			this.txtOverallTotalizer1.Size = new System.Drawing.Size(322, 20);

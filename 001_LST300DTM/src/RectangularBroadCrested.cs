@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
 using System.Xml;
-using Jigfdt.fdt100;
+using Jigfdt.Fdt100;
 using System.Globalization;
 
 namespace LST300DTM

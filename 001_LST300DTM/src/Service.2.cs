@@ -2,9 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using DRAVEVIO.DTM500.Help;
-using DRAVEVIO.DTM500.Interfaces;
-using DRAVEVIO.DTM500.DTGResourceReader;
 using DRAVEVIO.DTM500.Library;
 
 namespace LST300DTM

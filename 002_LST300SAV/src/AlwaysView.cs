@@ -5,7 +5,7 @@ namespace LST300SAV
     using System.Collections;
     using System.Collections.Generic;
     using System.Windows.Forms;
-    using ABB.DTM500.Library;
+    using DRAVEVIO.DTM500.Library;
     using System.Globalization;
     using System.Runtime.InteropServices;
     using System.Drawing;

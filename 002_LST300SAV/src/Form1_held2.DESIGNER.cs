@@ -1,9 +1,7 @@
 using System;
 using System.Windows.Forms;
-using ABB.DTM500.Library;
-using DTGCommon;
-using DTGInterfaces;
-using S_DTGComm = ABB.DTM500.Library.DTGCommon;
+using DRAVEVIO.DTM500.Library;
+using S_DTGComm = DRAVEVIO.DTM500.Library.DTGCommon;
 using Microsoft.Win32;
 
 namespace LST300SAV

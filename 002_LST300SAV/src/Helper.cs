@@ -1,6 +1,5 @@
 using System;
-using ABB.DTM500.Library;
-using DTGInterfaces;
+using DRAVEVIO.DTM500.Library;
 
 namespace LST300SAV
 {

@@ -1,8 +1,7 @@
 using System;
 using System.Globalization;
 using System.Text;
-using ABB.DTM500.Library;
-using DTGInterfaces;
+using DRAVEVIO.DTM500.Library;
 
 namespace LST300SAV
 {

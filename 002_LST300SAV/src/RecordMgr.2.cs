@@ -1,9 +1,7 @@
 using System;
 using DRAVEVIO.DTM500.Library;
-using DRAVEVIO.DTM500.Library.Enums;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using EvteNs;
 
 namespace LST300SAV
 {
