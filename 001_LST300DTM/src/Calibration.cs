@@ -984,11 +984,11 @@ namespace LST300DTM
         {
             switch (_objAlwaysView.GetOperatingMode)
             {
-                case OperatingMode.OP_MODE_FLOW:
+                case OperatingMode.Flow:
                         return "CalibrationDownload_flow";
-                case OperatingMode.OP_MODE_LEVEL:
+                case OperatingMode.Level:
                         return "CalibrationDownload_level";
-                case OperatingMode.OP_MODE_VOLUME:
+                case OperatingMode.Volume:
                         return "CalibrationDownload_volume";
             }
             // This level sequence is also what an unlisted operating mode gets.

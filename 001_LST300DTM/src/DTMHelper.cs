@@ -1,6 +1,5 @@
 using DRAVEVIO.DTM500.Library;
 using LST300SAV;
-using LST300UserCurve;
 using Telerik.WinControls.UI;
 using System;
 using System.Collections;

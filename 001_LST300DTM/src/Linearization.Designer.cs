@@ -97,11 +97,11 @@ namespace LST300DTM
             // 
             // lsT300UserCurve1
             // 
-            this.lsT300UserCurve1.CurveMode = LST300DTM.EnumCurveMode.Default;
+            this.lsT300UserCurve1.CurveMode = LST300DTM.EnumCurveMode.FreeCurveMode;
             this.lsT300UserCurve1.CurveReadyForDownload = true;
             this.lsT300UserCurve1.EnableReadCmdItem = false;
             this.lsT300UserCurve1.EnableWriteCmdItem = false;
-            this.lsT300UserCurve1.FreeCurveStartupMode = LST300DTM.EnumFreeCurveStartupMode.NotAvaliable;
+            this.lsT300UserCurve1.FreeCurveStartupMode = LST300DTM.EnumFreeCurveStartupMode.ManualInput;
             this.lsT300UserCurve1.HelpContextID = 0;
             this.lsT300UserCurve1.Location = new System.Drawing.Point(6, 47);
             this.lsT300UserCurve1.MaxNoOfRows = 32;
@@ -120,7 +120,7 @@ namespace LST300DTM
             this.lsT300UserCurve1.X_MaxValue = 1000000000D;
             this.lsT300UserCurve1.X_MinValue = 0D;
             this.lsT300UserCurve1.Y_AxisTitle = "%";
-            this.lsT300UserCurve1.Y_CurveBehaviour = LST300DTM.EnumCurveBehaviour.AlwaysIncreasing;
+            this.lsT300UserCurve1.Y_CurveBehaviour = LST300DTM.EnumCurveBehaviour.MonotonicStrictlyIncreasing;
             this.lsT300UserCurve1.Y_MaxValue = 1000000000D;
             this.lsT300UserCurve1.Y_MinValue = 0D;
             this.lsT300UserCurve1.WriteUserCurve += new System.EventHandler(this.UserCurveUserCurve1WriteUserCurve);

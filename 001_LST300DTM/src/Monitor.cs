@@ -35,7 +35,7 @@ namespace LST300DTM
 		private DRAVEVIO.DTM500.Library.DTGLblCmbUnit cmbEchoTooSmall1;
 		private DRAVEVIO.DTM500.Library.DTGLblCmbUnit cmbLostSignal1;
 		
-		private LST300DTM.LST300SAV.IAlwaysView al;
+		private LST300SAV.IAlwaysView al;
 				
 		/// <summary>
 		/// Required designer variable.
@@ -52,7 +52,7 @@ namespace LST300DTM
 		/// <summary>
 		/// The host sets this after construction; the control never sets it itself.
 		/// </summary>
-		public LST300DTM.LST300SAV.IAlwaysView AlwaysView
+		public LST300SAV.IAlwaysView AlwaysView
 		{	
 			get { return this.al; }
 			set { this.al = value; }

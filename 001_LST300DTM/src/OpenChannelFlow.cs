@@ -637,12 +637,12 @@ namespace LST300DTM
             // 
             // lsT300UserCurve1
             // 
-            this.lsT300UserCurve1.CurveMode = EnumCurveMode.FreeCurve;
+            this.lsT300UserCurve1.CurveMode = EnumCurveMode.FreeCurveMode;
             this.lsT300UserCurve1.CurveReadyForDownload = true;
             this.lsT300UserCurve1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.lsT300UserCurve1.EnableReadCmdItem = false;
             this.lsT300UserCurve1.EnableWriteCmdItem = false;
-            this.lsT300UserCurve1.FreeCurveStartupMode = EnumFreeCurveStartupMode.Empty;
+            this.lsT300UserCurve1.FreeCurveStartupMode = EnumFreeCurveStartupMode.ManualInput;
             this.lsT300UserCurve1.HelpContextID = 0;
             this.lsT300UserCurve1.Location = new System.Drawing.Point(3, 3);
             this.lsT300UserCurve1.MaxNoOfRows = 32;
@@ -661,7 +661,7 @@ namespace LST300DTM
             this.lsT300UserCurve1.X_MaxValue = 1000000000D;
             this.lsT300UserCurve1.X_MinValue = 0D;
             this.lsT300UserCurve1.Y_AxisTitle = "%";
-            this.lsT300UserCurve1.Y_CurveBehaviour = EnumCurveBehaviour.Increasing;
+            this.lsT300UserCurve1.Y_CurveBehaviour = EnumCurveBehaviour.MonotonicIncreasing;
             this.lsT300UserCurve1.Y_MaxValue = 1000000000D;
             this.lsT300UserCurve1.Y_MinValue = 0D;
             this.lsT300UserCurve1.WriteUserCurve += new System.EventHandler(this.UserCurveLinearizationcurve1WriteUserCurve);

@@ -627,7 +627,7 @@ namespace LST300DTM
             // With no always view, the resource id itself is returned as the text.
             if (_objAlwaysView == null)
                 return resourceId;
-            return _objAlwaysView.GetTextFromResource(resourceId);
+            return _objAlwaysView.LoadResString(resourceId);
         }
 
         bool IResource.IsLaunchedfromMDI
@@ -654,14 +654,14 @@ namespace LST300DTM
         {
             if (_objAlwaysView == null)
                 return null;
-            return _objAlwaysView.GetImageFromResource(resourceId);
+            return (Image)_objAlwaysView.LoadResImage(resourceId);
         }
 
         Icon IResource.GetIconFromResource(String resourceId)
         {
             if (_objAlwaysView == null)
                 return null;
-            return _objAlwaysView.GetIconFromResource(resourceId);
+            return (Icon)_objAlwaysView.LoadResIcon(resourceId);
         }
 
         void IResource.IsLaunchedFromEasySetUp() { }

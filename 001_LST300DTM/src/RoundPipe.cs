@@ -83,7 +83,7 @@ namespace LST300DTM
 			string unit = DTMHelper.GetDistanceUnit();
 			txtPipeinsidediameterD1.CaptionUnit = unit;
 			txtSpan.CaptionUnit = unit;
-			txtSpan.Text = Convert.ToString(DTMHelper.GetFloatObjectValue("MVMeasurement_span_Obj_value_0"), CultureInfo.InvariantCulture);
+			txtSpan.Text = Convert.ToString(DTMHelper.GetFloatObjectValue("MVMeasurement_span_Obj_value_0", false), CultureInfo.InvariantCulture);
 		}
 
 		void BtnCalculate11Click(object sender, EventArgs e)
@@ -108,9 +108,9 @@ namespace LST300DTM
 				btnGenerate.Enabled = true;
 			    // The same value goes to both the object and its temp copy, and only then is the
 			    // write sequence started.
-			    DTMHelper.PutObjectValue("MVMeasurement_dummyFlowFullRange_Obj_value_0", _maxFlowrateValue);
-			    DTMHelper.PutObjectValue("MVMeasurement_dummyFlowFullRange_Obj_value_0_temp", _maxFlowrateValue);
-			    DTMHelper.ObjAlwaysView.StartSequence("WriteFlowMaxRange");
+			    DTMHelper.PutObjectValue("MVMeasurement_dummyFlowFullRange_Obj_value_0", _maxFlowrateValue, DataTypeId.Float, false);
+			    DTMHelper.PutObjectValue("MVMeasurement_dummyFlowFullRange_Obj_value_0_temp", _maxFlowrateValue, DataTypeId.Float, false);
+			    DTMHelper.ObjAlwaysView.StartSequence("WriteFlowMaxRange", true);
 			}
 		}
 
@@ -175,7 +175,7 @@ namespace LST300DTM
 
 		private double CalculateFlowrate()
 		{
-			int distanceUnit = DTMHelper.GetUIntObjectValue("MVMeasurement_distance_Obj_unit");
+			int distanceUnit = DTMHelper.GetUIntObjectValue("MVMeasurement_distance_Obj_unit", false);
 			double distanceFactor = GetDistanceFactor(distanceUnit);
 
 			// Both lengths are scaled by the same distance factor, so their ratio in acos does not
@@ -214,7 +214,7 @@ namespace LST300DTM
 			double flowrate = CalculateFlowrate();
 			if (double.IsNaN(flowrate))
 				return flowrate;
-			int flowRateUnit = DTMHelper.GetUIntObjectValue("MVMeasurement_flow_Obj_unit");
+			int flowRateUnit = DTMHelper.GetUIntObjectValue("MVMeasurement_flow_Obj_unit", false);
 			double conversionfactor = GetConversionfactor(flowRateUnit);
 			return flowrate * conversionfactor;
 		}
@@ -254,7 +254,7 @@ namespace LST300DTM
 				double fillpercentage = dummy1 * 1.0 / (32 - 1);
 				lookupTable[0][0][dummy1] = _spanVal * fillpercentage;
 				
-				int distanceUnit = DTMHelper.GetUIntObjectValue("MVMeasurement_distance_Obj_unit");
+				int distanceUnit = DTMHelper.GetUIntObjectValue("MVMeasurement_distance_Obj_unit", false);
 				double distanceUnitFactor = GetDistanceFactor(distanceUnit);
 				
 				double d = _pipeinsidediameter * distanceUnitFactor;
@@ -265,7 +265,7 @@ namespace LST300DTM
 
 				double flowrate = 1 / _roughnesscoefficient * wettedArea * Math.Pow(area, 0.6667) * Math.Pow(_slope, 0.5);
 
-				int flowRateUnit = DTMHelper.GetUIntObjectValue("MVMeasurement_flow_Obj_unit");
+				int flowRateUnit = DTMHelper.GetUIntObjectValue("MVMeasurement_flow_Obj_unit", false);
 				double conversionfactor = GetConversionfactor(flowRateUnit);
 
 				double realFlow = flowrate * conversionfactor;
@@ -276,7 +276,7 @@ namespace LST300DTM
 					realFlow = 0;
 				// The percentage is relative to the stored full-range flow. If that value is zero,
 				// the quotient is not finite and is still written.
-				float maxval = DTMHelper.GetFloatObjectValue("MVMeasurement_dummyFlowFullRange_Obj_value_0");
+				float maxval = DTMHelper.GetFloatObjectValue("MVMeasurement_dummyFlowFullRange_Obj_value_0", false);
 				lookupTable[0][1][dummy1] = realFlow / maxval *100;
 			}
 

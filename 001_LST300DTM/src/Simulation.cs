@@ -913,7 +913,7 @@ namespace LST300DTM
             if (_objAlwaysView == null)
                 return null;
             else
-                return _objAlwaysView.LoadResIcon(resourceId);
+                return (Icon)_objAlwaysView.LoadResIcon(resourceId);
         }
 
         Image IResource.GetImageFromResource(string resourceId)
@@ -921,7 +921,7 @@ namespace LST300DTM
             if (_objAlwaysView == null)
                 return null;
             else
-                return _objAlwaysView.LoadResImage(resourceId);
+                return (Image)_objAlwaysView.LoadResImage(resourceId);
         }
 
         void IResource.IsLaunchedFromEasySetUp()

@@ -626,9 +626,9 @@ namespace LST300SAV
         private void RegisterRecords()
            {
             RecordMgr recordMgr = new RecordMgr(this._objRecordManager, this._objSequenceManager, this);
-            // Only this method subscribes to the RecordMgr abort event, and its handler is empty.
-            // The RecordMgr instance stays alive only through the record event handlers it
-            // attaches.
+            // Only this method subscribes to the RecordMgr abort event; its handler passes the abort
+            // on as IAlwaysView.OnAbortSequence. The RecordMgr instance stays alive only through the
+            // record event handlers it attaches.
             recordMgr.OnAbortSequence += this.recordMgr_OnAbortSequence;
             recordMgr.Register();
             }
@@ -640,6 +640,7 @@ namespace LST300SAV
         /// <param name="e">abort arguments</param>
         private void recordMgr_OnAbortSequence(object sender, AbortSeqEventArgs e)
            {
+            if (this.OnAbortSequence != null) this.OnAbortSequence(this, e);
             }
 
         /// <summary>
@@ -655,7 +656,7 @@ namespace LST300SAV
                 }
 
             // Icons, images and file strings all come from the same named DTM resource set.
-            return this._objResourseServer.GetIconFromFile(resourceId, "ABB DTM LST300-HART");
+            return this._objResourseServer.GetIconFromFile(resourceId, Constants.RESOURCE_NAME_SPACE);
             }
 
         /// <summary>
@@ -670,7 +671,7 @@ namespace LST300SAV
                 return null;
                 }
 
-            return this._objResourseServer.GetImageFromFile(resourceId, "ABB DTM LST300-HART");
+            return this._objResourseServer.GetImageFromFile(resourceId, Constants.RESOURCE_NAME_SPACE);
             }
 
         /// <summary>
@@ -682,7 +683,7 @@ namespace LST300SAV
            {
             // Unlike the icon and image loaders, this method does not check for a null resource
             // server. It throws after DisposeInternal.
-            return this._objResourseServer.GetStringFromFile(resourceName, "ABB DTM LST300-HART");
+            return this._objResourseServer.GetStringFromFile(resourceName, Constants.RESOURCE_NAME_SPACE);
             }
 
         /// <summary>
@@ -856,12 +857,12 @@ namespace LST300SAV
 
         object IAlwaysView.LoadResIcon(string resourceId)
            {
-            return this._objResourseServer.GetIconFromFile(resourceId, "ABB DTM LST300-HART");
+            return this._objResourseServer.GetIconFromFile(resourceId, Constants.RESOURCE_NAME_SPACE);
             }
 
         object IAlwaysView.LoadResImage(string resourceId)
            {
-            return this._objResourseServer.GetImageFromFile(resourceId, "ABB DTM LST300-HART");
+            return this._objResourseServer.GetImageFromFile(resourceId, Constants.RESOURCE_NAME_SPACE);
             }
 
         string IAlwaysView.LoadResString(string resourceName)
@@ -926,14 +927,11 @@ namespace LST300SAV
            {
             add
                {
-                // Subscribing through the interface does not add the caller's delegate. It links
-                // the class's own CultureChanged to the class event, and the value passed in is
-                // ignored.
-                this.OnCultureChanged += this.CultureChanged;
+                this.OnCultureChanged += value;
                 }
             remove
                {
-                this.OnCultureChanged -= this.CultureChanged;
+                this.OnCultureChanged -= value;
                 }
             }
 
@@ -1273,6 +1271,7 @@ namespace LST300SAV
                             this._objDebugger.DTGTraceMessage(COMPONENT_NAME,
                                                               Severity.Info,
                                                               "Userlevel " + _objUserLevel);
+                            if (this.UserLevelUpdate != null) this.UserLevelUpdate(this, new CustomEventArgs((int)this._objUserLevel));
                             
 
                             break;
@@ -1789,6 +1788,7 @@ namespace LST300SAV
 
                 this._objDtgItems.Register(DataTypeId.Uint8, "Coordinator_selectionMask", false, DTGSVItemType.PRIVATE);
                 this._objDtgItems.Register(DataTypeId.Uint8, "MVMeasurement_distance_Obj_unit", false, DTGSVItemType.PRIVATE);
+                this._objDtgItems.Register(DataTypeId.Bool, "&&private_Fdt&&Locked", false, DTGSVItemType.PRIVATE);
 
                 this._objDtgItems.Register(DataTypeId.Uint8, "ARM_hartLoginState", true, DTGSVItemType.PRIVATE); //logging the user
 

@@ -158,6 +158,48 @@ namespace LST300SAV
         public const string MENU_LOADFROMDATABASE = "LoadFromDataBase";
         public const string MENU_SAVETODATABASE = "SaveToDataBase";
         #endregion
+
+        #region Names used by Parameterize
+
+        public static class localSVItems
+        {
+            public const string DataSource = "&&private&&CurrentSource";
+            public const string Connect = "&&private&&Connect";
+            public const string PrepareReleaseComm = "&&private&&PreparetoReleaseComm";
+            public const string PrepareRelease = "&&private&&PreparetoRelease";
+            public const string PrivateFDTLocked = "&&private_Fdt&&Locked";
+        }
+
+        /// <summary>
+        /// The sequence names AlwaysView registers.
+        /// </summary>
+        public static class Custom_Sequences
+        {
+            public const string ParameterizeUpload = "Parameterize_Upload";
+            public const string ParameterizeDownload = "Parameterize_Download";
+        }
+
+        public static class ResourceStrings
+        {
+            public const string DTM_MBOX_INVALID_DATA = "DTM_MBOX_INVALID_DATA";
+            public const string DTM_INVALID_DATA = "DTM_INVALID_DATA";
+            public const string DTM_SAVE_CHANGES = "DTM_SAVE_CHANGES";
+            public const string DTM_CHANGED_DATA = "DTM_CHANGED_DATA";
+            public const string ERROR_HELP = "ERROR_HELP";
+            public const string FDT_PARAMETRIZE = "DTM_PARAMETERIZE";
+            /// <summary>
+            /// The Display page: its text must equal the page's Tag.
+            /// </summary>
+            public const string FDT_DISPLAY_LBL = "Display";
+        }
+
+        public static class connectStatus
+        {
+            public const string Online = "ONLINE";
+            public const string OffLine = "OFFLINE";
+        }
+
+        #endregion
     }
 
     public delegate void CultureChanged();

@@ -114,6 +114,7 @@ namespace LST300DTM
         private bool    blnFirstOpenInDevice;
         private int     intHARTReadOnlyModeHdl;
         private bool    blnIsFlagOperator;
+        private Flags   enmFlagsText;
 
         #endregion
 
@@ -304,7 +305,7 @@ namespace LST300DTM
                     // registered for this parameter. Only float, double and unsigned types are
                     // copied; other types leave the current limit item unchanged.
                     enmRetCode = myAppletRef.DDManagInst.GetObjectDataTypeInfo(myControl.MaxLimt, out strEnumTable, out dataType, out intSize, out formatWhat, out strFormatDataMask);
-                    if (dataType == DRAVEVIO.DTM500.Library.DataTypeId.Float || enmDataTypeText == DRAVEVIO.DTM500.Library.DataTypeId.Double)
+                    if (dataType == DRAVEVIO.DTM500.Library.DataTypeId.Float || dataType == DRAVEVIO.DTM500.Library.DataTypeId.Double)
                     {
                         float fltData = 0.0F;
                         enmRetCode = myAppletRef.GetFloatValue(intMaxObjHdl, ref fltData);
@@ -323,7 +324,7 @@ namespace LST300DTM
                     // This mirrors the maximum branch for the &&CurrentLimitMin&& item.
                     enmRetCode = myAppletRef.DDManagInst.GetObjectDataTypeInfo(myControl.MinLimt, out strEnumTable, out dataType, out intSize, out formatWhat, out strFormatDataMask);
 
-                    if (dataType == DRAVEVIO.DTM500.Library.DataTypeId.Float || enmDataTypeText == DRAVEVIO.DTM500.Library.DataTypeId.Double)
+                    if (dataType == DRAVEVIO.DTM500.Library.DataTypeId.Float || dataType == DRAVEVIO.DTM500.Library.DataTypeId.Double)
                     {
                         float fltData1 = 0.0F;
                         enmRetCode = myAppletRef.fncGetFloatValue(intMinObjHdl, ref fltData1);
@@ -348,6 +349,8 @@ namespace LST300DTM
                         UpdateOEMAccess(blnOEMFlag, true);
                     else
                         UpdateOEMAccess(blnOEMFlag, false);
+                    UpdateUserStatusText();
+                    ApplyReadOnlyMode();
                 }
                 else if (lAppletItemHandle == intPrivImportHdl)
                 {
@@ -594,6 +597,8 @@ namespace LST300DTM
 
                     enmRetCode = myAppletRef.GetUIntValue(intUserLevelHandle, ref intData);
                     enmUserLevel = (SV4USER)intData;
+                    UpdateUserStatusText();
+                    ApplyReadOnlyMode();
                 }
                 else if (lAppletItemHandle == intMyConnectHandle)
                 {
@@ -717,8 +722,7 @@ namespace LST300DTM
                                         }
                                         else
                                         {
-                                            // strObjName is still empty in this branch, because
-                                            // nothing in this handle's path assigns it.
+                                            strObjName = fdsVal.Trim().Trim('\0');
                                             strOriginalShadowText = strObjName;
                                             if (enmFormatText != DRAVEVIO.DTM500.Library.FormatId.Custom)
                                                 strOriginalText = DRAVEVIO.DTM500.Library.DTGHelper.ConvertToCultureSpecificNumericValue_Internal(objCurrentCultureInfo, strObjName, myControl.SetPrecision);
@@ -1493,8 +1497,6 @@ namespace LST300DTM
                     // blnOEMAllowed on every tier.
                     if ((flgFlags & Flags.DeviceVariable) != 0 && myControl.CycleTimeText == 0 && enmFormatText != FormatId.Enumeration)
                     {
-                        this.enmUserStatusText = UserStatus.ReadOnly;
-
                         // This must run before the level checks, because they read blnOEMAllowed.
                         if ((flgFlags & Flags.OEMState) != 0)
                         {
@@ -1505,45 +1507,8 @@ namespace LST300DTM
                         {
                             this.UpdateOEMAccess(blnTmpOEMAllowed, false);
                         }
-
-
-                        if ((flgFlags & Flags.OperationWrite) != 0)//read-write
-                        {
-                            if (this.enmUserLevel == SV4USER.SV4USER_OPERATOR || this.enmUserLevel == SV4USER.SV4USER_SPECIALIST1 || this.enmUserLevel == SV4USER.SV4USER_SPECIALIST2 ||
-                                (this.enmUserLevel == SV4USER.SV4USER_MANUFACT && blnOEMAllowed == true))
-                            {
-                                this.enmUserStatusText = UserStatus.ReadWrite;
-                            }
-                        }
-                        else if ((flgFlags & Flags.FlagWrite) != 0) //read write factory
-                        {
-                            if (this.enmUserLevel == SV4USER.SV4USER_SPECIALIST1 || this.enmUserLevel == SV4USER.SV4USER_SPECIALIST2
-                                || (this.enmUserLevel == SV4USER.SV4USER_MANUFACT && blnOEMAllowed == true))
-                            {
-                                this.enmUserStatusText = UserStatus.ReadWrite;
-                            }
-                            // This marks the parameter so that component service mode keeps its
-                            // computed access in ApplyReadOnlyMode.
-                            blnIsFlagOperator = true;
-                        }
-                        else if ((flgFlags & Flags.ManufacturerWrite) != 0)
-                        {
-                            if (this.enmUserLevel == SV4USER.SV4USER_SPECIALIST2 || (this.enmUserLevel == SV4USER.SV4USER_MANUFACT && blnOEMAllowed == true))
-                            {
-                                this.enmUserStatusText = UserStatus.ReadWrite;
-                            }
-                        }
-                        else if ((flgFlags & Flags.ServiceWrite) != 0)
-                        {
-                            if (this.enmUserLevel == SV4USER.SV4USER_MANUFACT && blnOEMAllowed == true)
-                            {
-                                this.enmUserStatusText = UserStatus.ReadWrite;
-                            }
-                        }
-                        else
-                        {
-                            this.enmUserStatusText = UserStatus.ReadOnly;
-                        }
+                        this.enmFlagsText = flgFlags;
+                        UpdateUserStatusText();
                     }
                     else if (myControl.CycleTimeText > 0)
                     {
@@ -1614,6 +1579,54 @@ namespace LST300DTM
                 UnRegisterControlItem();
             }
             return retOut;
+        }
+
+        /// <summary>
+        /// Access of an editable device variable from its write flags, the user level and the OEM access.
+        /// </summary>
+        private void UpdateUserStatusText()
+        {
+            Flags flgFlags = this.enmFlagsText;
+            if ((flgFlags & Flags.DeviceVariable) == 0 || myControl.CycleTimeText != 0 || enmFormatText == FormatId.Enumeration)
+                return;
+            this.enmUserStatusText = UserStatus.ReadOnly;
+            if ((flgFlags & Flags.OperationWrite) != 0)//read-write
+            {
+                if (this.enmUserLevel == SV4USER.SV4USER_OPERATOR || this.enmUserLevel == SV4USER.SV4USER_SPECIALIST1 || this.enmUserLevel == SV4USER.SV4USER_SPECIALIST2 ||
+                    (this.enmUserLevel == SV4USER.SV4USER_MANUFACT && blnOEMAllowed == true))
+                {
+                    this.enmUserStatusText = UserStatus.ReadWrite;
+                }
+            }
+            else if ((flgFlags & Flags.FlagWrite) != 0) //read write factory
+            {
+                if (this.enmUserLevel == SV4USER.SV4USER_SPECIALIST1 || this.enmUserLevel == SV4USER.SV4USER_SPECIALIST2
+                    || (this.enmUserLevel == SV4USER.SV4USER_MANUFACT && blnOEMAllowed == true))
+                {
+                    this.enmUserStatusText = UserStatus.ReadWrite;
+                }
+                // This marks the parameter so that component service mode keeps its
+                // computed access in ApplyReadOnlyMode.
+                blnIsFlagOperator = true;
+            }
+            else if ((flgFlags & Flags.ManufacturerWrite) != 0)
+            {
+                if (this.enmUserLevel == SV4USER.SV4USER_SPECIALIST2 || (this.enmUserLevel == SV4USER.SV4USER_MANUFACT && blnOEMAllowed == true))
+                {
+                    this.enmUserStatusText = UserStatus.ReadWrite;
+                }
+            }
+            else if ((flgFlags & Flags.ServiceWrite) != 0)
+            {
+                if (this.enmUserLevel == SV4USER.SV4USER_MANUFACT && blnOEMAllowed == true)
+                {
+                    this.enmUserStatusText = UserStatus.ReadWrite;
+                }
+            }
+            else
+            {
+                this.enmUserStatusText = UserStatus.ReadOnly;
+            }
         }
 
         /// <summary>

@@ -56,6 +56,8 @@ namespace LST300DTM
         protected override void OnBeginPrint(System.Drawing.Printing.PrintEventArgs e)
         {
             base.OnBeginPrint(e);
+            // Every print run (the preview, then the printer) numbers its pages from 1.
+            intCount = 0;
 
             // An empty list cancels the job before anything is indexed.
             if (arrpdDocuments.Length == 0)
@@ -182,6 +184,9 @@ namespace LST300DTM
         protected override void OnBeginPrint(System.Drawing.Printing.PrintEventArgs e)
         {
             base.OnBeginPrint(e);
+            // Every print run (the preview, then the printer) starts again at the first row.
+            intCurrPage = intCurrRow = intRowsPrinted = 0;
+            blnInitialized = false;
             if (fntDataGridPrint == null)
                 fntDataGridPrint = new System.Drawing.Font("Microsoft Sans Serif", 12);
         }
@@ -758,8 +763,7 @@ namespace LST300DTM
 
                         intPartsCount = this.objEquation.EquationParts.Count;
                         // This first pass only counts points over all parts, to size the point
-                        // arrays. It counts on absolute values, from |start| to |end| in steps of
-                        // |step|.
+                        // arrays, from start to end in steps of step.
                         for (intPartCount = 0; intPartCount < intPartsCount; intPartCount++)
                         {
                             objTempClsEquationPart = (ClsEquationPartNew)this.objEquation.EquationParts[intPartCount];
@@ -785,7 +789,7 @@ namespace LST300DTM
                             }
 
                             // set the steps count
-                            for (dbTempValue = Math.Abs(startPoint); dbTempValue <= Math.Abs(endPoint); dbTempValue = dbTempValue + Math.Abs(step))
+                            for (dbTempValue = startPoint; step > 0 && dbTempValue <= endPoint; dbTempValue = dbTempValue + step)
                                 intStepsCount++;
 
                         }
@@ -852,7 +856,7 @@ namespace LST300DTM
                                     endPoint = endPoint * intMultiplier;
                                 }
 
-                                for (dbTempValue = Math.Abs(startPoint); dbTempValue <= Math.Abs(endPoint); dbTempValue = dbTempValue + Math.Abs(step))
+                                for (dbTempValue = startPoint; step > 0 && dbTempValue <= endPoint; dbTempValue = dbTempValue + step)
                                     intStepsCount++;
 
                                 // CalculateYValue reads strEquation, so it must be set to this
@@ -1070,10 +1074,10 @@ namespace LST300DTM
 
 
 
-                    // A "-" right after another operator, or at the very start (strPrevToken
-                    // begins as "+"), is read as the sign of an operand rather than as
+                    // A "-" right after another operator except ")", or at the very start
+                    // (strPrevToken begins as "+"), is read as the sign of an operand rather than as
                     // subtraction. Example: "x*-2" yields the operands x and "-2".
-                    if (CheckOperator(strToken) == 0 || (CheckOperator(strToken) == 2 && CheckOperator(strPrevToken) > 0))
+                    if (CheckOperator(strToken) == 0 || (CheckOperator(strToken) == 2 && CheckOperator(strPrevToken) > 0 && CheckOperator(strPrevToken) != 7))
                     {
                         intCtr1 = intPosn;
                         // GetStringFromEquation leaves the whole operand in strOperator, and the
@@ -1174,7 +1178,7 @@ namespace LST300DTM
                             dblTemp = dblTemp1 * dblTemp2;
                         else if (CheckOperator(strOperator) == 4)
                         {
-                            if (dblTemp2 == 0)
+                            if (dblTemp1 == 0)
                                 blnSolveError = true;
                             // Division by 0 yields 0 instead of Infinity.
                             if (dblTemp1 != 0)

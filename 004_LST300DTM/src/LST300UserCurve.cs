@@ -131,6 +131,7 @@ namespace LST300DTM
             objResourceServer = new ResourceServer();
             objComDlg = new ComDlg();
             objEquationMng = new ClsEquationMngNew();
+            objEquationMng.CtrlRef = this;
             /// Dont change the positions or order of calling the following functions..
             /// order is
             /// FormToolbar();
@@ -2359,7 +2360,7 @@ namespace LST300DTM
                     for (int intCount = chartControl1.Series[0].Points.Count, intLoopCount = 0; intLoopCount < intCount; intLoopCount++)
                     {
                         ChartPoint tempPoint = chartControl1.Series[0].Points[intLoopCount];
-                        strTemp = RoundStep(tempPoint.X, STEP_SIZE) + ";" + RoundStep(tempPoint.YValues[0], STEP_SIZE);
+                        strTemp = RoundStep(tempPoint.X, STEP_SIZE).ToString(objCurrentCultureInfo) + ";" + RoundStep(tempPoint.YValues[0], STEP_SIZE).ToString(objCurrentCultureInfo);
                         strBuilder.Append(strTemp);
                         strBuilder.Append("\n");
                         strLine = strBuilder.ToString();
@@ -2630,7 +2631,6 @@ namespace LST300DTM
             Syncfusion.Windows.Forms.Chart.ChartCustomPoint chartCustomPoint1 = new Syncfusion.Windows.Forms.Chart.ChartCustomPoint();
             Syncfusion.Windows.Forms.Chart.ChartCustomPoint chartCustomPoint2 = new Syncfusion.Windows.Forms.Chart.ChartCustomPoint();
             Syncfusion.Windows.Forms.Chart.ChartSeries chartSeries1 = new Syncfusion.Windows.Forms.Chart.ChartSeries();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(LST300UserCurve));
             this.gbUserCurve = new System.Windows.Forms.GroupBox();
             this.pnlDataGrid = new System.Windows.Forms.Panel();
             this.dtgcboCurveType_Temp = new DRAVEVIO.DTM500.Library.DTGLblCmbUnit();
@@ -2924,9 +2924,7 @@ namespace LST300DTM
             this.chartControl1.ToolBar.Behavior = ((Syncfusion.Windows.Forms.Chart.ChartDockingFlags)(ChartDockingFlags.Float));
             this.chartControl1.ToolBar.Border.ForeColor = System.Drawing.Color.FromArgb(224, 224, 224);
             this.chartControl1.ToolBar.Visible = true;
-            this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
             this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
-            this.imageList1.Images.SetKeyName(0, "printer.ico");
             // 
             // LST300UserCurve
             // 

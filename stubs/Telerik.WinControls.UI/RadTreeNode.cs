@@ -112,8 +112,12 @@ namespace Telerik.WinControls.UI
             get { return Item.Checked; }
             set
             {
-                if (Item.Checked != value)
-                    Item.Checked = value;
+                if (Item.Checked == value)
+                    return;
+                Item.Checked = value;
+                // A hidden node's TreeNode is outside the displayed tree, which then does not report the change.
+                if (Item.TreeView == null)
+                    TreeView?.OnNodeChecked(this);
             }
         }
 

@@ -141,8 +141,13 @@ namespace Telerik.WinControls.UI
         {
             base.OnAfterCheck(e);
             var node = RadTreeNode.From(e.Node);
-            if (node == null)
-                return;
+            if (node != null)
+                OnNodeChecked(node);
+        }
+
+        /// <summary>Raises NodeCheckedChanged for the node and, in tri-state mode, brings its children and parents in line.</summary>
+        internal void OnNodeChecked(RadTreeNode node)
+        {
             NodeCheckedChanged?.Invoke(this, new RadTreeViewEventArgs(node));
             if (!TriStateMode || _syncingChecks)
                 return;
