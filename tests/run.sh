@@ -3,8 +3,8 @@
 set -eu
 cd "$(dirname "$0")/.."
 dotnet build LST300DTM.slnx -nologo -v q
-runner=$(find "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console" -path '*net472/xunit.console.exe' | head -1)
-out=$(mktemp)
+runner=bin/LST300DTM.Tests/xunit/xunit.console.exe
+out=$(mktemp); export DTM_LOG=${DTM_LOG:-$out.log}
 set +e
 MONO_IOMAP=all xvfb-run -a mono "$runner" bin/LST300DTM.Tests/LST300DTM.Tests.dll -noshadow -parallel none 2>&1 | tee "$out"
 rc=${PIPESTATUS[0]}

@@ -161,9 +161,7 @@ namespace LST300DTM
             InitializeComponent();
             dtgCtrlItemHandler1.Parent = this;
 
-            // events for header bar
-            dtgHeaderBar1.DataBaseButtonClick += OnDBClicked;
-            dtgHeaderBar1.DeviceButtonClick += OnDvcClicked;
+            // events for header bar (Database and Device are wired in InitializeComponent)
             dtgHeaderBar1.IdentficationToolStripMenuItem.Click += IdentficationToolStripMenuItemClick;
             // These start checked to match the designer defaults of the header toggles.
             dtgHeaderBar1.IdentficationToolStripMenuItem.Checked = true;
@@ -172,7 +170,6 @@ namespace LST300DTM
             dtgHeaderBar1.NavigationToolStripMenuItem.Checked = true;
             dtgHeaderBar1.ToolBarToolStripMenuItem.Click += ToolBarToolStripMenuItemClick;
             dtgHeaderBar1.HelpDTMToolStripMenuItem.Click += HelpDTMToolStripMenuItemClick;
-            dtgHeaderBar1.HelpButtonClick += HelpDTMToolStripMenuItemClick;
 
             // Enabling Help with F1 Key
             _objHelp = new DlgHelp();
@@ -715,6 +712,7 @@ namespace LST300DTM
 
         private void HelpDTMToolStripMenuItemClick(object sender, EventArgs e)
         {
+            ShowHelp();
         }
 
         #endregion Button Control events
@@ -1121,6 +1119,11 @@ namespace LST300DTM
                 {
                     DebugTrace.LogError("Sensor Setup PH", "Failed to Register SVD Object MVMeasurement_tempCompType");
                 }
+
+                // The handles of the FDT items About writes (the Extras pattern).
+                clsAppletItemManager.fncRegisterViewAtAppletItem("&&private_FDT&&FDT_InvokeId", false, lViewHandle, ref _intFDTInvokeIdHdl, 0, 0);
+                clsAppletItemManager.fncRegisterViewAtAppletItem("&&private_FDT&&ActiveX_Viewname", false, lViewHandle, ref _intFDTActiveXViewNameHdl, 0, 0);
+                clsAppletItemManager.fncRegisterViewAtAppletItem("&&private_FDT&&FDT_Operation", false, lViewHandle, ref _intFDTOperationHdl, 0, 0);
 
                 return ViewResult.OK;
             }

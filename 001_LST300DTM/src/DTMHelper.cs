@@ -554,12 +554,12 @@ namespace LST300DTM
 			if (caller == EnumCaller.Apply)
 			{
 				objAlwaysView.ParameterizeDownloadFinish = false;
-				generalCodes = svItems.StartSequence("PARAMETERIZE_DOWNLOAD");
+				generalCodes = svItems.StartSequence("Parameterize_Download");
 			}
 			else
 			{
 				objAlwaysView.ParameterizeDownloadFinish = false;
-				generalCodes = svItems.ForceSequence("PARAMETERIZE_DOWNLOAD");
+				generalCodes = svItems.ForceSequence("Parameterize_Download");
 			}
 			return GeneralCodes.Succeeded;
 		}
@@ -670,7 +670,7 @@ namespace LST300DTM
 				if (objAlwaysView.IsConnected)
 				{
 					objAlwaysView.ParameterizeDownloadFinish = false;
-					GeneralCodes generalCodes = svItems.ForceSequence("PARAMETERIZE_DOWNLOAD");
+					GeneralCodes generalCodes = svItems.ForceSequence("Parameterize_Download");
 					if (generalCodes != 0)
 					{
 						ObjDebugger.DTGDebugMessage(STR_COMPONENT_NAME, Severity.Error, " Error in Starting Sequence");

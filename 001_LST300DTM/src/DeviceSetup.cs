@@ -160,6 +160,8 @@ namespace LST300DTM
           {
             this.SetDistanceAlarms();
           }
+          // With mask 1 the print file depends on the PV assignment.
+          this.UpdatePrintFileName();
           break;
       }
 
@@ -315,7 +317,8 @@ namespace LST300DTM
     /// <param name="e">Event Arguments Containing the conversion factor.</param>
     private void _alwaysView_OnDistanceUnitsChanged(object sender, CustomEventArgs e)
     {
-      double factor = Convert.ToDouble(e.Object);
+      // AlwaysView formats the factor in the invariant culture.
+      double factor = Convert.ToDouble(e.Object, System.Globalization.CultureInfo.InvariantCulture);
       this.ConvertValues(factor);
     }
 

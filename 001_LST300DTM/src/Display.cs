@@ -135,8 +135,7 @@ namespace LST300DTM
             return ViewResult.OK;
         }
         /// <summary>
-        /// Applies the page 1 display mode to the page 1 line 2 to 4 selectors and the bargraph
-        /// selector.
+        /// Applies the page 1 display mode to the page 1 line and bargraph selectors.
         /// </summary>
         private void DispayMode1Changed()
         {
@@ -146,8 +145,8 @@ namespace LST300DTM
             switch (iMainOpVal)
             {
                 // Modes 9 and 10 open line 2, mode 11 opens lines 2 and 3, and mode 12 opens lines
-                // 2 to 4. For example, mode 11 leaves line 4 disabled. Line 1 on this page is
-                // never changed here.
+                // 2 to 4. For example, mode 11 leaves line 4 disabled. Modes 1 to 8 open line 1
+                // only, as on pages 2 to 4.
                 case 9:
                 case 10:
                     this.cmbLine21.Enabled = true;
@@ -172,9 +171,9 @@ namespace LST300DTM
                 case 6:
                 case 7:
                 case 8:
+                    this.cmbLine11.Enabled = true;
                     this.cmbLine21.Enabled = false;
                     this.cmbLine31.Enabled = false;
-                    this.cmbLine41.Enabled = false;
                     this.cmbLine41.Enabled = false;
                     break;
             }

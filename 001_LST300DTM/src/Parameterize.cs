@@ -35,8 +35,7 @@ namespace LST300DTM
         // For FDT
         private int _intFDTActiveXViewNameHdl = -1;
         /// <summary>
-        /// These handles start at -1 and are written only through the ref arguments in
-        /// AboutToolStripMenuItemClick.
+        /// These handles start at -1; SetAppletItemManagRef fills them, and About writes to them.
         /// </summary>
         private int _intFDTInvokeIdHdl = -1;
         private int _intFDTOperationHdl = -1;
@@ -63,7 +62,7 @@ namespace LST300DTM
         private DTGSVItems _svItems = null;
         private ConnectState _connectState = ConnectState.OffLine;
         private string _paraOverview = string.Empty;
-        readonly double TOLERANCE = 0;
+        readonly double TOLERANCE = Double.Epsilon;
         #endregion
 
         #region Constructor
@@ -78,15 +77,12 @@ namespace LST300DTM
             // The designer places the handler inside the tree view. Making this control its parent
             // moves it out of the tree view's Controls collection.
             dtgCtrlItemHandler1.Parent = this;
-            dtgHeaderBar1.DataBaseButtonClick += (OnDBClicked);
-            dtgHeaderBar1.DeviceButtonClick += (OnDvcClicked);
             dtgHeaderBar1.IdentficationToolStripMenuItem.Click += (IdentficationToolStripMenuItemClick);
             dtgHeaderBar1.IdentficationToolStripMenuItem.Checked = true;
             dtgHeaderBar1.NavigationToolStripMenuItem.Click += (NavigationToolStripMenuItemClick);
             dtgHeaderBar1.NavigationToolStripMenuItem.Checked = true;
             dtgHeaderBar1.ToolBarToolStripMenuItem.Click += (ToolBarToolStripMenuItemClick);
             dtgHeaderBar1.HelpDTMToolStripMenuItem.Click += (HelpDTMToolStripMenuItemClick);
-            dtgHeaderBar1.HelpButtonClick += (HelpDTMToolStripMenuItemClick);
             _objHelp = new DlgHelp();
             HelpRequested += (HelpDTMToolStripMenuItemClick);
             // The navigator stays collapsed until MakeTree finds at least one child page.
@@ -764,6 +760,9 @@ namespace LST300DTM
                 // never registered.
                 if (!_svItems.RegisterFDTItems())
                     return ViewResult.Fail;
+                clsAppletItemManager.fncRegisterViewAtAppletItem("&&private_FDT&&FDT_InvokeId", false, lViewHandle, ref _intFDTInvokeIdHdl, 0, 0);
+                clsAppletItemManager.fncRegisterViewAtAppletItem("&&private_FDT&&ActiveX_Viewname", false, lViewHandle, ref _intFDTActiveXViewNameHdl, 0, 0);
+                clsAppletItemManager.fncRegisterViewAtAppletItem("&&private_FDT&&FDT_Operation", false, lViewHandle, ref _intFDTOperationHdl, 0, 0);
 
                 #region Register others
                 // This needs _objAlwaysView from Init. If it is null, the NullReferenceException

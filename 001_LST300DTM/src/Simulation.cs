@@ -699,13 +699,6 @@ namespace LST300DTM
 
                 RegisterEvent();
 
-                // UI work is marshalled to the control's thread when this is called from another
-                // thread.
-                if (InvokeRequired)
-                    BeginInvoke(new MethodInvoker(InvokeRequiredCheckNeededMethods));
-                else
-                    InvokeRequiredCheckNeededMethods();
-
                 // A failure to register the FDT items aborts setup before any of the item
                 // registrations below.
                 if (_objSvItems.RegisterFDTItems() == false) return ViewResult.Failed;
@@ -826,7 +819,13 @@ namespace LST300DTM
                     _objDebugger.DTGDebugMessage(STR_COMPONENT_NAME, Severity.Low, "Failed to Register Current_Out_actualOutputValue");
                 }
 
-             
+
+                // UI work is marshalled to the control's thread when this is called from another
+                // thread. It runs after the registrations, as it reads the lock item.
+                if (InvokeRequired)
+                    BeginInvoke(new MethodInvoker(InvokeRequiredCheckNeededMethods));
+                else
+                    InvokeRequiredCheckNeededMethods();
                 if (InvokeRequired)
                     BeginInvoke(new MethodInvoker(EnableDisabledtgHeaderBarButtons));
                 else
@@ -1086,7 +1085,7 @@ namespace LST300DTM
         bool IDtmActiveXControl.PrepareToRelease()
         {
            
-            // Cleanup runs whatever the dialog returns. The commit, the fixed-output write and the
+            // Cleanup runs whatever the dialog returns. The commit, the output-current write and the
             // simulation reset happen only when it returns OK.
             if (_objDlg.DTGMessageBox(_objAlwaysView.LoadResString("DTM_INFRMN_SIMLN"), MessageBoxButtons.OK,
                       MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, 0,
@@ -1095,9 +1094,7 @@ namespace LST300DTM
                       0) == DialogResult.OK)
             {
                 dtgCtrlItemHandler1.CommitDataChanges();
-                // Writes 0 to the fixed output value item. That item is not among the items
-                // registered by this view.
-                _objSvItems.PutItemValue("Current_Out_fixedOutputValue", 0);
+                _objSvItems.PutItemValue("Current_Out_actualOutputValue", 0);
                 // The reset is skipped if a button or menu path already ran it during this
                 // session.
                 if (!_blnSimulationClosed)
@@ -1196,6 +1193,10 @@ namespace LST300DTM
         {
             // Switches every simulation enable off and zeroes every simulated value, including the
             // output current. This runs before discarding handler edits and starting the download.
+            // The writes go through this view's own item set, not whichever view set the static
+            // helper's last.
+            DTGSVItems sharedSvItems = DTMHelper.objSvItems;
+            DTMHelper.objSvItems = _objSvItems;
             DTMHelper.PutObjectValue("MVMeasurement_temperatureSim_Enable", 0, DataTypeId.Bool, false);
             DTMHelper.PutObjectValue("MVMeasurement_distanceSim_Enable", 0, DataTypeId.Bool, false);
             DTMHelper.PutObjectValue("MVMeasurement_levelSim_Enable", 0, DataTypeId.Bool, false);
@@ -1211,6 +1212,7 @@ namespace LST300DTM
             DTMHelper.PutObjectValue("MVMeasurement_temperature_Obj_value_0", 0, DataTypeId.Float, false);
             DTMHelper.PutObjectValue("ElettronicServices_electronicTemperatureSimulation_Obj_value_0", 0, DataTypeId.Float, false);
             DTMHelper.PutObjectValue("Current_Out_actualOutputValue", 0, DataTypeId.Float, false);
+            DTMHelper.objSvItems = sharedSvItems;
             // Pending edits in the control handler are thrown away after the zero writes. This
             // keeps the downloaded values as the reset values rather than what the user last
             // typed.
@@ -1310,6 +1312,7 @@ namespace LST300DTM
         {
             UpdateGuiForUserLevel();
             RefreshUI();
+            ApplyBusinessRules();
         }
 
         /// <summary>

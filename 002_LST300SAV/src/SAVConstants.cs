@@ -46,8 +46,8 @@ namespace LST300SAV
 
         #endregion
 
-        public const string SEQUENCE_PARAM_UPLOAD = "PARAMETERIZE_UPLOAD";
-        public const string SEQUENCE_PARAM_DOWNLOAD = "PARAMETERIZE_DOWNLOAD";
+        public const string SEQUENCE_PARAM_UPLOAD = "Parameterize_Upload";
+        public const string SEQUENCE_PARAM_DOWNLOAD = "Parameterize_Download";
         public const string DTM_NAME = "";
         internal const int SVDGROUP_SINGLEDATAACCESS = 5;
 

@@ -430,7 +430,10 @@ public class DTGDataSet : IAppletItemManager
             item.Current = item.Current == null || (item.Current is int && (int)item.Current == 0) ? DefaultValue(type) : Coerce(type, item.Current, out ok);
         }
         itemHandle = item.Handle;
-        if (viewHandle != 0 && !item.Views.Any(r => r.ViewHandle == viewHandle))
+        DTGDataItem.Registration reg = item.Views.FirstOrDefault(r => r.ViewHandle == viewHandle);
+        if (reg != null)
+            reg.Shadow |= shadow;
+        else if (viewHandle != 0)
             item.Views.Add(new DTGDataItem.Registration { ViewHandle = viewHandle, Shadow = shadow, UserLong = userLong });
         return GeneralCodes.OK;
     }

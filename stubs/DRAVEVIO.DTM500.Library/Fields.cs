@@ -296,8 +296,9 @@ public abstract class DTGParameterField : UserControl
     {
         object value = GetValue(hdl, shadow);
         Dictionary<int, string> entries = GetEnumeration(item);
-        if (entries != null && value != null && entries.ContainsKey(Convert.ToInt32(value, CultureInfo.InvariantCulture)))
-            return entries[Convert.ToInt32(value, CultureInfo.InvariantCulture)];
+        string text;
+        if (entries != null && (value is int || value is uint) && entries.TryGetValue(Convert.ToInt32(value, CultureInfo.InvariantCulture), out text))
+            return text;
         if (value is float || value is double)
         {
             double number = Convert.ToDouble(value, CultureInfo.InvariantCulture);
@@ -476,8 +477,14 @@ public class DTGLabelTextUnit : DTGIntermediateTextBox, IRegUnregister
     /// <summary>Puts an edit of the text into the item's shadow value (the field is then modified, or invalid when it doesn't fit).</summary>
     private void TakeEdit()
     {
-        if (_hdlValue == 0 || ReadOnly || Text == _shown)
+        if (_hdlValue == 0 || ReadOnly || (Text == _shown && !_invalid))
             return;
+        _invalid = false;
+        if (Text == _shown)
+        {
+            ShowValue();
+            return;
+        }
         object value = Text.Trim();
         double number;
         if (IsNumeric)
@@ -624,6 +631,7 @@ public class DTGLblCmbUnit : DTGIntermediateComboBox, IRegUnregister
         _hdlCombo = BeginBinding(objAppletItemManager, objResource, ObjectNameCombo, CycleTimeCombo);
         if (_hdlCombo == 0)
             return GeneralCodes.Error;
+        SelectFromData(-1);
         Combo.Items.Clear();
         Dictionary<int, string> entries = GetEnumeration(ObjectNameCombo);
         if (entries != null)

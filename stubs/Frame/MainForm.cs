@@ -53,7 +53,8 @@ namespace Frame
             host.DataSet.Engine.StateChanged += (name, state) => Log(name + ": " + state);
             host.DataSet.Engine.RecordAnswered += (name, code) => Log("  " + name + " -> response " + code);
             host.DataSet.Engine.SequenceFinished += (name, aborted) => Log(name + (aborted ? " aborted" : " done"));
-            host.ViewClosed += (id, view) => { Form form; if (_viewForms.TryGetValue(view, out form)) { _viewForms.Remove(view); form.Close(); } };
+            // A view may ask to be closed from its own button handler: its window closes after the handler.
+            host.ViewClosed += (id, view) => { Form form; if (_viewForms.TryGetValue(view, out form)) { _viewForms.Remove(view); form.BeginInvoke((MethodInvoker)form.Close); } };
             RefreshAll();
         }
 
