@@ -180,7 +180,7 @@ namespace LST300DTM
             this.txtEmptyDistance1.Name = "txtEmptyDistance1";
             this.txtEmptyDistance1.ObjectNameDispVal = "";
             this.txtEmptyDistance1.ObjectNameText = "MVMeasurement_emptyDistance_Obj_value_0";
-            this.txtEmptyDistance1.ObjectNameUnit = "MVMeasurement_emptyDistance_Obj_unit";
+            this.txtEmptyDistance1.ObjectNameUnit = "MVMeasurement_distance_Obj_unit";
             this.txtEmptyDistance1.PasswordChar = '\0';
             this.txtEmptyDistance1.ReadOnly = false;
             this.txtEmptyDistance1.RegisterStatusText = false;
@@ -233,7 +233,7 @@ namespace LST300DTM
             this.txtSpan1.Name = "txtSpan1";
             this.txtSpan1.ObjectNameDispVal = "";
             this.txtSpan1.ObjectNameText = "MVMeasurement_span_Obj_value_0";
-            this.txtSpan1.ObjectNameUnit = "MVMeasurement_emptyDistance_Obj_unit";
+            this.txtSpan1.ObjectNameUnit = "MVMeasurement_distance_Obj_unit";
             this.txtSpan1.PasswordChar = '\0';
             this.txtSpan1.ReadOnly = false;
             this.txtSpan1.RegisterStatusText = false;
@@ -286,7 +286,7 @@ namespace LST300DTM
             this.txtBlanking1.Name = "txtBlanking1";
             this.txtBlanking1.ObjectNameDispVal = "";
             this.txtBlanking1.ObjectNameText = "MVMeasurement_blanking_Obj_value_0";
-            this.txtBlanking1.ObjectNameUnit = "MVMeasurement_emptyDistance_Obj_unit";
+            this.txtBlanking1.ObjectNameUnit = "MVMeasurement_distance_Obj_unit";
             this.txtBlanking1.PasswordChar = '\0';
             this.txtBlanking1.ReadOnly = false;
             this.txtBlanking1.RegisterStatusText = false;

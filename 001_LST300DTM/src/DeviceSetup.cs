@@ -303,9 +303,10 @@ namespace LST300DTM
       // for the limit and PV range values, so it must be set before any unit change arrives.
       DTMHelper.objSvItems = this._objSvItems;
 
-      // This runs while the mask and PV assignment still hold the values they had before any
-      // notification. At first registration that is zero, and no print file is set.
-      this.UpdatePrintFileName();
+      // The data set notifies changes only: apply the PV assignment and the mask the items hold now
+      // (the mask's rules also set the print file).
+      this.NotifyChanged(this._objSvItems.GetItemByName("Mapper_PV_Assignment").ItemHandle, false, 0, 0);
+      this.NotifyChanged(this._objSvItems.GetItemByName("Coordinator_selectionMask").ItemHandle, false, 0, 0);
 
       return ViewResult.eOK;
     }
@@ -528,16 +529,22 @@ namespace LST300DTM
 
     private void Button1Click(object sender, EventArgs e)
     {
+      // The Write/Set sequences send the data set's values: the edits next to the button go in first.
+      ((IRegUnregister)this.txtPVUpperRange1).CommitParameterChange();
+      ((IRegUnregister)this.txtPVLowerRange1).CommitParameterChange();
       this._alwaysView.StartSequence("WritePVRanges", true);
     }
 
     private void Button2Click(object sender, EventArgs e)
     {
+      ((IRegUnregister)this.cmbOperateMode1).CommitParameterChange();
       this._alwaysView.StartSequence("WriteOperatingModeValue", true);
     }
 
     private void button2_Click(object sender, EventArgs e)
     {
+      ((IRegUnregister)this.txtMaxChangeRate1).CommitParameterChange();
+      ((IRegUnregister)this.cmbUnitChangeRate1).CommitParameterChange();
       this._alwaysView.StartSequence("WriteMaxChangerateValue", true);
     }
   }

@@ -262,9 +262,9 @@ namespace LST300DTM
             dtgHeaderBar1.EnableNavigationButton = false;
             dtgHeaderBar1.VisibleButtonDevice = false;
             dtgHeaderBar1.VisibleButtonDataBase = false;
-            // Nodes[0] throws on an empty tree rather than returning null. This method relies on
-            // MakeTree having added the root.
-            if (ExtrasTree.Nodes[0] != null)
+            // SetAppletItemManagRef calls this before MakeTree has added the root, so the tree may
+            // still be empty.
+            if (ExtrasTree.Nodes.Count > 0 && ExtrasTree.Nodes[0] != null)
             {
                 if (ExtrasTree.Nodes[0].Nodes.Count > 0)
                     dtgHeaderBar1.EnableNavigationButton = true;
@@ -406,7 +406,7 @@ namespace LST300DTM
                 // again.
                 _blnDontSave = true;
                 dtgCtrlItemHandler1.CommitDataChanges();
-                if (Math.Abs(_dblDataSet - 2) < 0)
+                if (Math.Abs(_dblDataSet - 2) < double.Epsilon)
                 {
                     _objFDTManagerRef.NormalSequenceRequest(Guid.NewGuid().ToString(),
                         "ExtrasDownload");
@@ -613,10 +613,13 @@ namespace LST300DTM
                 // calls, which would otherwise hit disposed items.
                 if (_objSvItems != null)
                 {
+                    _objSvItems.AppletItemManager.fncUnRegisterView(ctrLogin1);
                     _objSvItems.AppletItemManager.fncUnRegisterView(this);
                     _objSvItems.Dispose();
                     _objSvItems = null;
                 }
+                ctrLogin1.Destroy();
+                ctrService1.UnRegisterCyclicUpdates();
 
                 if (_objAlwaysView != null)
                 {
@@ -644,7 +647,7 @@ namespace LST300DTM
                 // exception occurred before it was nulled.
                 if (_objSvItems != null)
                 {
-                    _objSvItems.AppletItemManager.fncRegisterView(ctrLogin1);
+                    _objSvItems.AppletItemManager.fncUnRegisterView(ctrLogin1);
                     _objSvItems.AppletItemManager.fncUnRegisterView(this);
                     _objSvItems.Dispose();
                     _objSvItems = null;
@@ -805,6 +808,7 @@ namespace LST300DTM
             ctrService1.AlwaysView = _objAlwaysView;
             ctrService1.AppletItemManager = _objAppletItemManager;
             ctrService1.ParentResource = this;
+            ctrService1.ApplyBussinessRules();
         }
         private void RegisterEvent()
         {
@@ -1065,14 +1069,6 @@ namespace LST300DTM
                 _objDlg = Dlg.GetInstance;
                 RegisterEvent();
 
-                // UpdateGuiForUserLevel reads the "&&private_Fdt&&Locked" item, which is
-                // registered further down. With BeginInvoke the call usually runs after this
-                // method finishes; with the direct call it runs before.
-                if (InvokeRequired)
-                    BeginInvoke(new MethodInvoker(InvokeRequiredCheckNeededMethods));
-                else
-                    InvokeRequiredCheckNeededMethods();
-
                 #region DO NOT REMOVE: MANDATORILY REQUIRED ASM
 
                 // If the FDT items fail to register, the whole view registration is aborted.
@@ -1147,6 +1143,12 @@ namespace LST300DTM
                 if (_objSvItems.Register(DataTypeId.DATA_DOUBLE, "&&private&&CurrentSource", false,
                         DTGSVItemType.CONST) == null)
                     DebugTrace.LogError(STR_COMPONENT_NAME, "Failed to Register private applet item PRIV_APPLETITEM_CURRENTSOURCE");
+
+                // UpdateGuiForUserLevel reads the "&&private_Fdt&&Locked" item registered above.
+                if (InvokeRequired)
+                    BeginInvoke(new MethodInvoker(InvokeRequiredCheckNeededMethods));
+                else
+                    InvokeRequiredCheckNeededMethods();
 
                 #region Disable Buttons On Start
 

@@ -41,6 +41,8 @@ namespace LST300DTM
         
         public ViewResult Destroy()
         {
+            if (am != null)
+                am.OnServiceModeEnabled -= AlwaysView_OnServiceModeEnabled;
             return ViewResult.OK;
         }
         
@@ -98,7 +100,7 @@ namespace LST300DTM
         private void BtnLoginStandard1Click(System.Object sender, System.EventArgs e)
         {
             DTMHelper.UpdateUIntSVDObject("Hart_HartAccessLevel", 1);
-            string serviceCodeStand = System.Convert.ToString(_objSvItems.GetItemCurrentValue("Hart_ServiceCode_Standard"), new System.Globalization.CultureInfo(1033).NumberFormat);
+            string serviceCodeStand = System.Convert.ToString(_objSvItems.GetItemCurrentValue("Hart_ServiceCode_Standard", true), new System.Globalization.CultureInfo(1033).NumberFormat);
             _objSvItems.PutItemValue("Hart_ServiceCode", serviceCodeStand);
             AlwaysView.StartSequence("LoginService", true);
             txtStandardPassword1.Text = string.Empty;
@@ -110,7 +112,7 @@ namespace LST300DTM
         private void BtnLoginAdvanced1Click(System.Object sender, System.EventArgs e)
         {
             DTMHelper.UpdateUIntSVDObject("Hart_HartAccessLevel", 2);
-            string serviceCodeAdvanced = System.Convert.ToString(_objSvItems.GetItemCurrentValue("Hart_ServiceCode_Advanced"), new System.Globalization.CultureInfo(1033).NumberFormat);
+            string serviceCodeAdvanced = System.Convert.ToString(_objSvItems.GetItemCurrentValue("Hart_ServiceCode_Advanced", true), new System.Globalization.CultureInfo(1033).NumberFormat);
             _objSvItems.PutItemValue("Hart_ServiceCode", serviceCodeAdvanced);
             AlwaysView.StartSequence("LoginService", true);
             txtAdvancedPassword1.Text = string.Empty;
@@ -118,7 +120,7 @@ namespace LST300DTM
         
         private void BtnLoginService1Click(System.Object sender, System.EventArgs e)
         {
-            string serviceCode = System.Convert.ToString(_objSvItems.GetItemCurrentValue("Hart_ServiceCode_Service"), new System.Globalization.CultureInfo(1033).NumberFormat);
+            string serviceCode = System.Convert.ToString(_objSvItems.GetItemCurrentValue("Hart_ServiceCode_Service", true), new System.Globalization.CultureInfo(1033).NumberFormat);
             _objSvItems.PutItemValue("Hart_ServiceCode", serviceCode);
             DTMHelper.UpdateUIntSVDObject("Hart_HartAccessLevel", 3);
             AlwaysView.StartSequence("LoginService", true);
@@ -128,7 +130,7 @@ namespace LST300DTM
         private void BtnChangeStandardPassword1Click(System.Object sender, System.EventArgs e)
         {
             DTMHelper.UpdateUIntSVDObject("Hart_HartAccessLevel", 1);
-            string cngServiceCodeStand = System.Convert.ToString(_objSvItems.GetItemCurrentValue("Hart_changePassword_Standard"), new System.Globalization.CultureInfo(1033).NumberFormat);
+            string cngServiceCodeStand = System.Convert.ToString(_objSvItems.GetItemCurrentValue("Hart_changePassword_Standard", true), new System.Globalization.CultureInfo(1033).NumberFormat);
             System.Text.StringBuilder cngCodeStandard = new System.Text.StringBuilder(cngServiceCodeStand, 20);
             _objSvItems.PutItemValue("Hart_changePassword", cngCodeStandard.ToString());
             AlwaysView.StartSequence("ChangePassword", true);
@@ -138,7 +140,7 @@ namespace LST300DTM
         private void BtnChangeAdvancedPassword1Click(System.Object sender, System.EventArgs e)
         {
             DTMHelper.UpdateUIntSVDObject("Hart_HartAccessLevel", 2);
-            string cngServiceCodeAdvanced = System.Convert.ToString(_objSvItems.GetItemCurrentValue("Hart_changePassword_Advanced"), new System.Globalization.CultureInfo(1033).NumberFormat);
+            string cngServiceCodeAdvanced = System.Convert.ToString(_objSvItems.GetItemCurrentValue("Hart_changePassword_Advanced", true), new System.Globalization.CultureInfo(1033).NumberFormat);
             _objSvItems.PutItemValue("Hart_changePassword", cngServiceCodeAdvanced);
             AlwaysView.StartSequence("ChangePassword", true);
             txtAdvancedPassword3.Text = string.Empty;

@@ -184,12 +184,13 @@ namespace LST300DTM
         }
 
         /// <summary>
-        /// The unit string is parsed with the current culture, and every shape panel is converted,
-        /// not only the visible one. A text that is not a number throws FormatException.
+        /// The unit string is parsed with the invariant culture it is written in, and every shape
+        /// panel is converted, not only the visible one. A text that is not a number throws
+        /// FormatException.
         /// </summary>
         internal void SetValueForUnitChange(string unit)
         {
-            var selectedUnit = Convert.ToDouble(unit);
+            var selectedUnit = Convert.ToDouble(unit, System.Globalization.CultureInfo.InvariantCulture);
             _rectangularThinPlate.ChangeValueBasedonUnits(selectedUnit);
             _triangularThinPlate.ChangeValueBasedonUnits(selectedUnit);
             _cutThroatFlume.ChangeValueBasedonUnits(selectedUnit);

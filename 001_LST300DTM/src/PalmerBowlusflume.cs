@@ -207,7 +207,7 @@ double at, phiVal;
 // circular segment. Above that, a linear approximation in hz is used instead.
 if (hz < drh2)
 {
-phiVal = Math.Acos(1 - hz / throatDiameter);
+phiVal = Math.Acos(1 - 2 * hz / throatDiameter);
 at = 0.25d * throatDiameter * throatDiameter * (phiVal - Math.Sin(phiVal) * Math.Cos(phiVal));
 }
 else
@@ -356,7 +356,7 @@ double drh2 = 0.5d * throatDiameter;
 double at, phiVal;
 if (hz < drh2)
 {
-phiVal = Math.Acos(1 - hz / throatDiameter);
+phiVal = Math.Acos(1 - 2 * hz / throatDiameter);
 at = 0.25d * throatDiameter * throatDiameter * (phiVal - Math.Sin(phiVal) * Math.Cos(phiVal));
 }
 else

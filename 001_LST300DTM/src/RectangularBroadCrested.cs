@@ -279,11 +279,13 @@ namespace LST300DTM
                 double weirLength = _weirLength * distanceFactor;
                 double crestheight = _crestheight * distanceFactor;
                 double crestwidth = _crestwidth * distanceFactor;
-                double DischargeCoeffCalc1 = span / crestheight;
-                double DischargeCoeffCalc2 = span / weirLength;
-                // The ratios here are neither rounded nor range-checked. A ratio with no matching
-                // DC1 row returns -1 and falls back to a coefficient of 0.85.
-                double value = GetValueForDischargeCoeff(DischargeCoeffCalc1, DischargeCoeffCalc2);
+                double DischargeCoeffCalc1 = Math.Round(span / crestheight, 1, MidpointRounding.AwayFromZero);
+                double DischargeCoeffCalc2 = Math.Round(span / weirLength, 1, MidpointRounding.AwayFromZero);
+                // The ratios are rounded as in CalculateFlowrate, so the full span gets the same C
+                // and reaches 100 %. A ratio outside 0.1..1.6 (low levels) takes the coefficient 0.85.
+                double value = -1;
+                if (DischargeCoeffCalc1 >= 0.1 && DischargeCoeffCalc1 <= 1.6 && DischargeCoeffCalc2 >= 0.1 && DischargeCoeffCalc2 <= 1.6)
+                    value = GetValueForDischargeCoeff(DischargeCoeffCalc1, DischargeCoeffCalc2);
                 if (Math.Abs(value - (-1)) < TOLERANCE)
                     value = 0.85;
                 double Q = 1.704599 * value * crestwidth * Math.Pow(span, 1.5);

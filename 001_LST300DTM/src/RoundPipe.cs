@@ -137,6 +137,8 @@ namespace LST300DTM
 			}
 			// min and max come from the selected material's Min and Max attributes. They are null
 			// until a material is selected.
+			if (min == "-1" || max == "-1")
+				return true;
 			double minVal = Convert.ToDouble(min);
 			double maxVal = Convert.ToDouble(max);
 			
@@ -309,8 +311,8 @@ namespace LST300DTM
 		{
 			// Changing the material clears any roughness value already entered.
 			txtRoughnesscoefficientn1.Text = string.Empty;
-			// "-1" in the material data marks a range with no tooltip. The range check still
-			// compares against -1.
+			// "-1" in the material data marks a material with no range: no tooltip and no
+			// range check.
 			if(min == "-1" || max == "-1") {
 				toolTip1.RemoveAll();
 			} else {

@@ -273,8 +273,8 @@ namespace LST300DTM
 
 		protected override void Dispose(bool disposing)
 		{
-			// Only managed components are released here; registered cyclic updates are not
-			// unregistered by disposal.
+			// Only managed components are released here; the cyclic updates are unregistered by
+			// Extras' Cleanup.
 			if (disposing && (components != null))
 			{
 				components.Dispose();

@@ -251,9 +251,9 @@ namespace LST300DTM
             }
             else
             {
-                // Above the centre line, the area is taken as the half circle (0.39269 ≈ π/8 times
-                // the diameter squared) plus the extra depth term as written here.
-                ttareacalculation = 0.39269 * (ttapproachdiameter * ttapproachdiameter) + (ttupsetdistance - ttgauging);
+                // Above the centre line, the area is the half circle (0.39269 ≈ π/8 times the
+                // diameter squared) plus the rectangle of the diameter times the depth above it.
+                ttareacalculation = 0.39269 * (ttapproachdiameter * ttapproachdiameter) + ttapproachdiameter * (ttupsetdistance - ttgauging);
             }
             double ttaregap = ttspan / ttthroatdiameter;
             // The ratio of span to throat diameter must lie between 0.1 and 3.0. Otherwise the
@@ -401,7 +401,7 @@ namespace LST300DTM
                 }
                 else
                 {
-                    ttareacalculation = 0.39269 * (ttapproachdiameter * ttapproachdiameter) + (ttupsetdistance - ttgauging);
+                    ttareacalculation = 0.39269 * (ttapproachdiameter * ttapproachdiameter) + ttapproachdiameter * (ttupsetdistance - ttgauging);
                 }
                 // Unlike CalculateFlowrate, the table loop does not check the span-to-throat ratio
                 // or the velocity ratio range. Out-of-range points fall back to the default

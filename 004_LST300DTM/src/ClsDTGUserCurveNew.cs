@@ -89,9 +89,8 @@ namespace LST300DTM
 
         internal void UpdatePointCount(int count)
         {
-            if (blnLoading || objAppletManager == null || intPointCountHdl == -1)
-                return;
-            objAppletManager.PutUIntValue(intPointCountHdl, Math.Max(0, Math.Min(count, arrintXHdl.Length)), false);
+            if (!blnLoading)
+                PutItem(intPointCountHdl, Math.Max(0, Math.Min(count, arrintXHdl.Length)).ToString(CultureInfo.InvariantCulture));
         }
 
         internal void SetItemValueX(int index, string value)
@@ -254,17 +253,27 @@ namespace LST300DTM
         private void PutPointValue(int[] handles, int index, object value)
         {
             double dblValue = 0;
-            if (blnLoading || objAppletManager == null || index < 0 || index >= handles.Length || handles[index] == -1
-                || value == null)
+            if (blnLoading || index < 0 || index >= handles.Length || value == null)
                 return;
             if (value is double)
                 dblValue = (double)value;
             else if (!double.TryParse(value.ToString(), NumberStyles.Any, objUserCurve.objCurrentCultureInfo, out dblValue))
                 return;
+            PutItem(handles[index], dblValue.ToString("R", CultureInfo.InvariantCulture));
+        }
+
+        /// <summary>
+        /// Writes an item; its change notification comes back at once and is not loaded into the
+        /// control, which already shows the value.
+        /// </summary>
+        private void PutItem(int handle, string value)
+        {
+            if (objAppletManager == null || handle == -1)
+                return;
             blnWriting = true;
             try
             {
-                objAppletManager.fncPutValueAsString(handles[index], dblValue.ToString("R", CultureInfo.InvariantCulture));
+                objAppletManager.fncPutValueAsString(handle, value);
             }
             finally
             {

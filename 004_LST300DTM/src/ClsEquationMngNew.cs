@@ -1075,8 +1075,8 @@ namespace LST300DTM
 
 
                     // A "-" right after another operator except ")", or at the very start
-                    // (strPrevToken begins as "+"), is read as the sign of an operand rather than as
-                    // subtraction. Example: "x*-2" yields the operands x and "-2".
+                    // (strPrevToken begins as "+"), is read as the sign of an operand rather than
+                    // as subtraction. Example: "x*-2" yields the operands x and "-2".
                     if (CheckOperator(strToken) == 0 || (CheckOperator(strToken) == 2 && CheckOperator(strPrevToken) > 0 && CheckOperator(strPrevToken) != 7))
                     {
                         intCtr1 = intPosn;

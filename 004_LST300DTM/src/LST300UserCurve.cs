@@ -1509,6 +1509,15 @@ namespace LST300DTM
             chartControl1.Series.Add(cs);
         }
         
+        /// <summary>Orders grid rows by their X cell (a double, or empty).</summary>
+        private sealed class GridRowXComparer : IComparer
+        {
+            public int Compare(object x, object y)
+            {
+                return Convert.ToDouble(((DataGridViewRow)x).Cells[0].Value).CompareTo(Convert.ToDouble(((DataGridViewRow)y).Cells[0].Value));
+            }
+        }
+
         void SortGrid()
         {            
             try
@@ -1525,7 +1534,13 @@ namespace LST300DTM
                 // dataGrid_RowsRemoved ignore that, so the chart and the applet items are not
                 // changed during the sort.
                 blnRecursion = true;
-                dgvDataGrid.Sort(dgvDataGrid.Columns[0], ListSortDirection.Ascending);
+                // By X through a comparer: Mono's Sort(column, direction) leaves rows out of order.
+                // Mono's Sort(comparer) drops the current cell, which the cell edit that called
+                // this still uses when it ends, so the cell is set again.
+                DataGridViewCell objCurrentCell = dgvDataGrid.CurrentCell;
+                dgvDataGrid.Sort(new GridRowXComparer());
+                if (dgvDataGrid.CurrentCell == null && objCurrentCell != null && objCurrentCell.RowIndex >= 0)
+                    dgvDataGrid.CurrentCell = objCurrentCell;
                 blnRecursion = false;
             }
             catch (System.NullReferenceException ex)

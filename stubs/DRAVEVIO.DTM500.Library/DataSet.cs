@@ -4,8 +4,14 @@
 //
 // The data set holds items by name and by handle. Each item has a typed current value, an optional shadow value (an
 // edit not yet committed), an old value (the current value before its last change) and a stored copy (the database).
-// Views registered at an item get IView.NotifyChanged(itemHandle, false, 0, userLong) when the current value changes,
-// and NotifyChanged(itemHandle, true, 0, userLong) when the shadow value changes if they registered with shadow = true.
+// Views registered at an item get IView.NotifyChanged(itemHandle, false, stateInfo, userLong) when the current value
+// changes, and NotifyChanged(itemHandle, true, 0, userLong) when the shadow value changes if they registered with
+// shadow = true. The state info (bits, see AppletItemState): 8 when the value was read from the device or loaded from the
+// database (a field takes it as its unmodified value), else 0. A new user level (&&private&&UserLevel) is notified
+// twice: as a value (0), then as a state update (16) - the access of every field changes with it.
+// A view that registers at an item with fncRegisterViewAtAppletItem is notified once (state info 8) with the item's
+// value; registrations a view makes while it is set up (IView.SetAppletItemManagRef inside fncRegisterView) are notified
+// when the setup has succeeded, so the view knows all its item handles and types by then.
 //
 // Plumbing for field controls (all by item handle; get a handle with GetItemHandle(name, out handle)):
 //   DTGDataSet ds = (DTGDataSet)appletItemManager;
@@ -51,6 +57,8 @@ public class DTGDataItem
         public int ViewHandle;
         public bool Shadow;
         public int UserLong;
+        /// <summary>Seconds between cyclic reads of the item from the device (0: not read cyclically).</summary>
+        public short CycleTime;
     }
 }
 
@@ -60,6 +68,11 @@ public class DTGDataSet : IAppletItemManager
     private readonly Dictionary<string, DTGDataItem> _byName = new Dictionary<string, DTGDataItem>();
     private readonly Dictionary<int, DTGDataItem> _byHandle = new Dictionary<int, DTGDataItem>();
     private readonly Dictionary<int, IView> _views = new Dictionary<int, IView>();
+    /// <summary>Views in their setup (view handle) and the items they registered during it.</summary>
+    private readonly Dictionary<int, List<int>> _settingUp = new Dictionary<int, List<int>>();
+    /// <summary>State info bit: the value comes from the device or the database.</summary>
+    private const int FromSource = 8;
+    private const string UserLevelItem = "&&private&&UserLevel";
     private int _nextItemHandle = 1;
     private int _nextViewHandle = 1;
 
@@ -215,46 +228,58 @@ public class DTGDataSet : IAppletItemManager
         object v;
         GeneralCodes rc = Check(item, value, out v);
         if (rc == GeneralCodes.OK)
-            Announce(item, v);
+            Announce(item, v, FromSource);
         return rc;
     }
 
     /// <summary>Sets the current value without checks and notifies every view registered at the item (always, also when equal).</summary>
     public void Announce(DTGDataItem item, object value)
     {
+        Announce(item, value, 0);
+    }
+
+    private void Announce(DTGDataItem item, object value, int stateInfo)
+    {
         if (!Equals(item.Current, value))
             item.Old = item.Current;
         item.Current = value;
-        Notify(item, false);
+        Notify(item, false, stateInfo);
     }
 
-    private void SetCurrent(DTGDataItem item, object v)
+    private void SetCurrent(DTGDataItem item, object v, int stateInfo = 0)
     {
         if (Equals(item.Current, v))
             return;
         item.Old = item.Current;
         item.Current = v;
-        Notify(item, false);
+        Notify(item, false, stateInfo);
     }
 
-    private void Notify(DTGDataItem item, bool shadow)
+    private void Notify(DTGDataItem item, bool shadow, int stateInfo = 0)
+    {
+        Send(item, shadow, stateInfo);
+        if (!shadow && item.Name == UserLevelItem)
+            Send(item, false, (int)AppletItemState.UpdateStateValue);
+        if (!shadow && ItemChanged != null)
+            ItemChanged(item);
+    }
+
+    private void Send(DTGDataItem item, bool shadow, int stateInfo)
     {
         foreach (DTGDataItem.Registration reg in item.Views.ToArray())
         {
             IView view;
             if ((shadow && !reg.Shadow) || !_views.TryGetValue(reg.ViewHandle, out view))
                 continue;
-            view.NotifyChanged(item.Handle, shadow, 0, reg.UserLong);
+            view.NotifyChanged(item.Handle, shadow, stateInfo, reg.UserLong);
         }
-        if (!shadow && ItemChanged != null)
-            ItemChanged(item);
     }
 
     /// <summary>Copies the stored (database) values into the data set.</summary>
     public GeneralCodes LoadFromDatabase()
     {
         foreach (DTGDataItem item in _byName.Values.ToArray())
-            SetCurrent(item, item.Stored);
+            SetCurrent(item, item.Stored, FromSource);
         return GeneralCodes.OK;
     }
 
@@ -389,7 +414,22 @@ public class DTGDataSet : IAppletItemManager
             handle = _nextViewHandle++;
             _views[handle] = p0;
         }
-        return p0.SetAppletItemManagRef(handle, this) == ViewResult.OK ? GeneralCodes.OK : GeneralCodes.Error;
+        List<int> registered = new List<int>();
+        _settingUp[handle] = registered;
+        ViewResult result;
+        try
+        {
+            result = p0.SetAppletItemManagRef(handle, this);
+        }
+        finally
+        {
+            _settingUp.Remove(handle);
+        }
+        if (result != ViewResult.OK)
+            return GeneralCodes.Error;
+        foreach (int itemHandle in registered)
+            NotifyRegistered(handle, itemHandle);
+        return GeneralCodes.OK;
     }
 
     public GeneralCodes fncStartFormbyRef(ref IView p0, string p1)
@@ -414,10 +454,30 @@ public class DTGDataSet : IAppletItemManager
     /// <summary>Registers a view at an item (the item is created untyped when the description does not know it) and gives its handle.</summary>
     public GeneralCodes fncRegisterViewAtAppletItem(string p0, bool p1, int p2, ref int p3, int p4, short p5)
     {
-        return RegisterAt(p0, DataTypeId.None, p1, p2, p4, out p3);
+        GeneralCodes rc = RegisterAt(p0, DataTypeId.None, p1, p2, p4, out p3, p5);
+        List<int> registered;
+        if (rc != GeneralCodes.OK)
+            return rc;
+        if (!_settingUp.TryGetValue(p2, out registered))
+            NotifyRegistered(p2, p3);
+        else if (!registered.Contains(p3))
+            registered.Add(p3);
+        return rc;
     }
 
-    internal GeneralCodes RegisterAt(string name, DataTypeId type, bool shadow, int viewHandle, int userLong, out int itemHandle)
+    /// <summary>Gives a view that has registered at an item the item's value once.</summary>
+    private void NotifyRegistered(int viewHandle, int itemHandle)
+    {
+        DTGDataItem item = GetItem(itemHandle);
+        IView view;
+        if (item == null || !_views.TryGetValue(viewHandle, out view))
+            return;
+        DTGDataItem.Registration reg = item.Views.FirstOrDefault(r => r.ViewHandle == viewHandle);
+        if (reg != null)
+            view.NotifyChanged(itemHandle, false, FromSource, reg.UserLong);
+    }
+
+    internal GeneralCodes RegisterAt(string name, DataTypeId type, bool shadow, int viewHandle, int userLong, out int itemHandle, short cycleTime = 0)
     {
         itemHandle = 0;
         if (string.IsNullOrEmpty(name))
@@ -432,9 +492,13 @@ public class DTGDataSet : IAppletItemManager
         itemHandle = item.Handle;
         DTGDataItem.Registration reg = item.Views.FirstOrDefault(r => r.ViewHandle == viewHandle);
         if (reg != null)
+        {
             reg.Shadow |= shadow;
+            if (cycleTime > 0)
+                reg.CycleTime = cycleTime;
+        }
         else if (viewHandle != 0)
-            item.Views.Add(new DTGDataItem.Registration { ViewHandle = viewHandle, Shadow = shadow, UserLong = userLong });
+            item.Views.Add(new DTGDataItem.Registration { ViewHandle = viewHandle, Shadow = shadow, UserLong = userLong, CycleTime = cycleTime });
         return GeneralCodes.OK;
     }
 
@@ -567,6 +631,8 @@ public class DTGDataSet : IAppletItemManager
     /// &lt;Menus&gt;&lt;Menu name= function= sections="a,b"/&gt;&lt;/Menus&gt;
     /// &lt;Records&gt;&lt;Record name= command= reads="a,b" writes="c" access=/&gt;&lt;/Records&gt;
     /// &lt;Sequences&gt;&lt;Sequence name= kind=(Read|Write) records="r1,r2"/&gt;&lt;/Sequences&gt;&lt;/DeviceDescription&gt;
+    /// An item without flags= is a writable device variable ("DeviceVariable, OperationWrite"), a private item (&amp;&amp;...)
+    /// just writable (OperationWrite).
     /// Returns the document for the parts the host reads itself (the device's own data).
     /// </summary>
     public XmlDocument LoadDescription(string path)
@@ -584,7 +650,8 @@ public class DTGDataSet : IAppletItemManager
             item.Unit = e.GetAttribute("unit");
             item.FormatMask = e.GetAttribute("mask");
             item.Size = e.HasAttribute("size") ? int.Parse(e.GetAttribute("size"), CultureInfo.InvariantCulture) : 0;
-            item.Flags = e.HasAttribute("flags") ? (Flags)Enum.Parse(typeof(Flags), e.GetAttribute("flags")) : Flags.OperationWrite;
+            item.Flags = e.HasAttribute("flags") ? (Flags)Enum.Parse(typeof(Flags), e.GetAttribute("flags"))
+                : item.Name.StartsWith("&&", StringComparison.Ordinal) ? Flags.OperationWrite : Flags.DeviceVariable | Flags.OperationWrite;
             if (e.HasAttribute("min"))
                 item.Min = double.Parse(e.GetAttribute("min"), CultureInfo.InvariantCulture);
             if (e.HasAttribute("max"))
@@ -661,7 +728,8 @@ public class DTGDDManager : IDDManager
         return item == null ? GeneralCodes.InvalidAppletItem : GeneralCodes.OK;
     }
 
-    /// <summary>p1 enumeration name, p2 data type, p3 size, p4 display format, p5 format mask.</summary>
+    /// <summary>p1 enumeration name, p2 data type, p3 size, p4 display format, p5 format data: the enumeration name of an
+    /// enumerated item (DTMLabelTextUnitView passes it to GetEnumerationData), else the format mask.</summary>
     public GeneralCodes GetObjectDataTypeInfo(string p0, out string p1, out DataTypeId p2, out int p3, out FormatId p4, out string p5)
     {
         DTGDataItem item = _dataSet.GetItem(p0);
@@ -669,7 +737,7 @@ public class DTGDDManager : IDDManager
         p2 = item == null ? DataTypeId.None : item.Type;
         p3 = item == null ? 0 : item.Size;
         p4 = item == null ? FormatId.None : item.Format;
-        p5 = item == null ? string.Empty : item.FormatMask ?? string.Empty;
+        p5 = item == null ? string.Empty : item.Enumeration != null ? item.Name : item.FormatMask ?? string.Empty;
         return item == null ? GeneralCodes.InvalidAppletItem : GeneralCodes.OK;
     }
 }

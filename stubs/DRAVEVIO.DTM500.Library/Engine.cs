@@ -195,6 +195,22 @@ public class DTGEngine
         return GeneralCodes.OK;
     }
 
+    /// <summary>The generic DTM's cyclic read, called once a second (second counts up): an item a view registered with a
+    /// cycle time is read from the device every that many seconds, while connected and no sequence runs; its views are
+    /// notified when the value changed.</summary>
+    public void ReadCyclic(int second)
+    {
+        if (!IsConnected || Device == null || _run != null)
+            return;
+        foreach (DTGDataItem item in _dataSet.Items.ToArray())
+        {
+            object value;
+            if (item.Views.Any(r => r.CycleTime > 0 && second % r.CycleTime == 0) && Device.Values.TryGetValue(item.Name, out value)
+                && !Equals(item.Current, value))
+                _dataSet.UpdateFromDevice(item.Name, value);
+        }
+    }
+
     private void Post(Action action)
     {
         _work.Enqueue(action);

@@ -5,7 +5,9 @@ namespace DRAVEVIO.DTM500.Library
 {
 using System; using System.Collections; using System.Collections.Generic; using System.Drawing; using System.Globalization; using System.Windows.Forms; using System.Xml;
 
-/// <summary>Bits of lStateInfo in IView.NotifyChanged. 16: only the item's state changed (the value is not valid news).</summary>
+/// <summary>Bits of lStateInfo in IView.NotifyChanged. 16: only the item's state changed (the value is not valid news; the
+/// data set sends it after a new user level, which DTMLabelTextUnitView acts on and the other views skip).
+/// 8 (no member; DTMLabelTextUnitView tests the literal): the value comes from the device or the database.</summary>
 public enum AppletItemState
 {
     UpdateStateValue = 16,

@@ -12,7 +12,7 @@ namespace Frame
     /// <summary>
     /// The device: its own values by item name (start values from the device description), its access level and the
     /// codes that unlock the levels (1 standard, 2 advanced, 3 service). A command the current access level does not
-    /// allow answers 16 (access restricted); a wrong login code answers 2; a written value outside the item's limits
+    /// allow answers 16 (access restricted), so does a wrong login code; a written value outside the item's limits
     /// answers 3 (too large) or 4 (too small); any write while HART_READ_ONLY_MODE is set answers 7 (write protected).
     /// </summary>
     public class Device : IDTGDevice
@@ -85,7 +85,7 @@ namespace Frame
                         int level = Convert.ToInt32(values["Hart_HartAccessLevel"], CultureInfo.InvariantCulture);
                         string code;
                         if (!Codes.TryGetValue(level, out code) || code != Convert.ToString(values["Hart_ServiceCode"], CultureInfo.InvariantCulture))
-                            return 2;
+                            return 16;
                         AccessLevel = level;
                         break;
                     }

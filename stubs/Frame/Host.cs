@@ -129,6 +129,15 @@ namespace Frame
             return null;
         }
 
+        /// <summary>The easy-setup wizard's Next on a view: IResource.NextClickedinEasySetup; true when it was the last page.</summary>
+        public bool Next(Control view)
+        {
+            int index = 0;
+            bool last = false, error = false;
+            ((IResource)view).NextClickedinEasySetup(ref index, ref last, ref error);
+            return last;
+        }
+
         /// <summary>Closes a view (PrepareToRelease) and tells the window.</summary>
         public void CloseView(string invokeId)
         {

@@ -56,6 +56,11 @@ namespace Frame
             // A view may ask to be closed from its own button handler: its window closes after the handler.
             host.ViewClosed += (id, view) => { Form form; if (_viewForms.TryGetValue(view, out form)) { _viewForms.Remove(view); form.BeginInvoke((MethodInvoker)form.Close); } };
             RefreshAll();
+            // The generic DTM's cyclic reads (items the views registered with a cycle time).
+            int second = 0;
+            Timer cyclic = new Timer { Interval = 1000 };
+            cyclic.Tick += (s, e) => host.DataSet.Engine.ReadCyclic(++second);
+            cyclic.Start();
         }
 
         /// <summary>The menu item of a registered DTM menu (for tests and the screenshot check).</summary>
@@ -186,6 +191,12 @@ namespace Frame
             view.Dock = DockStyle.Fill;
             view.Visible = true;
             form.Controls.Add(view);
+            if (function == "EasySetUp")
+            {
+                Button next = new Button { Name = "Next", Text = "Next >", Dock = DockStyle.Bottom };
+                next.Click += (s, e) => _host.Next(view);
+                form.Controls.Add(next);
+            }
             _viewForms[view] = form;
             form.FormClosed += (s, e) =>
             {

@@ -1,10 +1,16 @@
+// The Configuration window with its Device Setup page, opened through the host as the frame opens it (menu function
+// "Configuration"), shown in a form and driven through its header bar, tree, buttons and fields; the results are read
+// from the data set and the device stand-in.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
 using Frame;
+using Telerik.WinControls.UI;
 using Xunit;
 
 namespace LST300DTM.Tests
@@ -12,39 +18,381 @@ namespace LST300DTM.Tests
     public class ConfigurationTests : IDisposable
     {
         private readonly Host _host = new Host();
+        private readonly Form _form = new Form { Width = 800, Height = 700 };
+        private Control _view;
+
+        public ConfigurationTests()
+        {
+            DTMPrintView.SuppressPreview = true;
+            Dlg.TestAnswer = text => { throw new InvalidOperationException("unexpected message: " + text); };
+            _host.Connect();
+        }
 
         public void Dispose()
         {
-            Dlg.TestAnswer = null;
+            // Closing the window with edits left asks to keep them: no.
+            Dlg.TestAnswer = text => DialogResult.No;
             _host.Dispose();
+            _form.Dispose();
+            Dlg.TestAnswer = null;
+            DTMPrintView.SuppressPreview = false;
+            if (DlgHelp.LastWindow != null)
+                DlgHelp.LastWindow.Close();
         }
 
-        private static T Field<T>(object owner, string name)
+        private void Open()
         {
+            _view = _host.OpenView("Configuration");
+            Assert.NotNull(_view);
+            _view.Dock = DockStyle.Fill;
+            _form.Controls.Add(_view);
+            _form.Show();
+            Application.DoEvents();
+        }
+
+        private T Part<T>(string name, object owner = null)
+        {
+            owner = owner ?? _view;
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
         }
 
-        [Fact]
-        public void Explore()
+        private DeviceSetup Page
         {
-            List<string> msgs = new List<string>();
-            Dlg.TestAnswer = t => { msgs.Add(t); Console.WriteLine("MSG: " + t); return DialogResult.Yes; };
-            _host.Connect();
-            Control view = _host.OpenView("Configuration");
-            Console.WriteLine("view null? " + (view == null));
-            var tree = Field<Telerik.WinControls.UI.RadTreeView>(view, "radTreeView1");
-            foreach (var n in tree.Nodes) Dump(n, "");
-            var caption = Field<Label>(view, "lblCaption");
-            Console.WriteLine("caption: " + caption.Text);
-            var ds = Field<Control>(view, "ctrDeviceSetup1");
-            Console.WriteLine("ds visible " + ds.Visible);
-            foreach (string s in msgs) Console.WriteLine(s);
+            get { return Part<DeviceSetup>("ctrDeviceSetup1"); }
         }
 
-        private static void Dump(Telerik.WinControls.UI.RadTreeNode n, string indent)
+        private T Field<T>(string name)
         {
-            Console.WriteLine(indent + n.Text + " tag=" + n.Tag + " vis=" + n.Visible);
-            foreach (var c in n.Nodes) Dump(c, indent + "  ");
+            return Part<T>(name, Page);
+        }
+
+        private ToolStripItem Header(string button)
+        {
+            return Part<DTGHeaderBar>("dtgHeaderBar1").HeaderBarToolStrip.Items[button];
+        }
+
+        private Button Bottom(string button)
+        {
+            return (Button)Part<DTGButtonControl>("dtgButtonControl1").Controls[button];
+        }
+
+        private string Caption
+        {
+            get { return Part<Label>("lblCaption").Text; }
+        }
+
+        private void ClickTreeNode(string text)
+        {
+            RadTreeView tree = Part<RadTreeView>("radTreeView1");
+            TreeNode node = Find(((TreeView)tree).Nodes, text);
+            Assert.NotNull(node);
+            MethodInfo onMouseUp = typeof(RadTreeView).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic);
+            onMouseUp.Invoke(tree, new object[] { new MouseEventArgs(MouseButtons.Left, 1, node.Bounds.X + 2, node.Bounds.Y + 2, 0) });
+        }
+
+        private static TreeNode Find(TreeNodeCollection nodes, string text)
+        {
+            foreach (TreeNode node in nodes)
+            {
+                if (node.Text == text)
+                    return node;
+                TreeNode found = Find(node.Nodes, text);
+                if (found != null)
+                    return found;
+            }
+            return null;
+        }
+
+        private bool NodeShown(string text)
+        {
+            return Find(((TreeView)Part<RadTreeView>("radTreeView1")).Nodes, text) != null;
+        }
+
+        private static void Pick(DTGLblCmbUnit combo, string text)
+        {
+            int index = combo.Items.Cast<object>().ToList().FindIndex(i => i.ToString() == text);
+            Assert.True(index >= 0, text + " is no entry of " + combo.Name);
+            combo.SelectedIndex = index;
+        }
+
+        private static void Type(DTGLabelTextUnit field, string text)
+        {
+            field.Text = text;
+        }
+
+        private void Upload(uint mask)
+        {
+            _host.Device["Coordinator_selectionMask"] = mask;
+            Assert.True(Header("FromDeviceButton").Enabled);
+            Header("FromDeviceButton").PerformClick();
+            Assert.Equal(mask, _host.Value("Coordinator_selectionMask"));
+        }
+
+        [Fact]
+        public void TreeSwitchesPagesAndShowsOpenChannelFlowOnlyInFlowMode()
+        {
+            Open();
+            Upload(2);
+
+            Assert.True(NodeShown("Open Channel Flow"));
+            Assert.True(NodeShown("Totalizer"));
+            ClickTreeNode("Open Channel Flow");
+            Assert.True(Part<Control>("ctrOpenChannelFlow1").Visible);
+            Assert.False(Page.Visible);
+            ClickTreeNode("Alarm Limits");
+            Assert.True(Page.Visible);
+            Assert.False(Part<Control>("ctrOpenChannelFlow1").Visible);
+
+            Upload(4);
+
+            Assert.False(NodeShown("Open Channel Flow"));
+            Assert.False(NodeShown("Totalizer"));
+        }
+        [Fact]
+        public void DataSourceButtonsLoadTheStoredCopyOrTheDeviceOnceAndShowTheSource()
+        {
+            _host.DataSet.PutValue("MVMeasurement_span_Obj_value_0", 2.5f);
+            _host.DataSet.SaveToDatabase();
+            _host.Device["MVMeasurement_span_Obj_value_0"] = 3.75f;
+            List<string> shown = new List<string>();
+            Dlg.TestAnswer = text => { shown.Add(text); return DialogResult.OK; };
+            Open();
+
+            Header("DeviceButton").PerformClick();
+
+            Assert.Equal(3.75f, _host.Value("MVMeasurement_span_Obj_value_0"));
+            Assert.Equal(2, _host.Value("&&private&&CurrentSource"));
+            Assert.EndsWith("Online", Caption);
+            Assert.Single(shown);
+
+            Header("DataBaseButton").PerformClick();
+
+            Assert.Equal(2.5f, _host.Value("MVMeasurement_span_Obj_value_0"));
+            Assert.Equal(1, _host.Value("&&private&&CurrentSource"));
+            Assert.EndsWith("Offline", Caption);
+            Assert.Equal(2, shown.Count);
+        }
+
+        [Fact]
+        public void UploadApplyAndDownloadMoveValuesBetweenDeviceAndDataSetAndAnInvalidEntryIsRefused()
+        {
+            _host.Device["MVMeasurement_emptyDistance_Obj_value_0"] = 5f;
+            Open();
+            Upload(1);
+            DTGLabelTextUnit emptyDistance = Field<DTGLabelTextUnit>("txtEmptyDistance1");
+            Assert.Equal(5f, _host.Value("MVMeasurement_emptyDistance_Obj_value_0"));
+            Assert.Equal("5.000", emptyDistance.Text);
+
+            Type(emptyDistance, "6.25");
+            Pick(Field<DTGLblCmbUnit>("cmbPV1"), "Level");
+            Bottom("Button3").PerformClick();
+
+            Assert.Equal(6.25f, _host.Value("MVMeasurement_emptyDistance_Obj_value_0"));
+            Assert.Equal(6.25f, _host.Device["MVMeasurement_emptyDistance_Obj_value_0"]);
+            Assert.Equal(2u, _host.Device["Mapper_PV_Assignment"]);
+
+            // An entry that is no number: Apply asks, Yes drops it; nothing reaches the data set or the device.
+            Dlg.TestAnswer = text => DialogResult.Yes;
+            Type(emptyDistance, "six");
+            Bottom("Button3").PerformClick();
+
+            Assert.Equal(((LST300SAV.IAlwaysView)_host.AlwaysView).LoadResString("DTM_MBOX_INVALID_DATA"), Dlg.LastText);
+            Assert.Equal("6.250", emptyDistance.Text);
+            Assert.Equal(6.25f, _host.Value("MVMeasurement_emptyDistance_Obj_value_0"));
+            Assert.Equal(6.25f, _host.Device["MVMeasurement_emptyDistance_Obj_value_0"]);
+
+            // To Device sends the data set as it is.
+            _host.DataSet.PutValue("MVMeasurement_span_Obj_value_0", 4.5f);
+            Header("ToDeviceButton").PerformClick();
+
+            Assert.Equal(4.5f, _host.Device["MVMeasurement_span_Obj_value_0"]);
+        }
+
+        [Fact]
+        public void OkAsksToKeepTheEditsAndCancelDropsThem()
+        {
+            Open();
+            Dlg.TestAnswer = text => DialogResult.Yes;
+            Type(Field<DTGLabelTextUnit>("txtSpan1"), "2.75");
+            Bottom("Button1").PerformClick();
+
+            Assert.Equal(((LST300SAV.IAlwaysView)_host.AlwaysView).LoadResString("DTM_SAVE_CHANGES"), Dlg.LastText);
+            Assert.Equal(2.75f, _host.Value("MVMeasurement_span_Obj_value_0"));
+            Assert.Empty(_host.Views);
+
+            Open();
+            Dlg.TestAnswer = text => { throw new InvalidOperationException("unexpected message: " + text); };
+            Type(Field<DTGLabelTextUnit>("txtSpan1"), "1.5");
+            Bottom("Button2").PerformClick();
+
+            Assert.Equal(2.75f, _host.Value("MVMeasurement_span_Obj_value_0"));
+            Assert.Empty(_host.Views);
+        }
+
+        [Fact]
+        public void RightsFollowTheUserLevelAndTheLock()
+        {
+            _host.UserLevel = SV4USER.Operator;
+            Open();
+
+            Assert.False(Bottom("Button3").Visible);
+            Assert.True(Bottom("Button4").Visible);
+            Assert.True(Header("FromDeviceButton").Enabled);
+            Assert.False(Header("ToDeviceButton").Enabled);
+
+            _host.UserLevel = SV4USER.Maintenance;
+
+            Assert.True(Bottom("Button3").Visible);
+            Assert.False(Bottom("Button4").Visible);
+            Assert.True(Header("ToDeviceButton").Enabled);
+
+            _host.FdtLocked = true;
+
+            Assert.False(Bottom("Button3").Visible);
+            Assert.False(Header("ToDeviceButton").Enabled);
+
+            // A connection made while the window is open keeps the lock's rule.
+            _host.Disconnect();
+            _host.Connect();
+
+            Assert.False(Header("ToDeviceButton").Enabled);
+        }
+
+        [Fact]
+        public void PrintHelpAndAboutServeTheView()
+        {
+            Open();
+            Upload(2);
+
+            Header("PrintButton").PerformClick();
+
+            Assert.Equal("DRAVEVIO DTM LST300 HART flow Print.xml", DTMPrintView.LastShown.PrintFileName);
+
+            DlgHelp.LastContextId = -1;
+            Header("HelpButton").PerformClick();
+            Assert.Equal(1053, DlgHelp.LastContextId);
+            DlgHelp.LastContextId = -1;
+            Part<DTGHeaderBar>("dtgHeaderBar1").HelpDTMToolStripMenuItem.PerformClick();
+            Assert.Equal(1053, DlgHelp.LastContextId);
+            DlgHelp.LastContextId = -1;
+            typeof(Control).GetMethod("OnHelpRequested", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(_view, new object[] { new HelpEventArgs(System.Drawing.Point.Empty) });
+            Assert.Equal(1053, DlgHelp.LastContextId);
+
+            Part<DTGHeaderBar>("dtgHeaderBar1").AboutToolStripMenuItem.PerformClick();
+
+            Assert.Equal(_host.InvokeIdOf(_view), _host.Value("&&private_FDT&&FDT_InvokeId"));
+            Assert.Equal("DRAVEVIO.DTM500.Library.DTGAbout", _host.Value("&&private_FDT&&ActiveX_Viewname"));
+            Assert.Equal("IFdtActiveX::OpenActiveXControlRequest", _host.Value("&&private_FDT&&FDT_Operation"));
+        }
+
+        [Fact]
+        public void OperatingModeAndPvAssignmentChooseFieldsAndPrintFile()
+        {
+            Open();
+            Upload(1);
+
+            Assert.False(Field<DTGLblCmbUnit>("cmbUnitFlow1").Visible);
+            Assert.False(Field<DTGLblCmbUnit>("cmbUnitVolume1").Visible);
+            Assert.True(Field<DTGLabelTextUnit>("txtDistanceHighAlarm1").Visible);
+            Assert.False(Field<DTGLabelTextUnit>("txtLevelHighAlarm1").Visible);
+            Assert.False(Field<GroupBox>("grpTotalizer1").Visible);
+            Assert.Equal("DRAVEVIO DTM LST300 HART distance Print.xml", _host.Value("&&private&&PRINT_FILE"));
+
+            _host.Device["Mapper_PV_Assignment"] = 2u;
+            Upload(1);
+
+            Assert.True(Field<DTGLabelTextUnit>("txtLevelHighAlarm1").Visible);
+            Assert.False(Field<DTGLabelTextUnit>("txtDistanceHighAlarm1").Visible);
+            Assert.Equal("DRAVEVIO DTM LST300 HART level Print.xml", _host.Value("&&private&&PRINT_FILE"));
+
+            Upload(4);
+
+            Assert.True(Field<DTGLblCmbUnit>("cmbUnitVolume1").Visible);
+            Assert.True(Field<DTGLabelTextUnit>("txtVolumeHighAlarm1").Visible);
+            Assert.False(Field<DTGLabelTextUnit>("txtLevelHighAlarm1").Visible);
+            Assert.Equal("DRAVEVIO DTM LST300 HART volume Print.xml", _host.Value("&&private&&PRINT_FILE"));
+
+            Upload(2);
+
+            Assert.True(Field<DTGLblCmbUnit>("cmbUnitFlow1").Visible);
+            Assert.True(Field<GroupBox>("grpTotalizer1").Visible);
+            Assert.True(Field<DTGLabelTextUnit>("txtFlowHighAlarm1").Visible);
+            Assert.Equal("DRAVEVIO DTM LST300 HART flow Print.xml", _host.Value("&&private&&PRINT_FILE"));
+        }
+
+        [Fact]
+        public void SetButtonsWriteModeChangeRateAndPvRangeToTheDevice()
+        {
+            Open();
+            Upload(1);
+
+            Pick(Field<DTGLblCmbUnit>("cmbOperateMode1"), "Flow");
+            Field<Button>("btnSet").PerformClick();
+            Type(Field<DTGLabelTextUnit>("txtMaxChangeRate1"), "0.5");
+            Field<Button>("button2").PerformClick();
+            Type(Field<DTGLabelTextUnit>("txtPVUpperRange1"), "3.25");
+            Field<Button>("button1").PerformClick();
+
+            Assert.Equal(2u, _host.Device["Coordinator_selectionMask"]);
+            Assert.Equal(0.5f, _host.Device["FrontEndInterface_rateHartObj_value_0"]);
+            Assert.Equal(3.25f, _host.Device["Mapper_PV_UpperRange"]);
+        }
+
+        [Fact]
+        public void ResetsStartTheirSequencesAndResetConfigurationNeedsAnAccessLevel()
+        {
+            _host.Device["MVMeasurement_span_Obj_value_0"] = 1.25f;
+            Open();
+            Upload(2);
+            Button resetConfiguration = Field<Button>("btnResetConfiguration1");
+            Assert.False(resetConfiguration.Enabled);
+
+            // Service login (the device then allows the reset).
+            _host.DataSet.PutValue("Hart_HartAccessLevel", 3);
+            _host.DataSet.PutValue("Hart_ServiceCode", "3333");
+            Assert.Equal(GeneralCodes.OK, ((LST300SAV.IAlwaysView)_host.AlwaysView).StartSequence("LoginService", true));
+            Assert.True(resetConfiguration.Enabled);
+
+            resetConfiguration.PerformClick();
+
+            Assert.Equal(3.5f, _host.Device["MVMeasurement_span_Obj_value_0"]);
+            Assert.Equal(3.5f, _host.Value("MVMeasurement_span_Obj_value_0"));
+
+            Field<Button>("btnResetIntervalTot1").PerformClick();
+
+            Assert.Equal(0f, _host.Device["MVMeasurement_resettableTotalizer_Obj_value_0"]);
+            Assert.Equal(0f, _host.Value("MVMeasurement_resettableTotalizer_Obj_value_0"));
+        }
+
+        [Fact]
+        public void DistanceUnitChangeRescalesLengthsLimitsAndPvRangeInACommaCulture()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                _host.Device["MVMeasurement_distance_Obj_unit"] = 45u;
+                _host.Device["MVMeasurement_distanceLimits_Obj_value_0"] = 3f;
+                _host.Device["Mapper_PV_UpperRange"] = 4f;
+                Open();
+                Upload(1);
+
+                Pick(Field<DTGLblCmbUnit>("cmbUnitLength1"), "ft");
+                Bottom("Button3").PerformClick();
+
+                Assert.Equal(44u, _host.Device["MVMeasurement_distance_Obj_unit"]);
+                Assert.Equal(4 / 0.3048, (float)_host.Device["MVMeasurement_emptyDistance_Obj_value_0"], 4);
+                Assert.Equal(3.5 / 0.3048, (float)_host.Device["MVMeasurement_span_Obj_value_0"], 4);
+                Assert.Equal(0.3 / 0.3048, (float)_host.Device["MVMeasurement_blanking_Obj_value_0"], 4);
+                Assert.Equal(3 / 0.3048, (float)_host.Device["MVMeasurement_distanceLimits_Obj_value_0"], 4);
+                Assert.Equal(4 / 0.3048, (float)_host.Device["Mapper_PV_UpperRange"], 4);
+                Assert.Equal(44u, _host.Device["Mapper_PV_RangeUnit_0"]);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
     }
 }
