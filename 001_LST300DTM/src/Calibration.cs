@@ -26,14 +26,14 @@ namespace LST300DTM
         #region Constants
 
         /// <summary>
-        /// Constant used to store InvokeId Handle
+        /// Handle of the FDT operation item
         /// </summary>
-        private const int INT_FDT_OPERATION_HDL = -1;
+        private int _intFDTOperationHdl = -1;
 
         /// <summary>
-        /// Constant used to store ActiveX View Name Handle
+        /// Handle of the ActiveX view name item
         /// </summary>
-        private const int INT_FDT_ACTIVE_X_VIEW_NAME_HDL = -1;
+        private int _intFDTActiveXViewNameHdl = -1;
 
         private const string STR_COMPONENT_NAME = "Calibration";
 
@@ -116,7 +116,7 @@ namespace LST300DTM
         /// <summary>
         /// Holds the FDT Invoke Id
         /// </summary>
-        private int _intFDTInvokeIdHdl = INT_FDT_OPERATION_HDL;
+        private int _intFDTInvokeIdHdl = -1;
 
 
 
@@ -331,6 +331,8 @@ namespace LST300DTM
         {
             try
             {
+                _objAppletItemManager.fncUnRegisterView(ctrCalibration1);
+                _objAppletItemManager.fncUnRegisterView(ctrLinearization1);
                 ctrCalibration1.CleanUp();
                 ctrLinearization1.CleanUp();
              
@@ -493,6 +495,7 @@ namespace LST300DTM
                 DTMHelper.ObjAlwaysView = _objAlwaysView;
                 DTMHelper.ObjSvItems = _objSvItems;
                 DTMHelper.ObjDlg = _objDlg;
+                DTMHelper.AppletItemManager = _objAppletItemManager;
                 ctrCalibration1.ObjAlwaysView = _objAlwaysView;
                 ctrLinearization1.ObjAlwaysView = _objAlwaysView;
                 // Control items are registered before the GUI work because the ApplyUserAccess
@@ -789,13 +792,13 @@ namespace LST300DTM
                 if (!_objSvItems.RegisterFDTItems()) // Register common items
                     return ViewResult.vrFailed;
 
-                if (!RegisterUnregisterObjects(lViewHandle, "&&private_FDT&&FDT_InvokeId"))
+                if (!RegisterUnregisterObjects(lViewHandle, "&&private_FDT&&FDT_InvokeId", ref _intFDTInvokeIdHdl))
                     blnReturn = false;
 
-                if (!RegisterUnregisterObjects(lViewHandle, "&&private_FDT&&ActiveX_Viewname"))
+                if (!RegisterUnregisterObjects(lViewHandle, "&&private_FDT&&ActiveX_Viewname", ref _intFDTActiveXViewNameHdl))
                     blnReturn = false;
 
-                if (!RegisterUnregisterObjects(lViewHandle, "&&private_FDT&&FDT_Operation"))
+                if (!RegisterUnregisterObjects(lViewHandle, "&&private_FDT&&FDT_Operation", ref _intFDTOperationHdl))
                     blnReturn = false;
 
                 if (_objSvItems.Register(DataTypeId.DT_UINT8, "&&private&&Connect") == null)
@@ -921,8 +924,8 @@ namespace LST300DTM
                 // the edited values; the ActiveX is closed right after the request.
                 dtgCtrlItemHandler1.CommitDataChanges();
 
-                // Start the calibration download sequence
-                _objFDTManagerRef.NormalSequenceRequest(Guid.NewGuid().ToString(), "CalibrationDownload");
+                // Start the calibration download sequence of the operating mode
+                _objFDTManagerRef.NormalSequenceRequest(Guid.NewGuid().ToString(), GetSequenceToDownload());
     
                 _objSvItems.CloseActivex(_strInvokeID);
             }
@@ -1053,16 +1056,14 @@ namespace LST300DTM
                 _objDlg.DTGErrorMsg(Name, SeverityLevel.silWarning, _objAlwaysView.LoadResString("FDTInvokeIdHdl_FAILED"));
             }
 
-            // INT_FDT_ACTIVE_X_VIEW_NAME_HDL and INT_FDT_OPERATION_HDL are both the constant -1,
-            // so these two writes use the same handle.
-            objValue = _objAppletItemManager.fncPutStringValue(INT_FDT_ACTIVE_X_VIEW_NAME_HDL, "DRAVEVIO.DTM500.Library.DTGAbout");
+            objValue = _objAppletItemManager.fncPutStringValue(_intFDTActiveXViewNameHdl, "DRAVEVIO.DTM500.Library.DTGAbout");
 
             if (objValue != GeneralCodes.fncok)
             {
                 _objDlg.DTGErrorMsg(Name, SeverityLevel.silWarning, _objAlwaysView.LoadResString("FDTActiveXViewNameHdl_FAILED"));
             }
 
-            objValue = _objAppletItemManager.fncPutStringValue(INT_FDT_OPERATION_HDL, "IFdtActiveX::OpenActiveXControlRequest");
+            objValue = _objAppletItemManager.fncPutStringValue(_intFDTOperationHdl, "IFdtActiveX::OpenActiveXControlRequest");
 
             if (objValue != GeneralCodes.fncok)
                 _objDlg.DTGErrorMsg(Name, SeverityLevel.silWarning, _objAlwaysView.LoadResString("FDTOperationHdl_FAILED"));
@@ -1073,14 +1074,12 @@ namespace LST300DTM
         /// </summary>
         /// <param name="viewHandle">View Handle</param>
         /// <param name="objectName">Object Name</param>
+        /// <param name="handle">Receives the item's handle</param>
         /// <returns>True - if success / False - Fails</returns>
-        private bool RegisterUnregisterObjects(int viewHandle, string objectName)
+        private bool RegisterUnregisterObjects(int viewHandle, string objectName, ref int handle)
         {
-            // Every call passes the same _intFDTInvokeIdHdl by reference, so after the three calls
-            // in SetAppletItemManagRef it holds the handle from the last one, the FDT_Operation
-            // item.
             GeneralCodes objReturn = _objAppletItemManager.fncRegisterViewAtAppletItem(objectName, false, viewHandle,
-                                                                                       ref _intFDTInvokeIdHdl, 0, 0);
+                                                                                       ref handle, 0, 0);
 
             if (objReturn != GeneralCodes.fncok)
             {
@@ -1090,10 +1089,6 @@ namespace LST300DTM
                 return false;
             }
 
-            // The item is unregistered right after a successful registration, so this call only
-            // confirms that the item can be registered and fills _intFDTInvokeIdHdl; the view does
-            // not stay registered at it.
-            _objAppletItemManager.fncUnRegisterViewAtAppletItem(viewHandle, _intFDTInvokeIdHdl, false);
             return true;
         }
 

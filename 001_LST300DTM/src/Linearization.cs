@@ -26,8 +26,6 @@ namespace LST300DTM
         public Linearization()
         {
             InitializeComponent();
-            lsT300UserCurve1.ReadUserCurve += new System.EventHandler(UserCurveUserCurve1ReadUserCurve);
-            lsT300UserCurve1.WriteUserCurve += new System.EventHandler(UserCurveUserCurve1WriteUserCurve);
         }
 
         /// <summary>

@@ -83,7 +83,7 @@ public enum DatasetComparisonStatusFlag
 
 public enum DataSetLevel
 {
-    DeviceDataSet = 0,
+    DeviceDataSet = 2,
     FactoryDataSet = 1,
 }
 

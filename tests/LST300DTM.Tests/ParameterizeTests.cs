@@ -71,7 +71,7 @@ namespace LST300DTM.Tests
         }
 
         /// <summary>The user types into a text field (taken when the field is left or the page commits).</summary>
-        private static void Type(DTGLabelTextUnit field, string text)
+        private static void TypeInto(DTGLabelTextUnit field, string text)
         {
             field.Text = text;
         }
@@ -121,7 +121,7 @@ namespace LST300DTM.Tests
             string[] fields = { "cmbIoutforAlarm1", "txtLowAlarm1", "txtHighAlarm1" };
 
             Choose(Find<DTGLblCmbUnit>("dtgLCUAlarmSource"), "Low alarm");
-            Type(Find<DTGLabelTextUnit>("txtLowAlarm1"), "3.7");
+            TypeInto(Find<DTGLabelTextUnit>("txtLowAlarm1"), "3.7");
             Press("Button3");
             Assert.Equal(new[] { false, true, false }, fields.Select(n => Find<Control>(n).Visible));
             Assert.Equal(1u, _host.Device["Current_Out_alarmSelectionSource"]);
@@ -144,8 +144,8 @@ namespace LST300DTM.Tests
             Assert.True(Find<Control>("ctrCommunication1").Visible);
             SourceDevice();
 
-            Type(Find<DTGLabelTextUnit>("txtTag1"), "TANK7");
-            Type(Find<DTGLabelTextUnit>("txtMessage1"), "LEVEL IN TANK 7");
+            TypeInto(Find<DTGLabelTextUnit>("txtTag1"), "TANK7");
+            TypeInto(Find<DTGLabelTextUnit>("txtMessage1"), "LEVEL IN TANK 7");
             Press("Button1");
 
             Assert.True(Closed);
@@ -171,11 +171,11 @@ namespace LST300DTM.Tests
         [Fact]
         public void ApplyAndOkWithTheDatabaseSourceCommitButDoNotDownload()
         {
-            Type(Find<DTGLabelTextUnit>("txtContrast1"), "30");
+            TypeInto(Find<DTGLabelTextUnit>("txtContrast1"), "30");
             Press("Button3");
             Assert.Equal(30u, _host.Value("Hmi_contrast"));
 
-            Type(Find<DTGLabelTextUnit>("txtContrast1"), "35");
+            TypeInto(Find<DTGLabelTextUnit>("txtContrast1"), "35");
             Press("Button1");
             Assert.True(Closed);
             Assert.Equal(35u, _host.Value("Hmi_contrast"));
@@ -187,7 +187,7 @@ namespace LST300DTM.Tests
         public void CancelDiscardsTheEditsAndCloses()
         {
             SourceDevice();
-            Type(Find<DTGLabelTextUnit>("txtContrast1"), "30");
+            TypeInto(Find<DTGLabelTextUnit>("txtContrast1"), "30");
             Press("Button2");
 
             Assert.True(Closed);
