@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.ComponentModel;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
@@ -91,6 +92,7 @@ namespace LST300DTM
         /// </summary>
         internal void ReadMaskConfig()
         {
+            _ulErrorCalcn = 1;
             /* Get the values from the DD*/
             int[] masking = (int[]) DTMHelper.GetObjectValue("Mapper_diagnosisMasking", DataTypeId.VARIABLE_TYPE, true);
 
@@ -113,9 +115,11 @@ namespace LST300DTM
             {
                 if ((ulActiveVariableState & _ulErrorCalcn) != 0)
                 {
-                    if (DiagHelper.HtActiveDiagData.ContainsKey(index)) htabConfigData = (Hashtable)DiagHelper.HtActiveDiagData[index];
-                    if (!DiagHelper.HtActiveDiagData.ContainsKey(index) || htabConfigData.Count == 0 ||
-                        !htabConfigData.ContainsKey("ConfigurationBit"))
+                    // The mask bit is the ConfigurationBit (the bit WriteConfiguration sets), so the
+                    // diagnosis is looked up by it, not by its DiagnosisBit key.
+                    htabConfigData = DiagHelper.HtActiveDiagData.Values.Cast<Hashtable>().FirstOrDefault(h =>
+                        h.ContainsKey("ConfigurationBit") && (int)h["ConfigurationBit"] == index);
+                    if (htabConfigData == null)
                     {
                         // The probe must advance before continue as well, or every later bit would
                         // be tested against the wrong mask.
@@ -340,6 +344,18 @@ namespace LST300DTM
         internal void ClearAllNodes()
         {
             radConfigDiagnosisTree.Nodes.Clear();
+        }
+
+        /// <summary>
+        /// Each time the page is shown, the tree is built anew and the device mask is read into it.
+        /// </summary>
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            if (!Visible) return;
+            ClearAllNodes();
+            InitializeConfig();
+            ReadMaskConfig();
         }
         #endregion
 

@@ -5,10 +5,11 @@
 // The data set holds items by name and by handle. Each item has a typed current value, an optional shadow value (an
 // edit not yet committed), an old value (the current value before its last change) and a stored copy (the database).
 // Views registered at an item get IView.NotifyChanged(itemHandle, false, stateInfo, userLong) when the current value
-// changes, and NotifyChanged(itemHandle, true, 0, userLong) when the shadow value changes if they registered with
-// shadow = true. The state info (bits, see AppletItemState): 8 when the value was read from the device or loaded from the
-// database (a field takes it as its unmodified value), else 0. A new user level (&&private&&UserLevel) is notified
-// twice: as a value (0), then as a state update (16) - the access of every field changes with it.
+// changes, and NotifyChanged(itemHandle, true, 2, userLong) when the shadow value changes if they registered with
+// shadow = true. The state info (bits, see AppletItemState): 2 on every value change (0 means no change, which
+// Calibration skips), plus 8 when the value was read from the device or loaded from the database (a field takes it as
+// its unmodified value). A new user level (&&private&&UserLevel) is notified twice: as a value (2), then as a state
+// update (16) - the access of every field changes with it.
 // A view that registers at an item with fncRegisterViewAtAppletItem is notified once (state info 8) with the item's
 // value; registrations a view makes while it is set up (IView.SetAppletItemManagRef inside fncRegisterView) are notified
 // when the setup has succeeded, so the view knows all its item handles and types by then.
@@ -238,6 +239,9 @@ public class DTGDataSet : IAppletItemManager
         Announce(item, value, 0);
     }
 
+    /// <summary>State info bit of every value notification: the value changed.</summary>
+    private const int ValueChanged = 2;
+
     private void Announce(DTGDataItem item, object value, int stateInfo)
     {
         if (!Equals(item.Current, value))
@@ -257,7 +261,7 @@ public class DTGDataSet : IAppletItemManager
 
     private void Notify(DTGDataItem item, bool shadow, int stateInfo = 0)
     {
-        Send(item, shadow, stateInfo);
+        Send(item, shadow, stateInfo | ValueChanged);
         if (!shadow && item.Name == UserLevelItem)
             Send(item, false, (int)AppletItemState.UpdateStateValue);
         if (!shadow && ItemChanged != null)

@@ -7,7 +7,8 @@ using System; using System.Collections; using System.Collections.Generic; using 
 
 /// <summary>Bits of lStateInfo in IView.NotifyChanged. 16: only the item's state changed (the value is not valid news; the
 /// data set sends it after a new user level, which DTMLabelTextUnitView acts on and the other views skip).
-/// 8 (no member; DTMLabelTextUnitView tests the literal): the value comes from the device or the database.</summary>
+/// 8 (no member; DTMLabelTextUnitView tests the literal): the value comes from the device or the database.
+/// 2 (no member): the value changed - set on every value notification (Calibration skips a notification of 0).</summary>
 public enum AppletItemState
 {
     UpdateStateValue = 16,

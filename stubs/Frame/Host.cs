@@ -122,6 +122,8 @@ namespace Frame
             Control view = (Control)Activator.CreateInstance(type);
             string invokeId = Guid.NewGuid().ToString();
             _views[invokeId] = view;
+            if (function == "EasySetUp")
+                ((IResource)view).IsLaunchedFromEasySetUp();
             if (((IDtmActiveXControl)view).Init(invokeId, function, this))
                 return view;
             _views.Remove(invokeId);
@@ -129,12 +131,17 @@ namespace Frame
             return null;
         }
 
-        /// <summary>The easy-setup wizard's Next on a view: IResource.NextClickedinEasySetup; true when it was the last page.</summary>
+        /// <summary>
+        /// The easy-setup wizard's Next on a view: IResource.NextClickedinEasySetup; the last page is then closed.
+        /// True when it was the last page.
+        /// </summary>
         public bool Next(Control view)
         {
             int index = 0;
             bool last = false, error = false;
             ((IResource)view).NextClickedinEasySetup(ref index, ref last, ref error);
+            if (last && !error)
+                CloseView(InvokeIdOf(view));
             return last;
         }
 

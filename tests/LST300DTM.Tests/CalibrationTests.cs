@@ -299,7 +299,7 @@ namespace LST300DTM.Tests
             CurveButton("Reset");
             // 32 points (the page needs all of them), the 11th lower than the 10th.
             for (int i = 0; i < 32; i++)
-                TypePoint(i, i == 10 ? 31 : i * 3);
+                TypePoint(i, i == 10 ? 20 : i * 3);
             _host.Device.Log.Clear();
 
             CurveButton("WriteCurve");

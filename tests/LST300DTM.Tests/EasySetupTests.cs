@@ -64,6 +64,7 @@ namespace LST300DTM.Tests
             Assert.Equal(5.25f, _host.Value("MVMeasurement_span_Obj_value_0"));
             Assert.Equal(0.45f, _host.Value("MVMeasurement_blanking_Obj_value_0"));
             Assert.Equal(0.2f, _host.Value("FrontEndInterface_rateHartObj_value_0"));
+            Assert.Empty(_host.Views);
         }
     }
 }

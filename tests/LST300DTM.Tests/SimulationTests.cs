@@ -148,7 +148,7 @@ namespace LST300DTM.Tests
             else if (way == "Cancel")
                 Press(2);
             else if (way == "Close menu")
-                ((ToolStripMenuItem)Find<DTGHeaderBar>("dtgHeaderBar1").CloseToolStripMenuItem).PerformClick();
+                Find<DTGHeaderBar>("dtgHeaderBar1").CloseToolStripMenuItem.PerformClick();
             else
                 _host.CloseView(_host.InvokeIdOf(_view));
 
@@ -191,6 +191,7 @@ namespace LST300DTM.Tests
             Assert.Equal("Close", buttons());
             Assert.True(print());
 
+            // Operator and Observer are the levels the view names SV4USER_GUEST and SV4USER_SERVICE.
             _host.FdtLocked = false;
             _host.UserLevel = SV4USER.Operator;
             Assert.Equal("Close", buttons());
