@@ -160,6 +160,9 @@ namespace LST300DTM
         {
             InitializeComponent();
             dtgCtrlItemHandler1.Parent = this;
+            // Added before SetAppletItemManagRef, where the item handler registers the fields of every page.
+            pnlControls.Controls.Add(ctrMonitor1);
+            pnlControls.Controls.Add(ctrDiagnosisConfiguration1);
 
             // events for header bar (Database and Device are wired in InitializeComponent)
             dtgHeaderBar1.IdentficationToolStripMenuItem.Click += IdentficationToolStripMenuItemClick;
@@ -654,6 +657,8 @@ namespace LST300DTM
         private void DtgButtonControl1ApplyButtonClick(object sender, EventArgs e)
         {
             SaveChanges();
+            // The masking page, while shown, writes its checks to the device.
+            if (ctrDiagnosisConfiguration1.Visible) ctrDiagnosisConfiguration1.WriteConfiguration();
         }
 
         /// <summary>
@@ -1169,6 +1174,11 @@ namespace LST300DTM
             ctrOpenChannelFlow1.AlwaysView = _objAlwaysView;
 
             _objAppManager.fncRegisterView(ctrOpenChannelFlow1);
+
+            //Monitor and Masking (its tree is built from the diagnosis configuration, loaded once into static tables)
+            ctrMonitor1.AlwaysView = _objAlwaysView;
+            ctrDiagnosisConfiguration1.SetAlwaysView = _objAlwaysView;
+            if (DiagHelper.HtActiveDiagData.Count == 0) DiagHelper.LoadConfigFileAndStoreData(_svItems, DiagConstants.XMLFILENAME);
         }
 
         /// <summary>
@@ -1619,6 +1629,9 @@ namespace LST300DTM
         private Label lblCaption;
         private DeviceSetup ctrDeviceSetup1;
         private OpenChannelFlow ctrOpenChannelFlow1;
+        // The diagnostics tree pages (sections "Monitor" and "Masking"); the constructor puts them in pnlControls.
+        private readonly Monitor ctrMonitor1 = new Monitor { Dock = DockStyle.Fill };
+        private readonly DiagnosisConfiguration ctrDiagnosisConfiguration1 = new DiagnosisConfiguration { Dock = DockStyle.Fill, Tag = "Masking" };
 
         /// <summary>
         /// Required designer variable.

@@ -724,10 +724,27 @@ public class DTGLabel : Label
 /// <summary>
 /// The page's item handler: registers every parameter field (IRegUnregister) under its parent, looking into containers
 /// but not into a field, and answers for them together.
+/// Register also binds the view's status bar and header bar (the DTGStatusBar / DTGHeaderBar among the children of the
+/// view - the IResource the view passes - or else of the handler's parent), which keep themselves current in the library:
+/// one view registered at &amp;&amp;private&amp;&amp;Connect (connection), &amp;&amp;private&amp;&amp;CurrentSource (1 database,
+/// 2 device), &amp;&amp;private&amp;&amp;UserLevel (user role) and, for the header's identification panel, Hart_tag,
+/// Hart_longTag, Hart_descriptor and Hart_mfrDeviceTypeDisplay; on every notification both bars are set from these items.
+/// UnRegister drops the binding.
 /// </summary>
 public class DTGCtrlItemHandler : UserControl
 {
+    private static readonly string[] BarItems =
+    {
+        "&&private&&Connect", "&&private&&CurrentSource", "&&private&&UserLevel",
+        "Hart_tag", "Hart_longTag", "Hart_descriptor", "Hart_mfrDeviceTypeDisplay",
+    };
+    private static readonly string[] UserRoles = { "Observer", "Operator", "Maintenance", "Service", "Manufacturer" };
     private readonly List<IRegUnregister> _fields = new List<IRegUnregister>();
+    private readonly Dictionary<string, int> _barHandles = new Dictionary<string, int>();
+    private DTGFieldView _barView;
+    private IAppletItemManager _barManager;
+    private DTGStatusBar _statusBar;
+    private DTGHeaderBar _headerBar;
 
     public bool RegisterStatus { get; set; }
 
@@ -737,7 +754,75 @@ public class DTGCtrlItemHandler : UserControl
         Collect(Parent ?? this);
         foreach (IRegUnregister field in _fields)
             field.Register(objAppletItemManager, objResource);
+        BindBars(objAppletItemManager, objResource as Control ?? Parent);
         RegisterStatus = true;
+    }
+
+    private void BindBars(IAppletItemManager manager, Control view)
+    {
+        if (manager == null || view == null)
+            return;
+        foreach (Control child in view.Controls)
+        {
+            _statusBar = _statusBar ?? child as DTGStatusBar;
+            _headerBar = _headerBar ?? child as DTGHeaderBar;
+        }
+        if (_statusBar == null && _headerBar == null)
+            return;
+        _barManager = manager;
+        _barView = new DTGFieldView((h, shadow) => ShowBars());
+        if (manager.fncRegisterView(_barView) != GeneralCodes.OK)
+        {
+            _barView = null;
+            return;
+        }
+        for (int i = 0; i < BarItems.Length && (i < 3 || _headerBar != null); i++)
+        {
+            int hdl;
+            if (manager.GetItemHandle(BarItems[i], out hdl) != GeneralCodes.OK)
+                continue;
+            _barHandles[BarItems[i]] = hdl;
+            manager.fncRegisterViewAtAppletItem(BarItems[i], false, _barView.Handle, ref hdl, 0, 0);
+        }
+        ShowBars();
+    }
+
+    private void ShowBars()
+    {
+        if (InvokeRequired)
+        {
+            BeginInvoke(new Action(ShowBars));
+            return;
+        }
+        if (_barView == null)
+            return;
+        if (_statusBar != null)
+        {
+            _statusBar.ConnectionState = BarNumber(BarItems[0]) > 0 ? ConnectionState.Online : ConnectionState.Disconnected;
+            _statusBar.DataSetSource = BarNumber(BarItems[1]) == (int)DataSource.Device ? DataSource.Device : DataSource.DataBase;
+            int level = BarNumber(BarItems[2]);
+            _statusBar.UserRole = level >= 0 && level < UserRoles.Length ? UserRoles[level] : string.Empty;
+        }
+        if (_headerBar != null)
+        {
+            string tag = BarText(BarItems[3]), longTag = BarText(BarItems[4]);
+            _headerBar.SetIdentification(longTag.Length > 0 ? tag + " (" + longTag + ")" : tag, BarText(BarItems[5]), BarText(BarItems[6]));
+        }
+    }
+
+    private string BarText(string name)
+    {
+        int hdl;
+        string text = string.Empty;
+        if (_barHandles.TryGetValue(name, out hdl))
+            _barManager.fncGetAsString(hdl, ref text, false);
+        return (text ?? string.Empty).Trim();
+    }
+
+    private int BarNumber(string name)
+    {
+        double d;
+        return double.TryParse(BarText(name), NumberStyles.Float, CultureInfo.InvariantCulture, out d) ? (int)d : -1;
     }
 
     private void Collect(Control parent)
@@ -757,6 +842,17 @@ public class DTGCtrlItemHandler : UserControl
         foreach (IRegUnregister field in _fields)
             field.UnRegister();
         _fields.Clear();
+        if (_barView != null)
+        {
+            foreach (int hdl in _barHandles.Values)
+                _barManager.fncUnRegisterViewAtAppletItem(_barView.Handle, hdl, false);
+            _barManager.fncUnRegisterView(_barView);
+        }
+        _barView = null;
+        _barManager = null;
+        _barHandles.Clear();
+        _statusBar = null;
+        _headerBar = null;
         RegisterStatus = false;
     }
 

@@ -307,6 +307,14 @@ namespace DRAVEVIO.DTM500.Library
         public string ToolTipTextDevice { get { return _tipDevice; } set { _tipDevice = value; Tip(_deviceLabel, value); } }
         public string ToolTipTextDeviceValue { get { return _tipDeviceValue; } set { _tipDeviceValue = value; Tip(_deviceValue, value); } }
 
+        /// <summary>The values of the identification panel (DTGCtrlItemHandler.Register keeps them current).</summary>
+        internal void SetIdentification(string tag, string descriptor, string device)
+        {
+            _tagValue.Text = tag;
+            _descValue.Text = descriptor;
+            _deviceValue.Text = device;
+        }
+
         private void SetLayout(BarLayout layout)
         {
             _layout = layout;

@@ -34,6 +34,11 @@ namespace Frame
                 DataTypeId type = (DataTypeId)Enum.Parse(typeof(DataTypeId), e.GetAttribute("type"));
                 Values[name] = DTGDataSet.Coerce(type, e.HasAttribute("device") ? e.GetAttribute("device") : e.GetAttribute("value"), out ok);
             }
+            // The diagnosis mask is six bytes (mask bits 0..47), a start value the description cannot give: the device and
+            // the data set (current and stored copy) start with no diagnosis masked.
+            Values["Mapper_diagnosisMasking"] = new int[6];
+            dataSet.PutValue("Mapper_diagnosisMasking", new int[6]);
+            dataSet.fncSaveParameterToDataBase(Handle("Mapper_diagnosisMasking"));
             _factory = new Dictionary<string, object>(Values);
             XmlElement codes = (XmlElement)description.SelectSingleNode("//Device");
             _factoryCodes = new Dictionary<int, string>

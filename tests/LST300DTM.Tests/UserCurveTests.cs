@@ -162,12 +162,13 @@ namespace LST300DTM.Tests
             _curve.DisplayUserCurve(Points(32));
             Assert.True(_curve.CurveReadyForDownload);
 
-            // Offline the write button does nothing.
+            // Offline the write button does nothing (the Calibration window is disabled while offline).
             _host.Device.Log.Clear();
             _host.Disconnect();
             Click("WriteCurve");
             Assert.Empty(_host.Device.Log);
             _host.Connect();
+            _curve.DisplayUserCurve(Points(32));
             Click("WriteCurve");
             Assert.Contains(new KeyValuePair<string, int>("WriteLinTable_Rec", 0), _host.Device.Log);
             Assert.Equal(32u, _host.Device[COUNT]);

@@ -1,0 +1,152 @@
+// The diagnostics pages of the Configuration window, opened through the host as the frame opens it: Monitor (the device's
+// echo, noise, temperature and output values, Clear Diagnostics History) and Masking (the maskable diagnoses of the
+// diagnosis configuration XML, checked from the device's mask, written back with Apply). Results are read from the
+// data set and the device stand-in.
+using System;
+using System.Collections;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DRAVEVIO.DTM500.Library;
+using Frame;
+using Telerik.WinControls.UI;
+using Xunit;
+
+namespace LST300DTM.Tests
+{
+    public class DiagnosticsTests : IDisposable
+    {
+        private readonly Host _host = new Host();
+        private readonly Form _form = new Form { Width = 800, Height = 700 };
+        private Control _view;
+
+        public DiagnosticsTests()
+        {
+            Dlg.TestAnswer = text => { throw new InvalidOperationException("unexpected message: " + text); };
+            _host.Connect();
+        }
+
+        public void Dispose()
+        {
+            Dlg.TestAnswer = text => DialogResult.No;
+            _host.Dispose();
+            _form.Dispose();
+            Dlg.TestAnswer = null;
+        }
+
+        private static T Part<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        /// <summary>Opens Configuration, uploads from the device and clicks the page's node in the tree.</summary>
+        private Control Open(string page, string field)
+        {
+            _view = _host.OpenView("Configuration");
+            _view.Dock = DockStyle.Fill;
+            _form.Controls.Add(_view);
+            _form.Show();
+            Part<DTGHeaderBar>(_view, "dtgHeaderBar1").HeaderBarToolStrip.Items["FromDeviceButton"].PerformClick();
+            Show(page);
+            Control shown = Part<Control>(_view, field);
+            Assert.True(shown.Visible);
+            return shown;
+        }
+
+        private void Show(string page)
+        {
+            TreeView tree = Part<RadTreeView>(_view, "radTreeView1");
+            TreeNode node = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == page);
+            typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(tree, new object[] { new MouseEventArgs(MouseButtons.Left, 1, node.Bounds.X + 2, node.Bounds.Y + 2, 0) });
+            Application.DoEvents();
+        }
+
+        private void Apply()
+        {
+            ((Button)Part<DTGButtonControl>(_view, "dtgButtonControl1").Controls["Button3"]).PerformClick();
+        }
+
+        /// <summary>The diagnosis nodes of the masking page (below root and category).</summary>
+        private static TreeNode[] Diagnoses(Control masking)
+        {
+            TreeView tree = Part<RadTreeView>(masking, "radConfigDiagnosisTree");
+            return tree.Nodes[0].Nodes.Cast<TreeNode>().SelectMany(c => c.Nodes.Cast<TreeNode>()).ToArray();
+        }
+
+        private static string[] Checked(Control masking)
+        {
+            return Diagnoses(masking).Where(n => n.Checked).Select(n => n.Text).ToArray();
+        }
+
+        [Fact]
+        public void MonitorShowsTheDeviceValuesAndClearsTheDiagnosticsHistory()
+        {
+            Control monitor = Open("Monitor", "ctrMonitor1");
+            _host.DataSet.Engine.ReadCyclic(5);
+
+            Assert.Equal("12", Part<DTGLabelTextUnit>(monitor, "txtGain2").Text);
+            Assert.Equal("88", Part<DTGLabelTextUnit>(monitor, "txtMaxSignalLevel1").Text);
+            Assert.Equal("21.500", Part<DTGLabelTextUnit>(monitor, "txtSensorTemperature1").Text);
+            Assert.Equal("9", Part<DTGLabelTextUnit>(monitor, "txtCurrentOutput1").Text);
+
+            _host.Device.AccessLevel = 1;
+            _host.Device["Mapper_diagnosisConditionNumber"] = 7u;
+            _host.Device.Log.Clear();
+            Part<Button>(monitor, "btnClearDiagnositcsHistory1").PerformClick();
+            Application.DoEvents();
+
+            Assert.Contains(new System.Collections.Generic.KeyValuePair<string, int>("ClearDiagHistory_Rec", 0), _host.Device.Log);
+            Assert.Equal(0u, _host.Device["Mapper_diagnosisConditionNumber"]);
+            Assert.Equal(0u, _host.Value("Mapper_diagnosisConditionNumber"));
+
+            // Apply on another page than Masking leaves the device's mask alone.
+            Apply();
+            Assert.DoesNotContain(_host.Device.Log, e => e.Key == "WriteDiagMasking_Rec");
+        }
+
+        [Fact]
+        public void MaskingShowsTheDeviceMaskAndApplyWritesTheChangedChecks()
+        {
+            // Bits 0 (temperature too high), 4 (lost echo) and 15 (simulation active).
+            _host.Device["Mapper_diagnosisMasking"] = new[] { 0x11, 0x80, 0, 0, 0, 0 };
+            Control masking = Open("Masking", "ctrDiagnosisConfiguration1");
+
+            Assert.Equal(new[] { "Simulation active", "Sensor temperature too high", "Lost echo" }, Checked(masking));
+            Assert.Equal(17, Diagnoses(masking).Length);
+            Assert.DoesNotContain("Lost signal (transducer)", Diagnoses(masking).Select(n => n.Text));
+
+            Diagnoses(masking).Single(n => n.Text == "Lost echo").Checked = false;
+            Diagnoses(masking).Single(n => n.Text == "Totalizer overflow").Checked = true;
+            Apply();
+
+            Assert.Equal(new[] { 0x01, 0x80 | 0x20, 0, 0, 0, 0 }, (int[])_host.Device["Mapper_diagnosisMasking"]);
+
+            // Shown again, the page reads the mask anew (from the first bit).
+            Show("Monitor");
+            Show("Masking");
+            Assert.Equal(new[] { "Simulation active", "Sensor temperature too high", "Totalizer overflow" }, Checked(masking));
+        }
+
+        [Fact]
+        public void TheMaskIsReadAtTheConfigurationBitItIsWrittenAt()
+        {
+            _host.Device["Mapper_diagnosisMasking"] = new[] { 0, 0, 0x10, 0, 0, 0 };
+            Open("Monitor", "ctrMonitor1");
+            Hashtable temperatureTooHigh = (Hashtable)((Hashtable)typeof(Configuration).Assembly.GetType("LST300DTM.DiagHelper")
+                .GetField("HtActiveDiagData").GetValue(null))[0];
+            try
+            {
+                // Diagnosis bit 0 masked at bit 20 of the mask.
+                temperatureTooHigh["ConfigurationBit"] = 20;
+                Show("Masking");
+            }
+            finally
+            {
+                temperatureTooHigh["ConfigurationBit"] = 0;
+            }
+
+            Assert.Equal(new[] { "Sensor temperature too high" }, Checked(Part<Control>(_view, "ctrDiagnosisConfiguration1")));
+        }
+    }
+}
