@@ -115,11 +115,6 @@ namespace LST300DTM.Tests
             combo.SelectedIndex = index;
         }
 
-        private static void Type(DTGLabelTextUnit field, string text)
-        {
-            field.Text = text;
-        }
-
         private void Upload(uint mask)
         {
             _host.Device["Coordinator_selectionMask"] = mask;
@@ -131,8 +126,9 @@ namespace LST300DTM.Tests
         [Fact]
         public void TreeSwitchesPagesAndShowsOpenChannelFlowOnlyInFlowMode()
         {
+            // The data set is in flow mode when the window opens.
+            _host.DataSet.PutValue("Coordinator_selectionMask", 2);
             Open();
-            Upload(2);
 
             Assert.True(NodeShown("Open Channel Flow"));
             Assert.True(NodeShown("Totalizer"));
@@ -183,7 +179,7 @@ namespace LST300DTM.Tests
             Assert.Equal(5f, _host.Value("MVMeasurement_emptyDistance_Obj_value_0"));
             Assert.Equal("5.000", emptyDistance.Text);
 
-            Type(emptyDistance, "6.25");
+            emptyDistance.Text = "6.25";
             Pick(Field<DTGLblCmbUnit>("cmbPV1"), "Level");
             Bottom("Button3").PerformClick();
 
@@ -193,7 +189,7 @@ namespace LST300DTM.Tests
 
             // An entry that is no number: Apply asks, Yes drops it; nothing reaches the data set or the device.
             Dlg.TestAnswer = text => DialogResult.Yes;
-            Type(emptyDistance, "six");
+            emptyDistance.Text = "six";
             Bottom("Button3").PerformClick();
 
             Assert.Equal(((LST300SAV.IAlwaysView)_host.AlwaysView).LoadResString("DTM_MBOX_INVALID_DATA"), Dlg.LastText);
@@ -213,7 +209,7 @@ namespace LST300DTM.Tests
         {
             Open();
             Dlg.TestAnswer = text => DialogResult.Yes;
-            Type(Field<DTGLabelTextUnit>("txtSpan1"), "2.75");
+            Field<DTGLabelTextUnit>("txtSpan1").Text = "2.75";
             Bottom("Button1").PerformClick();
 
             Assert.Equal(((LST300SAV.IAlwaysView)_host.AlwaysView).LoadResString("DTM_SAVE_CHANGES"), Dlg.LastText);
@@ -222,7 +218,7 @@ namespace LST300DTM.Tests
 
             Open();
             Dlg.TestAnswer = text => { throw new InvalidOperationException("unexpected message: " + text); };
-            Type(Field<DTGLabelTextUnit>("txtSpan1"), "1.5");
+            Field<DTGLabelTextUnit>("txtSpan1").Text = "1.5";
             Bottom("Button2").PerformClick();
 
             Assert.Equal(2.75f, _host.Value("MVMeasurement_span_Obj_value_0"));
@@ -329,9 +325,9 @@ namespace LST300DTM.Tests
 
             Pick(Field<DTGLblCmbUnit>("cmbOperateMode1"), "Flow");
             Field<Button>("btnSet").PerformClick();
-            Type(Field<DTGLabelTextUnit>("txtMaxChangeRate1"), "0.5");
+            Field<DTGLabelTextUnit>("txtMaxChangeRate1").Text = "0.5";
             Field<Button>("button2").PerformClick();
-            Type(Field<DTGLabelTextUnit>("txtPVUpperRange1"), "3.25");
+            Field<DTGLabelTextUnit>("txtPVUpperRange1").Text = "3.25";
             Field<Button>("button1").PerformClick();
 
             Assert.Equal(2u, _host.Device["Coordinator_selectionMask"]);
