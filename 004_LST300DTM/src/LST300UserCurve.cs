@@ -1779,9 +1779,10 @@ namespace LST300DTM
         }        
 
         /// <summary>
-        /// Refreshes the control
+        /// Refreshes the control. It hides Control.Refresh instead of overriding it: Mono calls Refresh when
+        /// Enabled changes, and the redraw of a free curve reloads it from the items, dropping the shown points.
         /// </summary>
-        public override void Refresh()
+        public new void Refresh()
         {
             objEquation = objEquationMng;
             if (objEquation != null)

@@ -168,7 +168,6 @@ namespace LST300DTM.Tests
             Click("WriteCurve");
             Assert.Empty(_host.Device.Log);
             _host.Connect();
-            _curve.DisplayUserCurve(Points(32));
             Click("WriteCurve");
             Assert.Contains(new KeyValuePair<string, int>("WriteLinTable_Rec", 0), _host.Device.Log);
             Assert.Equal(32u, _host.Device[COUNT]);
