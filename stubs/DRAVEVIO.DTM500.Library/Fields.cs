@@ -738,7 +738,7 @@ public class DTGCtrlItemHandler : UserControl
         "&&private&&Connect", "&&private&&CurrentSource", "&&private&&UserLevel",
         "Hart_tag", "Hart_longTag", "Hart_descriptor", "Hart_mfrDeviceTypeDisplay",
     };
-    private static readonly string[] UserRoles = { "Observer", "Operator", "Maintenance", "Service", "Manufacturer" };
+    private static readonly string[] UserRoles = { "Observer", "Operator", "Maintenance", "Planning engineer", "OEM service" };
     private readonly List<IRegUnregister> _fields = new List<IRegUnregister>();
     private readonly Dictionary<string, int> _barHandles = new Dictionary<string, int>();
     private DTGFieldView _barView;

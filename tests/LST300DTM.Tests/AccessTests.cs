@@ -1,24 +1,18 @@
 // The Access window (menu "Resets", LST300DTM.Extras) with its Login and Service pages, opened through the host: the
 // user types codes and values into the pages' fields and clicks their buttons; the device stand-in checks the codes
 // (start values in the host's device description: 1111 standard, 2222 advanced, 3333 service).
-using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
-using Frame;
 using Telerik.WinControls.UI;
 using Xunit;
 
 namespace LST300DTM.Tests
 {
-    public class AccessTests : IDisposable
+    public class AccessTests : ViewTest
     {
-        private readonly Host _host = new Host();
-        private readonly Form _form = new Form { Width = 800, Height = 700 };
         private readonly List<string> _shown = new List<string>();
-        private Control _view;
 
         public AccessTests()
         {
@@ -26,36 +20,19 @@ namespace LST300DTM.Tests
             _host.Connect();
         }
 
-        public void Dispose()
+        protected override TreeView Tree
         {
-            _host.Dispose();
-            _form.Dispose();
-            Dlg.TestAnswer = null;
-        }
-
-        private void Open()
-        {
-            _view = _host.OpenView("Resets");
-            Assert.NotNull(_view);
-            _view.Dock = DockStyle.Fill;
-            _form.Controls.Add(_view);
-            _form.Show();
-            Application.DoEvents();
-        }
-
-        private static T Part<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+            get { return Part<RadTreeView>("ExtrasTree"); }
         }
 
         private Control Login
         {
-            get { return Part<Control>(_view, "ctrLogin1"); }
+            get { return Part<Control>("ctrLogin1"); }
         }
 
         private Control Service
         {
-            get { return Part<Control>(_view, "ctrService1"); }
+            get { return Part<Control>("ctrService1"); }
         }
 
         /// <summary>The user types into a field and leaves it.</summary>
@@ -81,29 +58,16 @@ namespace LST300DTM.Tests
             return Part<Control>(page, control).Visible;
         }
 
-        private ToolStripItem Header(string button)
-        {
-            return Part<DTGHeaderBar>(_view, "dtgHeaderBar1").HeaderBarToolStrip.Items[button];
-        }
-
-        private Button Bottom(string button)
-        {
-            return (Button)Part<DTGButtonControl>(_view, "dtgButtonControl1").Controls[button];
-        }
-
         /// <summary>The user clicks a page's node in the tree.</summary>
         private void ShowPage(string text)
         {
-            RadTreeView tree = Part<RadTreeView>(_view, "ExtrasTree");
-            TreeNode node = ((TreeView)tree).Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text == text);
-            MethodInfo onMouseUp = typeof(RadTreeView).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic);
-            onMouseUp.Invoke(tree, new object[] { new MouseEventArgs(MouseButtons.Left, 1, node.Bounds.X + 2, node.Bounds.Y + 2, 0) });
-            Assert.True(Part<Control>(_view, text == "Login" ? "ctrLogin1" : "ctrService1").Visible);
+            ClickNode(text);
+            Assert.True(Part<Control>(text == "Login" ? "ctrLogin1" : "ctrService1").Visible);
         }
 
         private TreeNode ServiceNode
         {
-            get { return ((TreeView)Part<RadTreeView>(_view, "ExtrasTree")).Nodes[0].Nodes.Cast<TreeNode>().FirstOrDefault(n => n.Text == "Service"); }
+            get { return Node("Service"); }
         }
 
         [Theory]
@@ -112,7 +76,7 @@ namespace LST300DTM.Tests
         [InlineData(3, "btnLoginService1", "txtServicePassword1", "3333")]
         public void LoginShowsWhatTheLevelAllowsAndLogoutHidesIt(int level, string button, string field, string code)
         {
-            Open();
+            OpenView("Resets");
 
             LogIn(button, field, code);
 
@@ -143,7 +107,7 @@ namespace LST300DTM.Tests
         [Fact]
         public void WrongCodeIsRefusedWithTheDevicesMessage()
         {
-            Open();
+            OpenView("Resets");
             LogIn("btnLoginStandard1", "txtStandardPassword1", "1111");
             List<bool> aborted = new List<bool>();
             _host.DataSet.Engine.SequenceFinished += (name, wasAborted) => aborted.Add(wasAborted);
@@ -161,7 +125,7 @@ namespace LST300DTM.Tests
         [Fact]
         public void ChangedPasswordsWorkAtTheNextLoginAndTheOldOnesNoLonger()
         {
-            Open();
+            OpenView("Resets");
             LogIn("btnLoginAdvanced1", "txtAdvancedPassword1", "2222");
             Type(Login, "txtStandardPassword3", "4711");
             Click(Login, "btnChangeStandardPassword1");
@@ -184,7 +148,7 @@ namespace LST300DTM.Tests
         [Fact]
         public void ServiceEditsGoToTheDeviceByApplyDownloadAndOkAndUploadReadsBack()
         {
-            Open();
+            OpenView("Resets");
             LogIn("btnLoginService1", "txtServicePassword1", "3333");
             ShowPage("Service");
             _host.Device["FrontEndInterface_lossTime"] = 30u;
@@ -219,7 +183,7 @@ namespace LST300DTM.Tests
         {
             _host.DataSet.PutValue("Coordinator_selectionMask", mask);
             _host.Device.Codes[1] = "4711";
-            Open();
+            OpenView("Resets");
             LogIn("btnLoginService1", "txtServicePassword1", "3333");
             ShowPage("Service");
 
@@ -240,7 +204,7 @@ namespace LST300DTM.Tests
         [Fact]
         public void ClosedWindowNoLongerFollowsTheAccessLevel()
         {
-            Open();
+            OpenView("Resets");
             Control login = Login;
             LogIn("btnLoginService1", "txtServicePassword1", "3333");
             Click(login, "btnLogoutAccessLevel1");

@@ -2,41 +2,22 @@
 // the user navigates the tree, edits fields, clicks the header and bottom buttons and the page buttons; the results are
 // read from the sequences the engine ran, the data set and the device stand-in.
 using System;
-using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
-using Frame;
 using LST300SAV;
 using Telerik.WinControls.UI;
 using Xunit;
 
 namespace LST300DTM.Tests
 {
-    public class CalibrationTests : IDisposable
+    public class CalibrationTests : ViewTest
     {
-        private readonly Host _host = new Host();
-        private readonly Form _form = new Form { Width = 900, Height = 750 };
-        private readonly List<string> _sequences = new List<string>();
-        private Control _view;
-
-        public CalibrationTests()
+        public CalibrationTests() : base(900, 750)
         {
-            Dlg.TestAnswer = text => { throw new InvalidOperationException("unexpected message: " + text); };
+            Dlg.TestAnswer = Unexpected;
             DTMPrintView.SuppressPreview = true;
-            _host.DataSet.Engine.SequenceFinished += (name, aborted) => _sequences.Add(name + (aborted ? " aborted" : ""));
-        }
-
-        public void Dispose()
-        {
-            _host.Dispose();
-            _form.Dispose();
-            Dlg.TestAnswer = null;
-            DTMPrintView.SuppressPreview = false;
-            if (DlgHelp.LastWindow != null)
-                DlgHelp.LastWindow.Close();
         }
 
         /// <summary>The device runs in the mode of the mask; the frame connects, reads the mode and opens Calibration.</summary>
@@ -47,91 +28,26 @@ namespace LST300DTM.Tests
             if (connect)
             {
                 _host.Connect();
-                Assert.Equal(GeneralCodes.OK, ((IAlwaysView)_host.AlwaysView).StartSequence("Upload", false));
+                StartUpload();
             }
             _sequences.Clear();
             _host.Device.Log.Clear();
-            _view = _host.OpenView("Calibration");
-            Assert.NotNull(_view);
-            _view.Dock = DockStyle.Fill;
-            _form.Controls.Add(_view);
-            _form.Show();
-            Application.DoEvents();
+            OpenView("Calibration");
         }
 
-        private static T Part<T>(object owner, string name)
+        protected override TreeView Tree
         {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+            get { return Part<RadTreeView>("tvwCalibrationTree"); }
         }
 
         private Control Page(string name)
         {
-            return Part<Control>(_view, name);
+            return Part<Control>(name);
         }
 
         private T Field<T>(string page, string name)
         {
             return Part<T>(Page(page), name);
-        }
-
-        private DTGHeaderBar Header
-        {
-            get { return Part<DTGHeaderBar>(_view, "dtgHeaderBar1"); }
-        }
-
-        private void Press(int button)
-        {
-            ((Button)Part<DTGButtonControl>(_view, "dtgButtonControl1").Controls["Button" + button]).PerformClick();
-            Application.DoEvents();
-        }
-
-        private void ClickNode(string text)
-        {
-            RadTreeView tree = Part<RadTreeView>(_view, "tvwCalibrationTree");
-            TreeNode node = ((TreeView)tree).Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == text);
-            MethodInfo onMouseUp = typeof(RadTreeView).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic);
-            onMouseUp.Invoke(tree, new object[] { new MouseEventArgs(MouseButtons.Left, 1, node.Bounds.X + 2, node.Bounds.Y + 2, 0) });
-        }
-
-        private ToolStripItem Tool(string button)
-        {
-            return Header.HeaderBarToolStrip.Items[button];
-        }
-
-        private LST300UserCurve Curve
-        {
-            get { return Field<LST300UserCurve>("ctrLinearization1", "lsT300UserCurve1"); }
-        }
-
-        private DataGridView Grid
-        {
-            get { return (DataGridView)Curve.Controls.Find("dgvDataGrid", true).Single(); }
-        }
-
-        private void CurveButton(string item)
-        {
-            ToolStrip strip = Curve.Controls.Find("chartControl1", true).Single().Controls.OfType<ToolStrip>().Single();
-            strip.Items.Cast<ToolStripItem>().Single(i => i.Name == item).PerformClick();
-            Application.DoEvents();
-        }
-
-        /// <summary>Types a point into the curve grid's new row, X then Y (edit, then leave the cell).</summary>
-        private void TypePoint(double x, double y)
-        {
-            int row = Grid.RowCount - 1;
-            foreach (KeyValuePair<int, double> cell in new[] { new KeyValuePair<int, double>(0, x), new KeyValuePair<int, double>(1, y) })
-            {
-                Grid.CurrentCell = Grid[cell.Key, row];
-                Grid.BeginEdit(true);
-                Grid.EditingControl.Text = cell.Value.ToString(CultureInfo.InvariantCulture);
-                Grid.EndEdit();
-                Application.DoEvents();
-            }
-        }
-
-        private static void Pick(DTGLblCmbUnit combo, string text)
-        {
-            combo.SelectedIndex = combo.Items.Cast<object>().ToList().FindIndex(i => i.ToString() == text);
         }
 
         private int Ran(string record)
@@ -174,7 +90,7 @@ namespace LST300DTM.Tests
             Assert.Equal(new[] { download }, _sequences);
             Assert.Equal(1u, _host.Device["MVMeasurement_activateLineariser"]);
             _host.Device["MVMeasurement_activateLineariser"] = 0u;
-            Tool("ToDeviceButton").PerformClick();
+            Header("ToDeviceButton").PerformClick();
             Assert.Equal(new[] { download, download }, _sequences);
             Assert.Equal(1u, _host.Device["MVMeasurement_activateLineariser"]);
         }
@@ -202,9 +118,9 @@ namespace LST300DTM.Tests
         {
             Open(1);
 
-            Header.HeaderBarToolStripPrintButton.PerformClick();
-            Header.HeaderBarToolStripHelpButton.PerformClick();
-            Header.AboutToolStripMenuItem.PerformClick();
+            HeaderBar.HeaderBarToolStripPrintButton.PerformClick();
+            HeaderBar.HeaderBarToolStripHelpButton.PerformClick();
+            HeaderBar.AboutToolStripMenuItem.PerformClick();
 
             Assert.Contains(DTMPrintView.LastShown.Lines, line => line.Contains(":"));
             Assert.Equal(1062, DlgHelp.LastContextId);
@@ -216,7 +132,7 @@ namespace LST300DTM.Tests
         [Fact]
         public void ToDeviceAndPrintFollowTheUserLevelAndTheLock()
         {
-            Func<string> rights = () => Tool("ToDeviceButton").Enabled + "," + Header.HeaderBarToolStripPrintButton.Enabled;
+            Func<string> rights = () => Header("ToDeviceButton").Enabled + "," + HeaderBar.HeaderBarToolStripPrintButton.Enabled;
             Open(1);
             Assert.Equal("True,True", rights());
 
@@ -271,12 +187,12 @@ namespace LST300DTM.Tests
             _host.Device["MVMeasurement_distance_Obj_unit"] = 44u;
             Open(1);
             ClickNode("Linearization");
-            CurveButton("Reset");
+            ClickCurve("Reset");
             for (int i = 0; i < 32; i++)
                 TypePoint(i * 0.25, i * 3);
             _host.Device.Log.Clear();
 
-            CurveButton("WriteCurve");
+            ClickCurve("WriteCurve");
 
             Assert.Equal(1, Ran("WriteLinTable_Rec"));
             Assert.Equal(32u, _host.Device["MVMeasurement_linearizationPointCount"]);
@@ -284,7 +200,7 @@ namespace LST300DTM.Tests
             Assert.Equal(93f, _host.Device["MVMeasurement_linearizationOutputPoint32_Obj_value"]);
 
             _host.Device["MVMeasurement_linearizationOutputPoint32_Obj_value"] = 95f;
-            CurveButton("ReadCurve");
+            ClickCurve("ReadCurve");
 
             Assert.Equal(1, Ran("ReadLinTable_Rec"));
             Assert.Equal(Enumerable.Range(0, 32).Select(i => Convert.ToString(i * 0.25, CultureInfo.InvariantCulture) + ";" + (i == 31 ? 95 : i * 3)), Enumerable.Range(0, Grid.RowCount - 1)
@@ -296,13 +212,13 @@ namespace LST300DTM.Tests
         public void ANonMonotonicCurveIsNotWritten()
         {
             Open(1);
-            CurveButton("Reset");
+            ClickCurve("Reset");
             // 32 points (the page needs all of them), the 11th lower than the 10th.
             for (int i = 0; i < 32; i++)
                 TypePoint(i, i == 10 ? 20 : i * 3);
             _host.Device.Log.Clear();
 
-            CurveButton("WriteCurve");
+            ClickCurve("WriteCurve");
 
             Assert.Equal(0, Ran("WriteLinTable_Rec"));
             Assert.Equal(100f, _host.Device["MVMeasurement_linearizationOutputPoint2_Obj_value"]);

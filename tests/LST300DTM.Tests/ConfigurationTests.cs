@@ -1,59 +1,30 @@
 // The Configuration window with its Device Setup page, opened through the host as the frame opens it (menu function
 // "Configuration"), shown in a form and driven through its header bar, tree, buttons and fields; the results are read
 // from the data set and the device stand-in.
-using System;
 using System.Collections.Generic;
 using System.Globalization;
-using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
-using Frame;
-using Telerik.WinControls.UI;
 using Xunit;
 
 namespace LST300DTM.Tests
 {
-    public class ConfigurationTests : IDisposable
+    public class ConfigurationTests : ViewTest
     {
-        private readonly Host _host = new Host();
-        private readonly Form _form = new Form { Width = 800, Height = 700 };
-        private Control _view;
-
         public ConfigurationTests()
         {
             DTMPrintView.SuppressPreview = true;
-            Dlg.TestAnswer = text => { throw new InvalidOperationException("unexpected message: " + text); };
+            Dlg.TestAnswer = Unexpected;
             _host.Connect();
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             // Closing the window with edits left asks to keep them: no.
             Dlg.TestAnswer = text => DialogResult.No;
-            _host.Dispose();
-            _form.Dispose();
-            Dlg.TestAnswer = null;
-            DTMPrintView.SuppressPreview = false;
-            if (DlgHelp.LastWindow != null)
-                DlgHelp.LastWindow.Close();
-        }
-
-        private void Open()
-        {
-            _view = _host.OpenView("Configuration");
-            Assert.NotNull(_view);
-            _view.Dock = DockStyle.Fill;
-            _form.Controls.Add(_view);
-            _form.Show();
-            Application.DoEvents();
-        }
-
-        private T Part<T>(string name, object owner = null)
-        {
-            owner = owner ?? _view;
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+            base.Dispose();
         }
 
         private DeviceSetup Page
@@ -63,17 +34,7 @@ namespace LST300DTM.Tests
 
         private T Field<T>(string name)
         {
-            return Part<T>(name, Page);
-        }
-
-        private ToolStripItem Header(string button)
-        {
-            return Part<DTGHeaderBar>("dtgHeaderBar1").HeaderBarToolStrip.Items[button];
-        }
-
-        private Button Bottom(string button)
-        {
-            return (Button)Part<DTGButtonControl>("dtgButtonControl1").Controls[button];
+            return Part<T>(Page, name);
         }
 
         private string Caption
@@ -81,38 +42,9 @@ namespace LST300DTM.Tests
             get { return Part<Label>("lblCaption").Text; }
         }
 
-        private void ClickTreeNode(string text)
-        {
-            RadTreeView tree = Part<RadTreeView>("radTreeView1");
-            TreeNode node = Find(((TreeView)tree).Nodes, text);
-            Assert.NotNull(node);
-            MethodInfo onMouseUp = typeof(RadTreeView).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic);
-            onMouseUp.Invoke(tree, new object[] { new MouseEventArgs(MouseButtons.Left, 1, node.Bounds.X + 2, node.Bounds.Y + 2, 0) });
-        }
-
-        private static TreeNode Find(TreeNodeCollection nodes, string text)
-        {
-            foreach (TreeNode node in nodes)
-            {
-                if (node.Text == text)
-                    return node;
-                TreeNode found = Find(node.Nodes, text);
-                if (found != null)
-                    return found;
-            }
-            return null;
-        }
-
         private bool NodeShown(string text)
         {
-            return Find(((TreeView)Part<RadTreeView>("radTreeView1")).Nodes, text) != null;
-        }
-
-        private static void Pick(DTGLblCmbUnit combo, string text)
-        {
-            int index = combo.Items.Cast<object>().ToList().FindIndex(i => i.ToString() == text);
-            Assert.True(index >= 0, text + " is no entry of " + combo.Name);
-            combo.SelectedIndex = index;
+            return Node(text) != null;
         }
 
         private void Upload(uint mask)
@@ -128,14 +60,14 @@ namespace LST300DTM.Tests
         {
             // The data set is in flow mode when the window opens.
             _host.DataSet.PutValue("Coordinator_selectionMask", 2);
-            Open();
+            OpenView("Configuration");
 
             Assert.True(NodeShown("Open Channel Flow"));
             Assert.True(NodeShown("Totalizer"));
-            ClickTreeNode("Open Channel Flow");
+            ClickNode("Open Channel Flow");
             Assert.True(Part<Control>("ctrOpenChannelFlow1").Visible);
             Assert.False(Page.Visible);
-            ClickTreeNode("Alarm Limits");
+            ClickNode("Alarm Limits");
             Assert.True(Page.Visible);
             Assert.False(Part<Control>("ctrOpenChannelFlow1").Visible);
 
@@ -152,7 +84,7 @@ namespace LST300DTM.Tests
             _host.Device["MVMeasurement_span_Obj_value_0"] = 3.75f;
             List<string> shown = new List<string>();
             Dlg.TestAnswer = text => { shown.Add(text); return DialogResult.OK; };
-            Open();
+            OpenView("Configuration");
 
             Header("DeviceButton").PerformClick();
 
@@ -173,7 +105,7 @@ namespace LST300DTM.Tests
         public void UploadApplyAndDownloadMoveValuesBetweenDeviceAndDataSetAndAnInvalidEntryIsRefused()
         {
             _host.Device["MVMeasurement_emptyDistance_Obj_value_0"] = 5f;
-            Open();
+            OpenView("Configuration");
             Upload(1);
             DTGLabelTextUnit emptyDistance = Field<DTGLabelTextUnit>("txtEmptyDistance1");
             Assert.Equal(5f, _host.Value("MVMeasurement_emptyDistance_Obj_value_0"));
@@ -207,7 +139,7 @@ namespace LST300DTM.Tests
         [Fact]
         public void OkAsksToKeepTheEditsAndCancelDropsThem()
         {
-            Open();
+            OpenView("Configuration");
             Dlg.TestAnswer = text => DialogResult.Yes;
             Field<DTGLabelTextUnit>("txtSpan1").Text = "2.75";
             Bottom("Button1").PerformClick();
@@ -216,8 +148,8 @@ namespace LST300DTM.Tests
             Assert.Equal(2.75f, _host.Value("MVMeasurement_span_Obj_value_0"));
             Assert.Empty(_host.Views);
 
-            Open();
-            Dlg.TestAnswer = text => { throw new InvalidOperationException("unexpected message: " + text); };
+            OpenView("Configuration");
+            Dlg.TestAnswer = Unexpected;
             Field<DTGLabelTextUnit>("txtSpan1").Text = "1.5";
             Bottom("Button2").PerformClick();
 
@@ -229,7 +161,7 @@ namespace LST300DTM.Tests
         public void RightsFollowTheUserLevelAndTheLock()
         {
             _host.UserLevel = SV4USER.Operator;
-            Open();
+            OpenView("Configuration");
 
             Assert.False(Bottom("Button3").Visible);
             Assert.True(Bottom("Button4").Visible);
@@ -257,7 +189,7 @@ namespace LST300DTM.Tests
         [Fact]
         public void PrintHelpAndAboutServeTheView()
         {
-            Open();
+            OpenView("Configuration");
             Upload(2);
 
             Header("PrintButton").PerformClick();
@@ -285,7 +217,7 @@ namespace LST300DTM.Tests
         [Fact]
         public void OperatingModeAndPvAssignmentChooseFieldsAndPrintFile()
         {
-            Open();
+            OpenView("Configuration");
             Upload(1);
 
             Assert.False(Field<DTGLblCmbUnit>("cmbUnitFlow1").Visible);
@@ -320,7 +252,7 @@ namespace LST300DTM.Tests
         [Fact]
         public void SetButtonsWriteModeChangeRateAndPvRangeToTheDevice()
         {
-            Open();
+            OpenView("Configuration");
             Upload(1);
 
             Pick(Field<DTGLblCmbUnit>("cmbOperateMode1"), "Flow");
@@ -339,7 +271,7 @@ namespace LST300DTM.Tests
         public void ResetsStartTheirSequencesAndResetConfigurationNeedsAnAccessLevel()
         {
             _host.Device["MVMeasurement_span_Obj_value_0"] = 1.25f;
-            Open();
+            OpenView("Configuration");
             Upload(2);
             Button resetConfiguration = Field<Button>("btnResetConfiguration1");
             Assert.False(resetConfiguration.Enabled);
@@ -371,7 +303,7 @@ namespace LST300DTM.Tests
                 _host.Device["MVMeasurement_distance_Obj_unit"] = 45u;
                 _host.Device["MVMeasurement_distanceLimits_Obj_value_0"] = 3f;
                 _host.Device["Mapper_PV_UpperRange"] = 4f;
-                Open();
+                OpenView("Configuration");
                 Upload(1);
 
                 Pick(Field<DTGLblCmbUnit>("cmbUnitLength1"), "ft");

@@ -2,69 +2,38 @@
 // echo, noise, temperature and output values, Clear Diagnostics History) and Masking (the maskable diagnoses of the
 // diagnosis configuration XML, checked from the device's mask, written back with Apply). Results are read from the
 // data set and the device stand-in.
-using System;
 using System.Collections;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
-using Frame;
 using Telerik.WinControls.UI;
 using Xunit;
 
 namespace LST300DTM.Tests
 {
-    public class DiagnosticsTests : IDisposable
+    public class DiagnosticsTests : ViewTest
     {
-        private readonly Host _host = new Host();
-        private readonly Form _form = new Form { Width = 800, Height = 700 };
-        private Control _view;
-
         public DiagnosticsTests()
         {
-            Dlg.TestAnswer = text => { throw new InvalidOperationException("unexpected message: " + text); };
+            Dlg.TestAnswer = Unexpected;
             _host.Connect();
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             Dlg.TestAnswer = text => DialogResult.No;
-            _host.Dispose();
-            _form.Dispose();
-            Dlg.TestAnswer = null;
-        }
-
-        private static T Part<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+            base.Dispose();
         }
 
         /// <summary>Opens Configuration, uploads from the device and clicks the page's node in the tree.</summary>
         private Control Open(string page, string field)
         {
-            _view = _host.OpenView("Configuration");
-            _view.Dock = DockStyle.Fill;
-            _form.Controls.Add(_view);
-            _form.Show();
-            Part<DTGHeaderBar>(_view, "dtgHeaderBar1").HeaderBarToolStrip.Items["FromDeviceButton"].PerformClick();
-            Show(page);
-            Control shown = Part<Control>(_view, field);
+            OpenView("Configuration");
+            Header("FromDeviceButton").PerformClick();
+            ClickNode(page);
+            Control shown = Part<Control>(field);
             Assert.True(shown.Visible);
             return shown;
-        }
-
-        private void Show(string page)
-        {
-            TreeView tree = Part<RadTreeView>(_view, "radTreeView1");
-            TreeNode node = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == page);
-            typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(tree, new object[] { new MouseEventArgs(MouseButtons.Left, 1, node.Bounds.X + 2, node.Bounds.Y + 2, 0) });
-            Application.DoEvents();
-        }
-
-        private void Apply()
-        {
-            ((Button)Part<DTGButtonControl>(_view, "dtgButtonControl1").Controls["Button3"]).PerformClick();
         }
 
         /// <summary>The diagnosis nodes of the masking page (below root and category).</summary>
@@ -101,7 +70,7 @@ namespace LST300DTM.Tests
             Assert.Equal(0u, _host.Value("Mapper_diagnosisConditionNumber"));
 
             // Apply on another page than Masking leaves the device's mask alone.
-            Apply();
+            Press(3);
             Assert.DoesNotContain(_host.Device.Log, e => e.Key == "WriteDiagMasking_Rec");
         }
 
@@ -118,13 +87,13 @@ namespace LST300DTM.Tests
 
             Diagnoses(masking).Single(n => n.Text == "Lost echo").Checked = false;
             Diagnoses(masking).Single(n => n.Text == "Totalizer overflow").Checked = true;
-            Apply();
+            Press(3);
 
             Assert.Equal(new[] { 0x01, 0x80 | 0x20, 0, 0, 0, 0 }, (int[])_host.Device["Mapper_diagnosisMasking"]);
 
             // Shown again, the page reads the mask anew (from the first bit).
-            Show("Monitor");
-            Show("Masking");
+            ClickNode("Monitor");
+            ClickNode("Masking");
             Assert.Equal(new[] { "Simulation active", "Sensor temperature too high", "Totalizer overflow" }, Checked(masking));
         }
 
@@ -139,7 +108,7 @@ namespace LST300DTM.Tests
             {
                 // Diagnosis bit 0 masked at bit 20 of the mask.
                 temperatureTooHigh["ConfigurationBit"] = 20;
-                Show("Masking");
+                ClickNode("Masking");
             }
             finally
             {

@@ -10,36 +10,23 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
-using Frame;
 using Xunit;
 
 namespace LST300DTM.Tests
 {
-    public class OpenChannelFlowTests : IDisposable
+    public class OpenChannelFlowTests : ViewTest
     {
-        private readonly Host _host = new Host();
-        private readonly Form _form = new Form { Width = 1100, Height = 850 };
-        private Control _view;
         private Control _page;
 
-        public void Dispose()
+        public OpenChannelFlowTests() : base(1100, 850)
+        {
+        }
+
+        public override void Dispose()
         {
             // Closing asks whether to keep edits not applied: no.
             Dlg.TestAnswer = text => DialogResult.No;
-            _form.Close();
-            _host.Dispose();
-            Dlg.TestAnswer = null;
-        }
-
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-        }
-
-        private void Upload()
-        {
-            Assert.Equal(GeneralCodes.OK, ((LST300SAV.IAlwaysView)_host.AlwaysView).StartSequence("Upload", false));
-            Application.DoEvents();
+            base.Dispose();
         }
 
         /// <summary>Device in flow mode with the shape; Configuration opens, uploads, and the user clicks "Open Channel Flow".</summary>
@@ -48,17 +35,10 @@ namespace LST300DTM.Tests
             _host.Connect();
             _host.Device["Coordinator_selectionMask"] = 2u;
             _host.Device["MVMeasurement_openChannelShape"] = shape;
-            _view = _host.OpenView("Configuration");
-            _view.Dock = DockStyle.Fill;
-            _form.Controls.Add(_view);
-            _form.Show();
-            Upload();
-            TreeView tree = Field<TreeView>(_view, "radTreeView1");
-            TreeNode node = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "Open Channel Flow");
-            typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(tree, new object[] { new MouseEventArgs(MouseButtons.Left, 1, node.Bounds.X + 5, node.Bounds.Y + 5, 0) });
-            Application.DoEvents();
-            _page = Field<Control>(_view, "ctrOpenChannelFlow1");
+            OpenView("Configuration");
+            StartUpload();
+            ClickNode("Open Channel Flow");
+            _page = Part<Control>("ctrOpenChannelFlow1");
             Assert.True(_page.Visible);
             return _page.Controls.Find("tblOpenChannelLayout", true)[0].Controls[0];
         }
@@ -100,18 +80,6 @@ namespace LST300DTM.Tests
             return Convert.ToDouble(_host.Value("MVMeasurement_dummyFlowFullRange_Obj_value_0"), CultureInfo.InvariantCulture);
         }
 
-        private LST300UserCurve Curve
-        {
-            get { return Field<LST300UserCurve>(_page, "lsT300UserCurve1"); }
-        }
-
-        /// <summary>A button of the user curve's chart toolbar (ReadCurve, WriteCurve, ...).</summary>
-        private ToolStripItem CurveButton(string name)
-        {
-            ToolStrip strip = Curve.Controls.Find("chartControl1", true)[0].Controls.OfType<ToolStrip>().Single();
-            return strip.Items.Cast<ToolStripItem>().Single(i => i.Tag is Syncfusion.Windows.Forms.Chart.ChartToolBarItem && ((Syncfusion.Windows.Forms.Chart.ChartToolBarItem)i.Tag).Name == name);
-        }
-
         /// <summary>Calculate: Qmax in the data set, the temp copy, and the device (WriteFlowMaxRange); then Generate: 32 points to 100 %.</summary>
         private void CalculateAndGenerate(Control panel, string calculate, string generate, double qmax, double span)
         {
@@ -145,7 +113,7 @@ namespace LST300DTM.Tests
             // The table goes from the curve to the device (the curve's write button; maintenance user, online).
             _host.UserLevel = SV4USER.USER_MAINTENANCE;
             Application.DoEvents();
-            CurveButton("WriteCurve").PerformClick();
+            ClickCurve("WriteCurve");
             Assert.Equal(32u, Convert.ToUInt32(_host.Device["MVMeasurement_linearizationPointCount"]));
             Assert.Equal(0.3, Convert.ToDouble(_host.Device["MVMeasurement_linearizationInputPoint32_Obj_value"]), 4);
             Assert.Equal(100.0, Convert.ToDouble(_host.Device["MVMeasurement_linearizationOutputPoint32_Obj_value"]), 2);
@@ -253,7 +221,7 @@ namespace LST300DTM.Tests
             _host.Device["MVMeasurement_linearizationOutputPoint3_Obj_value"] = 100f;
             _host.UserLevel = SV4USER.USER_MAINTENANCE;
             Application.DoEvents();
-            Assert.Null(Click(CurveButton("ReadCurve").PerformClick));
+            Assert.Null(Click(() => ClickCurve("ReadCurve")));
             Assert.Equal(2f, Curve.GetXPoint(2));
             Assert.Equal(100f, Curve.GetYPoint(2));
         }
@@ -269,7 +237,7 @@ namespace LST300DTM.Tests
                 Type(panel, "txtDiameterofapproachchannelatgaugingsectionDa1", "2");
                 Type(panel, "txtDiameterofthroatD1", "1");
                 _host.Device["MVMeasurement_distance_Obj_unit"] = 44u;
-                Upload();
+                StartUpload();
                 // m -> ft: the factor text "3.28083989501312" (invariant) was read as 328083989501312. (The span is
                 // taken from the device again.)
                 Assert.Equal("ft", ((DTGLabelTextUnit)panel.Controls.Find("txtSpan", true).Single()).CaptionUnit);

@@ -1,73 +1,25 @@
 // The Parameterize window as the host opens it (menu function "Parameterize"): its pages Display, Input Output and
 // Communication, the header bar (data source, upload, download, print, help, about) and the OK/Cancel/Apply buttons.
 // A test acts on the controls as a user does and reads the data set and the device stand-in.
-using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
-using Frame;
 using Xunit;
 
 namespace LST300DTM.Tests
 {
-    public class ParameterizeTests : IDisposable
+    public class ParameterizeTests : ViewTest
     {
-        private readonly Host _host = new Host();
-        private readonly Form _form = new Form { Width = 800, Height = 700 };
-        private readonly Control _view;
-
         public ParameterizeTests()
         {
             Dlg.TestAnswer = text => DialogResult.No;
             _host.Connect();
-            _view = _host.OpenView("Parameterize");
-            Assert.NotNull(_view);
-            _view.Dock = DockStyle.Fill;
-            _form.Controls.Add(_view);
-            _form.Show();
-            Application.DoEvents();
-        }
-
-        public void Dispose()
-        {
-            _host.Dispose();
-            _form.Dispose();
-            Dlg.TestAnswer = null;
-            DTMPrintView.SuppressPreview = false;
-            if (DlgHelp.LastWindow != null)
-                DlgHelp.LastWindow.Close();
-        }
-
-        private T Find<T>(string name) where T : Control
-        {
-            return (T)_view.Controls.Find(name, true).Single();
+            OpenView("Parameterize");
         }
 
         private bool Closed
         {
             get { return !_host.Views.Values.Contains(_view); }
-        }
-
-        private void Header(string button)
-        {
-            Find<DTGHeaderBar>("dtgHeaderBar1").HeaderBarToolStrip.Items[button].PerformClick();
-            Application.DoEvents();
-        }
-
-        /// <summary>Button1 OK, Button2 Cancel, Button3 Apply.</summary>
-        private void Press(string button)
-        {
-            ((Button)Find<DTGButtonControl>("dtgButtonControl1").Controls[button]).PerformClick();
-            Application.DoEvents();
-        }
-
-        /// <summary>The user picks an entry of a combo field by its text.</summary>
-        private static void Choose(DTGLblCmbUnit field, string text)
-        {
-            int index = field.Items.Cast<object>().Select(o => o.ToString()).ToList().IndexOf(text);
-            Assert.True(index >= 0, text);
-            field.SelectedIndex = index;
         }
 
         /// <summary>The user types into a text field (taken when the field is left or the page commits).</summary>
@@ -76,20 +28,10 @@ namespace LST300DTM.Tests
             field.Text = text;
         }
 
-        /// <summary>A mouse click on the page's node in the navigation tree.</summary>
-        private void Navigate(string page)
-        {
-            TreeView tree = Find<TreeView>("radTreeView1");
-            TreeNode node = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == page);
-            MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, node.Bounds.X + 5, node.Bounds.Y + node.Bounds.Height / 2, 0);
-            typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tree, new object[] { click });
-            Application.DoEvents();
-        }
-
         /// <summary>The data source becomes the device (Device button): edits are then downloaded by Apply and OK.</summary>
         private void SourceDevice()
         {
-            Header("DeviceButton");
+            Header("DeviceButton").PerformClick();
             Assert.Equal(2, _host.Value("&&private&&CurrentSource"));
         }
 
@@ -99,13 +41,13 @@ namespace LST300DTM.Tests
             Assert.True(Find<Control>("ctrDisplay1").Visible);
             SourceDevice();
 
-            Choose(Find<DTGLblCmbUnit>("cmbDisplayMode1"), "Mode 11: 3 lines");
-            Press("Button3");
+            Pick(Find<DTGLblCmbUnit>("cmbDisplayMode1"), "Mode 11: 3 lines");
+            Press(3);
             Assert.Equal(11u, _host.Device["Hmi_displayMode_1"]);
             Assert.Equal(new[] { true, true, true, false, false }, new[] { "cmbLine11", "cmbLine21", "cmbLine31", "cmbLine41", "cmbBaragraph1" }.Select(n => Find<Control>(n).Enabled));
 
-            Choose(Find<DTGLblCmbUnit>("cmbDisplayMode2"), "Mode 4: 1 line + bargraph");
-            Press("Button3");
+            Pick(Find<DTGLblCmbUnit>("cmbDisplayMode2"), "Mode 4: 1 line + bargraph");
+            Press(3);
             Assert.Equal(4u, _host.Device["Hmi_displayMode_2"]);
             Assert.Equal(new[] { true, false, false, false, true }, new[] { "cmbLine12", "cmbLine22", "cmbLine32", "cmbLine42", "cmbBaragraph2" }.Select(n => Find<Control>(n).Enabled));
             Assert.False(Closed);
@@ -114,24 +56,24 @@ namespace LST300DTM.Tests
         [Fact]
         public void AlarmSourceAndSelectionShowTheirAlarmFields()
         {
-            Navigate("Input Output");
+            ClickNode("Input Output");
             Assert.True(Find<Control>("ctrInputOutput1").Visible);
             Assert.False(Find<Control>("ctrDisplay1").Visible);
             SourceDevice();
             string[] fields = { "cmbIoutforAlarm1", "txtLowAlarm1", "txtHighAlarm1" };
 
-            Choose(Find<DTGLblCmbUnit>("dtgLCUAlarmSource"), "Low alarm");
+            Pick(Find<DTGLblCmbUnit>("dtgLCUAlarmSource"), "Low alarm");
             TypeInto(Find<DTGLabelTextUnit>("txtLowAlarm1"), "3.7");
-            Press("Button3");
+            Press(3);
             Assert.Equal(new[] { false, true, false }, fields.Select(n => Find<Control>(n).Visible));
             Assert.Equal(1u, _host.Device["Current_Out_alarmSelectionSource"]);
             Assert.Equal(3.7f, _host.Device["Current_Out_alarmLowValue"]);
 
-            Choose(Find<DTGLblCmbUnit>("dtgLCUAlarmSource"), "Selected by I out for alarm");
-            Press("Button3");
+            Pick(Find<DTGLblCmbUnit>("dtgLCUAlarmSource"), "Selected by I out for alarm");
+            Press(3);
             Assert.Equal(new[] { true, false, true }, fields.Select(n => Find<Control>(n).Visible));
-            Choose(Find<DTGLblCmbUnit>("cmbIoutforAlarm1"), "Low alarm");
-            Press("Button3");
+            Pick(Find<DTGLblCmbUnit>("cmbIoutforAlarm1"), "Low alarm");
+            Press(3);
             Assert.Equal(new[] { true, true, false }, fields.Select(n => Find<Control>(n).Visible));
             Assert.Equal(0u, _host.Device["Current_Out_alarmSelectionSource"]);
             Assert.Equal(1u, _host.Device["Current_Out_alarmSelection"]);
@@ -140,13 +82,13 @@ namespace LST300DTM.Tests
         [Fact]
         public void OkCommitsTheHartFieldsDownloadsThemAndCloses()
         {
-            Navigate("Communication");
+            ClickNode("Communication");
             Assert.True(Find<Control>("ctrCommunication1").Visible);
             SourceDevice();
 
             TypeInto(Find<DTGLabelTextUnit>("txtTag1"), "TANK7");
             TypeInto(Find<DTGLabelTextUnit>("txtMessage1"), "LEVEL IN TANK 7");
-            Press("Button1");
+            Press(1);
 
             Assert.True(Closed);
             Assert.Equal("TANK7", _host.Value("Hart_tag"));
@@ -158,12 +100,12 @@ namespace LST300DTM.Tests
         public void UploadAndDownloadRunTheSequencesAlwaysViewRegistered()
         {
             _host.Device["Hmi_contrast"] = 80u;
-            Header("FromDeviceButton");
+            Header("FromDeviceButton").PerformClick();
             Assert.Equal(80u, _host.Value("Hmi_contrast"));
             Assert.Equal("80", Find<DTGLabelTextUnit>("txtContrast1").Text);
 
             _host.DataSet.PutValue("Hmi_language", 2u);
-            Header("ToDeviceButton");
+            Header("ToDeviceButton").PerformClick();
             Assert.Equal(2u, _host.Device["Hmi_language"]);
             Assert.Equal(new[] { "ReadDisplay_Rec", "WriteDisplay_Rec" }, _host.Device.Log.Select(e => e.Key).Where(k => k.EndsWith("Display_Rec")).ToArray());
         }
@@ -172,11 +114,11 @@ namespace LST300DTM.Tests
         public void ApplyAndOkWithTheDatabaseSourceCommitButDoNotDownload()
         {
             TypeInto(Find<DTGLabelTextUnit>("txtContrast1"), "30");
-            Press("Button3");
+            Press(3);
             Assert.Equal(30u, _host.Value("Hmi_contrast"));
 
             TypeInto(Find<DTGLabelTextUnit>("txtContrast1"), "35");
-            Press("Button1");
+            Press(1);
             Assert.True(Closed);
             Assert.Equal(35u, _host.Value("Hmi_contrast"));
             Assert.Equal(50u, _host.Device["Hmi_contrast"]);
@@ -188,7 +130,7 @@ namespace LST300DTM.Tests
         {
             SourceDevice();
             TypeInto(Find<DTGLabelTextUnit>("txtContrast1"), "30");
-            Press("Button2");
+            Press(2);
 
             Assert.True(Closed);
             Assert.Equal(50u, _host.Value("Hmi_contrast"));
@@ -201,11 +143,11 @@ namespace LST300DTM.Tests
             DTMPrintView.SuppressPreview = true;
             DTMPrintView.LastShown = null;
             _host.DataSet.PutValue("Hart_tag", "TANK7");
-            Header("PrintButton");
+            Header("PrintButton").PerformClick();
             Assert.Contains(DTMPrintView.LastShown.Lines, line => line.StartsWith("Tag: TANK7"));
 
             DlgHelp.LastContextId = -1;
-            Header("HelpButton");
+            Header("HelpButton").PerformClick();
             Assert.Equal(1045, DlgHelp.LastContextId);
 
             Find<DTGHeaderBar>("dtgHeaderBar1").AboutToolStripMenuItem.PerformClick();

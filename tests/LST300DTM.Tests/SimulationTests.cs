@@ -6,13 +6,11 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
-using Frame;
-using LST300SAV;
 using Xunit;
 
 namespace LST300DTM.Tests
 {
-    public class SimulationTests : IDisposable
+    public class SimulationTests : ViewTest
     {
         private static readonly string[] Simulated =
         {
@@ -24,24 +22,10 @@ namespace LST300DTM.Tests
             "ElettronicServices_electronicTemperatureSimulation_Obj_value_0", "Current_Out_actualOutputValue",
         };
 
-        private readonly Host _host = new Host();
-        private readonly List<string> _sequences = new List<string>();
-        private readonly Form _form = new Form();
-        private Control _view;
-
         public SimulationTests()
         {
             Dlg.TestAnswer = text => DialogResult.OK;
             DTMPrintView.SuppressPreview = true;
-            _host.DataSet.Engine.SequenceFinished += (name, aborted) => _sequences.Add(name + (aborted ? " aborted" : ""));
-        }
-
-        public void Dispose()
-        {
-            _host.Dispose();
-            _form.Dispose();
-            Dlg.TestAnswer = null;
-            DTMPrintView.SuppressPreview = false;
         }
 
         /// <summary>
@@ -53,30 +37,14 @@ namespace LST300DTM.Tests
             _host.Device["Coordinator_selectionMask"] = mask;
             _host.Device.AccessLevel = 1;
             _host.Connect();
-            Assert.Equal(GeneralCodes.OK, ((IAlwaysView)_host.AlwaysView).StartSequence("Upload", false));
+            StartUpload();
             _sequences.Clear();
-            _view = _host.OpenView("Simulation");
-            Assert.NotNull(_view);
-            _view.Dock = DockStyle.Fill;
-            _form.Controls.Add(_view);
-            _form.Show();
-        }
-
-        private T Find<T>(string name) where T : Control
-        {
-            return (T)_view.Controls.Find(name, true).Single();
-        }
-
-        private void Press(int button)
-        {
-            Find<Button>("Button" + button).PerformClick();
+            OpenView("Simulation");
         }
 
         private void SwitchOn(string combo)
         {
-            DTGLblCmbUnit field = Find<DTGLblCmbUnit>(combo);
-            string on = ((IResource)_host.AlwaysView).GetTextFromResource("On");
-            field.SelectedIndex = field.Items.Cast<object>().ToList().FindIndex(i => i.ToString() == on);
+            Pick(Find<DTGLblCmbUnit>(combo), Resource("On"));
         }
 
         [Theory]
@@ -148,7 +116,7 @@ namespace LST300DTM.Tests
             else if (way == "Cancel")
                 Press(2);
             else if (way == "Close menu")
-                Find<DTGHeaderBar>("dtgHeaderBar1").CloseToolStripMenuItem.PerformClick();
+                HeaderBar.CloseToolStripMenuItem.PerformClick();
             else
                 _host.CloseView(_host.InvokeIdOf(_view));
 
@@ -163,7 +131,7 @@ namespace LST300DTM.Tests
         public void PrintHelpAndAbout()
         {
             Open(1);
-            DTGHeaderBar header = Find<DTGHeaderBar>("dtgHeaderBar1");
+            DTGHeaderBar header = HeaderBar;
 
             header.HeaderBarToolStripPrintButton.PerformClick();
             header.HeaderBarToolStripHelpButton.PerformClick();

@@ -7,45 +7,25 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading;
-using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
-using Frame;
 using Syncfusion.Windows.Forms.Chart;
 using Xunit;
 
 namespace LST300DTM.Tests
 {
-    public class UserCurveTests : IDisposable
+    public class UserCurveTests : ViewTest
     {
         private const string X = "MVMeasurement_linearizationInputPoint{0}_Obj_value";
         private const string Y = "MVMeasurement_linearizationOutputPoint{0}_Obj_value";
         private const string COUNT = "MVMeasurement_linearizationPointCount";
 
-        private readonly Host _host = new Host();
-        private readonly Form _form = new Form { Width = 1100, Height = 850 };
         private readonly LST300UserCurve _curve;
 
-        public UserCurveTests()
+        public UserCurveTests() : base(1100, 850)
         {
             _host.Connect();
-            Control view = _host.OpenView("Calibration");
-            view.Dock = DockStyle.Fill;
-            _form.Controls.Add(view);
-            _form.Show();
-            Application.DoEvents();
-            _curve = (LST300UserCurve)view.Controls.Find("lsT300UserCurve1", true).Single();
-        }
-
-        public void Dispose()
-        {
-            ComDlg.TestFileName = null;
-            _form.Close();
-            _host.Dispose();
-        }
-
-        private DataGridView Grid
-        {
-            get { return (DataGridView)_curve.Controls.Find("dgvDataGrid", true).Single(); }
+            OpenView("Calibration");
+            _curve = Curve;
         }
 
         private string Status
@@ -66,31 +46,10 @@ namespace LST300DTM.Tests
             return Math.Round(x, 4).ToString(CultureInfo.InvariantCulture) + ";" + Math.Round(y, 4).ToString(CultureInfo.InvariantCulture);
         }
 
-        /// <summary>Types a point into the grid's new row, X then Y, as the user does (edit, then leave the cell).</summary>
-        private void TypePoint(string x, string y)
-        {
-            int row = Grid.RowCount - 1;
-            foreach (KeyValuePair<int, string> cell in new[] { new KeyValuePair<int, string>(0, x), new KeyValuePair<int, string>(1, y) })
-            {
-                Grid.CurrentCell = Grid[cell.Key, row];
-                Grid.BeginEdit(true);
-                Grid.EditingControl.Text = cell.Value;
-                Grid.EndEdit();
-                Application.DoEvents();
-            }
-        }
-
         /// <summary>The tooltips of the grid's X or Y cells that report a problem.</summary>
         private string[] Reports(int column)
         {
             return Enumerable.Range(0, Grid.RowCount).Select(r => Grid[column, r].ToolTipText).Where(t => t.Length > 0).ToArray();
-        }
-
-        private void Click(string item)
-        {
-            ToolStrip strip = _curve.Controls.Find("chartControl1", true).Single().Controls.OfType<ToolStrip>().Single();
-            strip.Items.Cast<ToolStripItem>().Single(i => i.Name == item).PerformClick();
-            Application.DoEvents();
         }
 
         /// <summary>n points x = i/2, y = 3i (strictly increasing, inside the limits).</summary>
@@ -115,7 +74,7 @@ namespace LST300DTM.Tests
             Assert.Equal("Curve not ready", Status);
             Assert.False(_curve.CurveReadyForDownload);
 
-            Click("Reset");
+            ClickCurve("Reset");
             for (int i = 0; i < 32; i++)
                 TypePoint((i * 0.5).ToString(CultureInfo.InvariantCulture), (i * 3).ToString(CultureInfo.InvariantCulture));
             Assert.Equal(32, ChartPoints().Length);
@@ -139,16 +98,16 @@ namespace LST300DTM.Tests
             Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
             try
             {
-                Click("Save");
+                ClickCurve("Save");
             }
             finally
             {
                 Thread.CurrentThread.CurrentCulture = culture;
             }
-            Click("Reset");
+            ClickCurve("Reset");
             Assert.Empty(ChartPoints());
 
-            Click("Load");
+            ClickCurve("Load");
 
             Assert.Contains("2.5;50.5", points);
             Assert.Equal(points, ChartPoints());
@@ -165,10 +124,10 @@ namespace LST300DTM.Tests
             // Offline the write button does nothing (the Calibration window is disabled while offline).
             _host.Device.Log.Clear();
             _host.Disconnect();
-            Click("WriteCurve");
+            ClickCurve("WriteCurve");
             Assert.Empty(_host.Device.Log);
             _host.Connect();
-            Click("WriteCurve");
+            ClickCurve("WriteCurve");
             Assert.Contains(new KeyValuePair<string, int>("WriteLinTable_Rec", 0), _host.Device.Log);
             Assert.Equal(32u, _host.Device[COUNT]);
             for (int i = 1; i <= 32; i++)
@@ -183,7 +142,7 @@ namespace LST300DTM.Tests
                 _host.Device[string.Format(X, i)] = i * 1f;
                 _host.Device[string.Format(Y, i)] = i * 10f;
             }
-            Click("ReadCurve");
+            ClickCurve("ReadCurve");
             Assert.Contains(new KeyValuePair<string, int>("ReadLinTable_Rec", 0), _host.Device.Log);
             Assert.Equal(new[] { "1;10", "2;20", "3;30" }, ChartPoints());
             Assert.Equal(new[] { "1;10", "2;20", "3;30" },
@@ -193,7 +152,7 @@ namespace LST300DTM.Tests
         [Fact]
         public void ResetClearsTheCurve()
         {
-            Click("Reset");
+            ClickCurve("Reset");
 
             Assert.Empty(ChartPoints());
             Assert.Equal(1, Grid.RowCount);
