@@ -1329,9 +1329,6 @@ namespace LST300DTM
             RegisterChildGUIs();
 
             MakeTree();
-            // The data set notifies changes only: take the source, connection, lock and mask the items hold now.
-            foreach (string name in new[] { "&&private&&CurrentSource", "&&private&&Connect", "&&private_Fdt&&Locked", "Coordinator_selectionMask" })
-                ((IView)this).NotifyChanged(_svItems.GetItemByName(name).ItemHandle, false, 0, 0);
             // Access is checked after the tree is built, because the enabled state of the buttons
             // depends on role, lock and connection.
             CheckAccess();

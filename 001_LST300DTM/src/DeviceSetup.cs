@@ -303,10 +303,9 @@ namespace LST300DTM
       // for the limit and PV range values, so it must be set before any unit change arrives.
       DTMHelper.objSvItems = this._objSvItems;
 
-      // The data set notifies changes only: apply the PV assignment and the mask the items hold now
-      // (the mask's rules also set the print file).
-      this.NotifyChanged(this._objSvItems.GetItemByName("Mapper_PV_Assignment").ItemHandle, false, 0, 0);
-      this.NotifyChanged(this._objSvItems.GetItemByName("Coordinator_selectionMask").ItemHandle, false, 0, 0);
+      // This runs while the mask and PV assignment still hold the values they had before any
+      // notification. At first registration that is zero, and no print file is set.
+      this.UpdatePrintFileName();
 
       return ViewResult.eOK;
     }

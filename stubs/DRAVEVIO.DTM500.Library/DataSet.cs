@@ -10,9 +10,10 @@
 // Calibration skips), plus 8 when the value was read from the device or loaded from the database (a field takes it as
 // its unmodified value). A new user level (&&private&&UserLevel) is notified twice: as a value (2), then as a state
 // update (16) - the access of every field changes with it.
-// A view that registers at an item with fncRegisterViewAtAppletItem is notified once (state info 8) with the item's
-// value; registrations a view makes while it is set up (IView.SetAppletItemManagRef inside fncRegisterView) are notified
-// when the setup has succeeded, so the view knows all its item handles and types by then.
+// A view that registers at an item with fncRegisterViewAtAppletItem, or with DTGSVItems.Register at an item that holds a
+// value (not a sequence's state item), is notified once (state info 8) with the item's value; registrations a view makes
+// while it is set up (IView.SetAppletItemManagRef inside fncRegisterView) are notified when the setup has succeeded, so
+// the view knows all its item handles and types by then.
 //
 // Plumbing for field controls (all by item handle; get a handle with GetItemHandle(name, out handle)):
 //   DTGDataSet ds = (DTGDataSet)appletItemManager;
@@ -279,10 +280,10 @@ public class DTGDataSet : IAppletItemManager
         }
     }
 
-    /// <summary>Copies the stored (database) values into the data set.</summary>
+    /// <summary>Copies the stored (database) values of the device parameters into the data set.</summary>
     public GeneralCodes LoadFromDatabase()
     {
-        foreach (DTGDataItem item in _byName.Values.ToArray())
+        foreach (DTGDataItem item in _byName.Values.Where(i => (i.Flags & Flags.DeviceVariable) != 0).ToArray())
             SetCurrent(item, item.Stored, FromSource);
         return GeneralCodes.OK;
     }
@@ -459,14 +460,19 @@ public class DTGDataSet : IAppletItemManager
     public GeneralCodes fncRegisterViewAtAppletItem(string p0, bool p1, int p2, ref int p3, int p4, short p5)
     {
         GeneralCodes rc = RegisterAt(p0, DataTypeId.None, p1, p2, p4, out p3, p5);
-        List<int> registered;
-        if (rc != GeneralCodes.OK)
-            return rc;
-        if (!_settingUp.TryGetValue(p2, out registered))
-            NotifyRegistered(p2, p3);
-        else if (!registered.Contains(p3))
-            registered.Add(p3);
+        if (rc == GeneralCodes.OK)
+            NotifyWhenSetUp(p2, p3);
         return rc;
+    }
+
+    /// <summary>Notifies a new registration now, or after the view's set-up when it is being set up.</summary>
+    internal void NotifyWhenSetUp(int viewHandle, int itemHandle)
+    {
+        List<int> registered;
+        if (!_settingUp.TryGetValue(viewHandle, out registered))
+            NotifyRegistered(viewHandle, itemHandle);
+        else if (!registered.Contains(itemHandle))
+            registered.Add(itemHandle);
     }
 
     /// <summary>Gives a view that has registered at an item the item's value once.</summary>
@@ -774,8 +780,13 @@ public class DTGSVItems : IDisposable
     public DTGSVItem Register(DataTypeId p0, string p1, bool p2, DTGSVItemType p3)
     {
         int handle;
+        DTGDataItem held = DataSet.GetItem(p1);
+        bool holdsValue = held != null && held.Current != null;
         if (DataSet.RegisterAt(p1, p0, p2, ViewHandle, 0, out handle) != GeneralCodes.OK)
             return null;
+        // Like fncRegisterViewAtAppletItem, the item's value once; a sequence's state is not announced as if it had ended.
+        if (holdsValue && p3 != DTGSVItemType.SEQUENCE)
+            DataSet.NotifyWhenSetUp(ViewHandle, handle);
         DTGSVItem item = new DTGSVItem { ItemHandle = handle, ItemName = p1, ItemType = p3 };
         _items[p1] = item;
         return item;

@@ -67,6 +67,8 @@ namespace LST300DTM.Tests
             ClickNode("Open Channel Flow");
             Assert.True(Part<Control>("ctrOpenChannelFlow1").Visible);
             Assert.False(Page.Visible);
+            // The shape the data set holds (0, rectangular thin plate) has its panel at open.
+            Assert.Single(Part<Control>("ctrOpenChannelFlow1").Controls.Find("btnCalculate1", true));
             ClickNode("Alarm Limits");
             Assert.True(Page.Visible);
             Assert.False(Part<Control>("ctrOpenChannelFlow1").Visible);
@@ -79,8 +81,11 @@ namespace LST300DTM.Tests
         [Fact]
         public void DataSourceButtonsLoadTheStoredCopyOrTheDeviceOnceAndShowTheSource()
         {
+            // Saved while offline.
+            _host.Disconnect();
             _host.DataSet.PutValue("MVMeasurement_span_Obj_value_0", 2.5f);
             _host.DataSet.SaveToDatabase();
+            _host.Connect();
             _host.Device["MVMeasurement_span_Obj_value_0"] = 3.75f;
             List<string> shown = new List<string>();
             Dlg.TestAnswer = text => { shown.Add(text); return DialogResult.OK; };
@@ -99,6 +104,12 @@ namespace LST300DTM.Tests
             Assert.Equal(1, _host.Value("&&private&&CurrentSource"));
             Assert.EndsWith("Offline", Caption);
             Assert.Equal(2, shown.Count);
+
+            // The database holds device parameters only: the frame stays connected and the device is read again.
+            Assert.True(_host.IsConnected);
+            Assert.True(Header("FromDeviceButton").Enabled);
+            Header("DeviceButton").PerformClick();
+            Assert.Equal(3.75f, _host.Value("MVMeasurement_span_Obj_value_0"));
         }
 
         [Fact]

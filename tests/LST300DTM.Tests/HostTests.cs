@@ -47,10 +47,10 @@ namespace LST300DTM.Tests
         public void DistanceUnitChangeRaisesTheConversionFactor(uint from, uint to, double factor)
         {
             List<string> factors = new List<string>();
-            Dtm.OnDistanceUnitsChanged += (s, e) => factors.Add(e.Object);
             _host.Connect();
-
             UploadWithDeviceUnit(from);
+
+            Dtm.OnDistanceUnitsChanged += (s, e) => factors.Add(e.Object);
             UploadWithDeviceUnit(to);
 
             string text = Assert.Single(factors);
@@ -61,10 +61,10 @@ namespace LST300DTM.Tests
         public void SameDistanceUnitAgainRaisesNothing()
         {
             int count = 0;
-            Dtm.OnDistanceUnitsChanged += (s, e) => count++;
             _host.Connect();
-
             UploadWithDeviceUnit(44);
+
+            Dtm.OnDistanceUnitsChanged += (s, e) => count++;
             UploadWithDeviceUnit(45);
             UploadWithDeviceUnit(45);
 

@@ -135,6 +135,13 @@ namespace LST300DTM.Tests
             Assert.True(Closed);
             Assert.Equal(50u, _host.Value("Hmi_contrast"));
             Assert.Equal(50u, _host.Device["Hmi_contrast"]);
+
+            // Opened again, the window takes the device source the data set holds: Apply downloads.
+            _form.Controls.Clear();
+            OpenView("Parameterize");
+            TypeInto(Find<DTGLabelTextUnit>("txtContrast1"), "30");
+            Press(3);
+            Assert.Equal(30u, _host.Device["Hmi_contrast"]);
         }
 
         [Fact]
