@@ -125,15 +125,20 @@ namespace Frame
             if (function == "EasySetUp")
                 ((IResource)view).IsLaunchedFromEasySetUp();
             if (((IDtmActiveXControl)view).Init(invokeId, function, this))
+            {
+                // The wizard's page shows the device's values: its upload sequence, when connected.
+                if (function == "EasySetUp" && IsConnected)
+                    DataSet.Engine.Start("EasySetup_Upload");
                 return view;
+            }
             _views.Remove(invokeId);
             view.Dispose();
             return null;
         }
 
         /// <summary>
-        /// The easy-setup wizard's Next on a view: IResource.NextClickedinEasySetup; the last page is then closed.
-        /// True when it was the last page.
+        /// The easy-setup wizard's Next on a view: IResource.NextClickedinEasySetup; after the last page the values
+        /// go to the device (its download sequence, when connected) and the page is closed. True when it was the last page.
         /// </summary>
         public bool Next(Control view)
         {
@@ -141,7 +146,11 @@ namespace Frame
             bool last = false, error = false;
             ((IResource)view).NextClickedinEasySetup(ref index, ref last, ref error);
             if (last && !error)
+            {
+                if (IsConnected)
+                    DataSet.Engine.Start("EasySetup_Download");
                 CloseView(InvokeIdOf(view));
+            }
             return last;
         }
 

@@ -124,11 +124,17 @@ namespace LST300DTM.Tests
 
             emptyDistance.Text = "6.25";
             Pick(Field<DTGLblCmbUnit>("cmbPV1"), "Level");
+            Pick(Field<DTGLblCmbUnit>("cmbSV1"), "Level");
             Bottom("Button3").PerformClick();
 
             Assert.Equal(6.25f, _host.Value("MVMeasurement_emptyDistance_Obj_value_0"));
             Assert.Equal(6.25f, _host.Device["MVMeasurement_emptyDistance_Obj_value_0"]);
             Assert.Equal(2u, _host.Device["Mapper_PV_Assignment"]);
+            // The assignments read after the download follow the device: SV stays Level, on a second Apply too.
+            Assert.Equal("Level", Field<DTGLblCmbUnit>("cmbSV1").SelectedItem.ToString());
+            Bottom("Button3").PerformClick();
+            Assert.Equal(2u, _host.Device["Mapper_SV_Assignment"]);
+            Assert.Equal("Level", Field<DTGLblCmbUnit>("cmbSV1").SelectedItem.ToString());
 
             // An entry that is no number: Apply asks, Yes drops it; nothing reaches the data set or the device.
             Dlg.TestAnswer = text => DialogResult.Yes;
