@@ -512,6 +512,7 @@ namespace LST300DTM
 			this.btnClearDiagnositcsHistory1.Size = new System.Drawing.Size(172, 30);
 			this.btnClearDiagnositcsHistory1.TabIndex = 7;
 			this.btnClearDiagnositcsHistory1.Text = "Clear Diagnositcs History";
+			this.btnClearDiagnositcsHistory1.Visible = false;
 			this.btnClearDiagnositcsHistory1.Click += new System.EventHandler(this.btnClearDiagnositcsHistory1_Click);
 			// 
 			// txtMaxSignalLevel1

@@ -1,6 +1,5 @@
-// Stand-in for the maker's DTM library (DRAVEVIO.DTM500.Library): only the members this DTM calls, written from its callers.
-// The DTM's files spell one library value in different ways (shared/notes/compile-gaps.md b.2). Every spelling the code
-// uses is a member here; spellings of one meaning share one value, so code written with either spelling behaves alike.
+// Stand-in for the maker's DTM library (DRAVEVIO.DTM500.Library): its enumerations, only the members this DTM calls,
+// written from its callers.
 namespace DRAVEVIO.DTM500.Library
 {
 using System; using System.Collections; using System.Collections.Generic; using System.Drawing; using System.Globalization; using System.Windows.Forms; using System.Xml;

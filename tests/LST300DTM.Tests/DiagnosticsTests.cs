@@ -1,5 +1,5 @@
 // The diagnostics pages of the Configuration window, opened through the host as the frame opens it: Monitor (the device's
-// echo, noise, temperature and output values, Clear Diagnostics History) and Masking (the maskable diagnoses of the
+// echo, noise, temperature and output values) and Masking (the maskable diagnoses of the
 // diagnosis configuration XML, checked from the device's mask, written back with Apply). Results are read from the
 // data set and the device stand-in.
 using System.Collections;
@@ -49,7 +49,7 @@ namespace LST300DTM.Tests
         }
 
         [Fact]
-        public void MonitorShowsTheDeviceValuesAndClearsTheDiagnosticsHistory()
+        public void MonitorShowsTheDeviceValuesAndApplyLeavesTheMask()
         {
             Control monitor = Open("Monitor", "ctrMonitor1");
             _host.DataSet.Engine.ReadCyclic(5);
@@ -59,17 +59,8 @@ namespace LST300DTM.Tests
             Assert.Equal("21.500", Part<DTGLabelTextUnit>(monitor, "txtSensorTemperature1").Text);
             Assert.Equal("9", Part<DTGLabelTextUnit>(monitor, "txtCurrentOutput1").Text);
 
-            _host.Device.AccessLevel = 1;
-            _host.Device["Mapper_diagnosisConditionNumber"] = 7u;
-            _host.Device.Log.Clear();
-            Part<Button>(monitor, "btnClearDiagnositcsHistory1").PerformClick();
-            Application.DoEvents();
-
-            Assert.Contains(new System.Collections.Generic.KeyValuePair<string, int>("ClearDiagHistory_Rec", 0), _host.Device.Log);
-            Assert.Equal(0u, _host.Device["Mapper_diagnosisConditionNumber"]);
-            Assert.Equal(0u, _host.Value("Mapper_diagnosisConditionNumber"));
-
             // Apply on another page than Masking leaves the device's mask alone.
+            _host.Device.Log.Clear();
             Press(3);
             Assert.DoesNotContain(_host.Device.Log, e => e.Key == "WriteDiagMasking_Rec");
         }
