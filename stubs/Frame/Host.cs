@@ -46,9 +46,6 @@ namespace Frame
             ((IDTMStartAlwaysCallback)AlwaysView).Initialize(this);
             if (DataSet.fncRegisterView(AlwaysView) != GeneralCodes.OK)
                 throw new InvalidOperationException("The always view did not start (is Help\\ResponseCode.xml in " + directory + "?).");
-            // The frame tells the started DTM its settings (user level, lock, culture, connection).
-            foreach (string name in new[] { "&&private&&UserLevel", "&&private_Fdt&&Locked", "&&private&&CountryCode", "&&private&&Connect" })
-                DataSet.Announce(DataSet.GetItem(name), DataSet.GetItem(name).Current);
         }
 
         public DTGDataSet DataSet { get; private set; }
