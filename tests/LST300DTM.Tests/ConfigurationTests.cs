@@ -288,6 +288,7 @@ namespace LST300DTM.Tests
         public void ResetsStartTheirSequencesAndResetConfigurationNeedsAnAccessLevel()
         {
             _host.Device["MVMeasurement_span_Obj_value_0"] = 1.25f;
+            _host.Device["FrontEndInterface_rateHartObj_value_0"] = 2.5f;
             OpenView("Configuration");
             Upload(2);
             Button resetConfiguration = Field<Button>("btnResetConfiguration1");
@@ -303,6 +304,8 @@ namespace LST300DTM.Tests
 
             Assert.Equal(3.5f, _host.Device["MVMeasurement_span_Obj_value_0"]);
             Assert.Equal(3.5f, _host.Value("MVMeasurement_span_Obj_value_0"));
+            Assert.Equal(0f, _host.Value("FrontEndInterface_rateHartObj_value_0"));
+            Assert.Equal("0.000", Field<DTGLabelTextUnit>("txtMaxChangeRate1").Text);
 
             Field<Button>("btnResetIntervalTot1").PerformClick();
 
