@@ -18,7 +18,14 @@ namespace LST300DTM
         public CutThroatFlume()
         {
             InitializeComponent();
+            cmbThroatWidth.SelectedIndexChanged += CmbThroatWidthSelectedIndexChanged;
             SetUnits();
+        }
+
+        private void CmbThroatWidthSelectedIndexChanged(object sender, EventArgs e)
+        {
+            // The full range written by Calculate belongs to the previous selection.
+            button1.Enabled = false;
         }
 
         internal void Initialise()
@@ -39,7 +46,7 @@ namespace LST300DTM
                 // The span is rescaled by the factor from the caller, and the combos are refilled
                 // with the new unit's labels. Any failure, such as a span that is not a number, is
                 // swallowed and leaves the old text in place.
-                string converted = Convert.ToString(Convert.ToDouble(spanText) * factor, CultureInfo.InvariantCulture);
+                string converted = Convert.ToString(Convert.ToDouble(spanText) * factor, CultureInfo.CurrentCulture);
                 txtSpan.Text = converted;
             }
             catch (Exception)
@@ -53,7 +60,7 @@ namespace LST300DTM
             label3.Text = unit;
             label4.Text = unit;
             txtSpan.CaptionUnit = unit;
-            txtSpan.Text = Convert.ToString(DTMHelper.GetFloatObjectValue("MVMeasurement_span_Obj_value_0", false), CultureInfo.InvariantCulture);
+            txtSpan.Text = Convert.ToString(DTMHelper.GetFloatObjectValue("MVMeasurement_span_Obj_value_0", false), CultureInfo.CurrentCulture);
         }
 
         private void BtnCalculate15Click(object sender, EventArgs e)
@@ -65,8 +72,8 @@ namespace LST300DTM
 
             try
             {
-                // This parse uses the current culture, while SetUnits and ChangeValueBasedonUnits
-                // write the span with the invariant culture.
+                // This parse uses the current culture, as SetUnits and ChangeValueBasedonUnits
+                // write the span with the current culture.
                 _spanVal = Convert.ToDouble(txtSpan.Text);
             }
             catch (FormatException)
@@ -87,7 +94,7 @@ namespace LST300DTM
             _maxFlowrateValue = GetMaxFlowrateValue();
             // The result is NaN only when the power function gets a negative base with a
             // fractional exponent, such as a negative span. In that case nothing is written and
-            // Generate stays disabled.
+            // Generate is disabled.
             if (!double.IsNaN(_maxFlowrateValue))
             {
                 button1.Enabled = true;
@@ -97,6 +104,8 @@ namespace LST300DTM
                 DTMHelper.PutObjectValue("MVMeasurement_dummyFlowFullRange_Obj_value_0_temp", _maxFlowrateValue, DataTypeId.Float, false);
                 DTMHelper.ObjAlwaysView.StartSequence("WriteFlowMaxRange", true);
             }
+            else
+                button1.Enabled = false;
         }
 
         private bool ValidateUserInput()
@@ -127,7 +136,7 @@ namespace LST300DTM
                     string value = node.Attributes["value"].Value;
                     if (value.Equals(distanceUnit.ToString()))
                     {
-                        return Convert.ToDouble(node.Attributes["factor"].Value);
+                        return Convert.ToDouble(node.Attributes["factor"].Value, CultureInfo.InvariantCulture);
                     }
                 }
             }
@@ -167,7 +176,7 @@ namespace LST300DTM
                     if (length.Equals(selectedLength))
                     {
                         string exponent = lengthNode.Attributes["n1"].Value;
-                        return Convert.ToDouble(exponent);
+                        return Convert.ToDouble(exponent, CultureInfo.InvariantCulture);
                     }
                 }
             }
@@ -229,7 +238,7 @@ namespace LST300DTM
                                     // width under one length shares the same coefficient. The
                                     // width match only checks that the chosen width exists.
                                     string coefficient = lengthNode.Attributes["K"].Value;
-                                    return Convert.ToDouble(coefficient);
+                                    return Convert.ToDouble(coefficient, CultureInfo.InvariantCulture);
                                 }
                             }
                         }
@@ -349,7 +358,7 @@ namespace LST300DTM
                                     // Whatever unit is shown, the width used in the formula is
                                     // always taken from the "Mt" attribute.
                                     string widthInMeters = widthNode.Attributes["Mt"].Value;
-                                    return Convert.ToDouble(widthInMeters);
+                                    return Convert.ToDouble(widthInMeters, CultureInfo.InvariantCulture);
                                 }
                             }
                         }
@@ -387,7 +396,7 @@ namespace LST300DTM
                     string value = node.Attributes["value"].Value;
                     if (value.Equals(flowRateUnit.ToString()))
                     {
-                        return Convert.ToDouble(node.Attributes["factor"].Value);
+                        return Convert.ToDouble(node.Attributes["factor"].Value, CultureInfo.InvariantCulture);
                     }
                 }
             }
