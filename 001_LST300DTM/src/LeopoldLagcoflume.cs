@@ -19,8 +19,15 @@ namespace LST300DTM
         public LeopoldLagcoflume()
         {
             InitializeComponent();
+            cmbFlumeDiameter.SelectedIndexChanged += CmbFlumeDiameterSelectedIndexChanged;
             SetUnits();
 
+        }
+
+        private void CmbFlumeDiameterSelectedIndexChanged(object sender, EventArgs e)
+        {
+            // The full range written by Calculate belongs to the previous selection.
+            btnGenerate.Enabled = false;
         }
 
         internal void ChangeValueBasedonUnits(double factor)
@@ -33,9 +40,9 @@ namespace LST300DTM
                 FillCombobasedOnUnit();
                 string spanString = txtSpan.Text;
                 // Rescales the span by the conversion factor after the combo has been refilled for
-                // the new unit. The text is written with invariant culture, while the parse in the
-                // calculate handler uses the current culture.
-                string changevalueString = Convert.ToString(Convert.ToDouble(spanString) * factor, CultureInfo.InvariantCulture);
+                // the new unit. The text is written with the current culture, matching the parse in
+                // the calculate handler.
+                string changevalueString = Convert.ToString(Convert.ToDouble(spanString) * factor, CultureInfo.CurrentCulture);
                 txtSpan.Text = changevalueString;
             }
             catch (Exception)
@@ -47,8 +54,8 @@ namespace LST300DTM
             string unit = DTMHelper.GetDistanceUnit();
             label2.Text = unit;
             txtSpan.CaptionUnit = unit;
-            // Seeds the span from the device value, formatted with invariant culture.
-            txtSpan.Text = Convert.ToString(DTMHelper.GetFloatObjectValue("MVMeasurement_span_Obj_value_0", false), CultureInfo.InvariantCulture);
+            // Seeds the span from the device value, formatted with the current culture.
+            txtSpan.Text = Convert.ToString(DTMHelper.GetFloatObjectValue("MVMeasurement_span_Obj_value_0", false), CultureInfo.CurrentCulture);
         }
         internal void Initialise()
         {
@@ -62,8 +69,7 @@ namespace LST300DTM
 
             try
             {
-                // Converts using the current culture, so a decimal point can be misread under a
-                // culture that uses a comma.
+                // Converts using the current culture, matching how the span text is written.
                 _spanVal = Convert.ToDouble(txtSpan.Text);
             }
             catch (FormatException)
@@ -84,6 +90,8 @@ namespace LST300DTM
                 DTMHelper.PutObjectValue("MVMeasurement_dummyFlowFullRange_Obj_value_0_temp", _maxFlowrateValue, DataTypeId.ieeeFloatStdHart, false);
                 DTMHelper.ObjAlwaysView.StartSequence("WriteFlowMaxRange", true);
             }
+            else
+                btnGenerate.Enabled = false;
         }
 
 
@@ -115,7 +123,7 @@ namespace LST300DTM
                     string val = item.Attributes["value"].Value;
                     if (val.Equals(distanceUnit.ToString()))
                     {
-                        return Convert.ToDouble(item.Attributes["factor"].Value);
+                        return Convert.ToDouble(item.Attributes["factor"].Value, CultureInfo.InvariantCulture);
                     }
                 }
             }
@@ -167,7 +175,7 @@ namespace LST300DTM
                     if (val.Equals(distanceValue))
                     {
                         var Exp = item.Attributes["Exp"].Value;
-                        return Convert.ToDouble(Exp);
+                        return Convert.ToDouble(Exp, CultureInfo.InvariantCulture);
                     }
                 }
             }
@@ -216,7 +224,7 @@ namespace LST300DTM
                     if (val.Equals(distanceValue))
                     {
                         var Coeff = item.Attributes["Coeff"].Value;
-                        return Convert.ToDouble(Coeff);
+                        return Convert.ToDouble(Coeff, CultureInfo.InvariantCulture);
                     }
                 }
             }
@@ -369,7 +377,7 @@ namespace LST300DTM
                     string val = item.Attributes["value"].Value;
                     if (val.Equals(flowRateUnit.ToString()))
                     {
-                        return Convert.ToDouble(item.Attributes["factor"].Value);
+                        return Convert.ToDouble(item.Attributes["factor"].Value, CultureInfo.InvariantCulture);
                     }
                 }
             }
