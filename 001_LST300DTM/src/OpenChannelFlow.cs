@@ -89,7 +89,8 @@ namespace LST300DTM
         {
             // This unhooks the handler that RegisterEvents attached. If no always-view was set,
             // _alwaysView is null here.
-            _alwaysView.OnReadLinTablePointsReadSequenceComplete -= ObjAlwaysView_OnReadLinTablePointsReadSequenceComplete;
+            if (_alwaysView != null)
+                _alwaysView.OnReadLinTablePointsReadSequenceComplete -= ObjAlwaysView_OnReadLinTablePointsReadSequenceComplete;
            return DRAVEVIO.DTM500.Library.ViewResult.Ok;
         }
 
