@@ -34,7 +34,14 @@ namespace LST300DTM
         public ParshallFlumes()
         {
             InitializeComponent();
+            cmbThroatWidth.SelectedIndexChanged += CmbThroatWidthSelectedIndexChanged;
             SetUnits();
+        }
+
+        private void CmbThroatWidthSelectedIndexChanged(object sender, EventArgs e)
+        {
+            // The full range written by Calculate belongs to the previous selection.
+            btnGenerate.Enabled = false;
         }
 
 
@@ -53,7 +60,7 @@ namespace LST300DTM
                 // the new unit. A span that is not a number makes this throw, and the catch below
                 // ignores it, so the text stays as it was.
                 var distv = (Convert.ToDouble(distanceVal) * factor);
-                string dist = Convert.ToString(distv, CultureInfo.InvariantCulture);
+                string dist = Convert.ToString(distv, CultureInfo.CurrentCulture);
                 txtSpan.Text = dist;
             }
             catch (Exception)
@@ -68,11 +75,11 @@ namespace LST300DTM
             lblDistanceUnit.Text = captionUnit;
             ((DTGIntermediateTextBox) txtSpan).CaptionUnit = captionUnit;
             // The span field starts from the value stored on the device, written with the
-            // invariant culture.
+            // current culture.
             string val =
                     Convert.ToString(
                         DTMHelper.GetFloatObjectValue("MVMeasurement_span_Obj_value_0", false),
-                        CultureInfo.InvariantCulture);
+                        CultureInfo.CurrentCulture);
             txtSpan.Text = val;
         }
 
@@ -89,8 +96,8 @@ namespace LST300DTM
             }
             try
             {
-                // The span is parsed with the current culture, while SetUnits and
-                // ChangeValueBasedonUnits write it with the invariant culture.
+                // The span is parsed with the current culture, as SetUnits and
+                // ChangeValueBasedonUnits write it with the current culture.
                 _spanVal = Convert.ToDouble(txtSpan.Text);
             }
             catch (FormatException)
@@ -103,7 +110,7 @@ namespace LST300DTM
             // The flow is Coeff * (span * distance factor) ^ Exp, scaled by the flow unit factor.
             // With Coeff 0.5, Exp 1.5, a span of 4 and factors of 1, the result is 0.5 * 8 = 4.
             _maxFlowrateValue = GetMaxFlowrateValue();
-            // A NaN maximum is not written, and Generate stays disabled.
+            // A NaN maximum is not written, and Generate is disabled.
             if (!Double.IsNaN(_maxFlowrateValue))
             {
                 btnGenerate.Enabled = true;
@@ -115,6 +122,8 @@ namespace LST300DTM
                                          DataTypeId.DT_FLOAT, false);
                 DTMHelper.ObjAlwaysView.StartSequence("WriteFlowMaxRange", true);
             }
+            else
+                btnGenerate.Enabled = false;
         }
 
         private bool ValidateUserInput()
@@ -143,7 +152,7 @@ namespace LST300DTM
                 {
                     string value = node.Attributes["value"].Value;
                     if (value.Equals(distanceUnit.ToString()))
-                        return Convert.ToDouble(node.Attributes["factor"].Value);
+                        return Convert.ToDouble(node.Attributes["factor"].Value, CultureInfo.InvariantCulture);
                 }
             }
             // An unlisted unit code gives a factor of 0, not an error.
@@ -198,7 +207,7 @@ namespace LST300DTM
                     if (value.Equals(widthinm))
                     {
                         string coefficient = node.Attributes["Exp"].Value;
-                        return Convert.ToDouble(coefficient);
+                        return Convert.ToDouble(coefficient, CultureInfo.InvariantCulture);
                     }
                 }
             }
@@ -248,7 +257,7 @@ namespace LST300DTM
                     if (value.Equals(widthinm))
                     {
                         string coefficient = node.Attributes["Coeff"].Value;
-                        return Convert.ToDouble(coefficient);
+                        return Convert.ToDouble(coefficient, CultureInfo.InvariantCulture);
                     }
                 }
             }
@@ -396,7 +405,7 @@ namespace LST300DTM
                 {
                     string value = node.Attributes["value"].Value;
                     if (value.Equals(flowRateUnit.ToString()))
-                        return Convert.ToDouble(node.Attributes["factor"].Value);
+                        return Convert.ToDouble(node.Attributes["factor"].Value, CultureInfo.InvariantCulture);
                 }
             }
             return 0;
