@@ -47,6 +47,7 @@ namespace LST300DTM
 
         internal void ChangeValueBasedonUnits(double factor)
         {
+            btnGenerate.Enabled = false;
             try
             {
                 var value = DTMHelper.GetDistanceUnit();
@@ -56,22 +57,22 @@ namespace LST300DTM
                 txtLengthofthroatL1.CaptionUnit = value;
                 txtSpan.CaptionUnit = value;
                 string text = txtHeightofthroatinvertaboveapproachchannelbedp1.Text;
-                // Each field is scaled by the unit factor and written back in invariant culture. A
-                // field that fails to parse throws, and the catch leaves the following fields
-                // unconverted.
-                string convertToString = Convert.ToString(Convert.ToDouble(text) * factor, CultureInfo.InvariantCulture);
+                // Each field is scaled by the unit factor and written back in the current culture.
+                // Empty fields are left as they are. A field that fails to parse throws, and the
+                // catch leaves the following fields unconverted.
+                string convertToString = string.IsNullOrEmpty(text) ? text : Convert.ToString(Convert.ToDouble(text) * factor, CultureInfo.CurrentCulture);
                 txtHeightofthroatinvertaboveapproachchannelbedp1.Text = convertToString;
                 text = txtBasewidthofapproachchannelatgaugingsectionB1.Text;
-                convertToString = Convert.ToString(Convert.ToDouble(text) * factor, CultureInfo.InvariantCulture);
+                convertToString = string.IsNullOrEmpty(text) ? text : Convert.ToString(Convert.ToDouble(text) * factor, CultureInfo.CurrentCulture);
                 txtBasewidthofapproachchannelatgaugingsectionB1.Text = convertToString;
                 text = txtBasewidthofthroatb1.Text;
-                convertToString = Convert.ToString(Convert.ToDouble(text) * factor, CultureInfo.InvariantCulture);
+                convertToString = string.IsNullOrEmpty(text) ? text : Convert.ToString(Convert.ToDouble(text) * factor, CultureInfo.CurrentCulture);
                 txtBasewidthofthroatb1.Text = convertToString;
                 text = txtLengthofthroatL1.Text;
-                convertToString = Convert.ToString(Convert.ToDouble(text) * factor, CultureInfo.InvariantCulture);
+                convertToString = string.IsNullOrEmpty(text) ? text : Convert.ToString(Convert.ToDouble(text) * factor, CultureInfo.CurrentCulture);
                 txtLengthofthroatL1.Text = convertToString;
                 text = txtSpan.Text;
-                convertToString = Convert.ToString(Convert.ToDouble(text) * factor, CultureInfo.InvariantCulture);
+                convertToString = string.IsNullOrEmpty(text) ? text : Convert.ToString(Convert.ToDouble(text) * factor, CultureInfo.CurrentCulture);
                 txtSpan.Text = convertToString;
             }
             catch (Exception)
@@ -94,7 +95,7 @@ namespace LST300DTM
             // The span starts from the device's measurement span. The dimension fields start
             // empty.
             txtSpan.Text = Convert.ToString(DTMHelper.GetFloatObjectValue("MVMeasurement_span_Obj_value_0", false),
-                CultureInfo.InvariantCulture);
+                CultureInfo.CurrentCulture);
         }
 
         private void BtnCalculate4Click(object sender, EventArgs e)
@@ -140,7 +141,8 @@ namespace LST300DTM
                     _maxFlowrateValue, DataTypeId.Float, false);
                 DTMHelper.ObjAlwaysView.StartSequence("WriteFlowMaxRange", true);
             }
-            
+            else
+                btnGenerate.Enabled = false;
         }
 
         private bool ValidateUserInput()
@@ -183,7 +185,7 @@ namespace LST300DTM
                 if (node.Attributes == null) continue;
                 var unit = node.Attributes["value"].Value;
                 if (unit.Equals(distanceUnit.ToString()))
-                    return Convert.ToDouble(node.Attributes["factor"].Value);
+                    return Convert.ToDouble(node.Attributes["factor"].Value, CultureInfo.InvariantCulture);
             }
             // An unmatched unit returns 0. That factor scales every dimension, and so the flow, to
             // zero.
@@ -254,13 +256,13 @@ namespace LST300DTM
                 if (node.Attributes != null)
                 {
                     var _low = node.Attributes["Low"].Value;
-                    var low = Convert.ToDouble(_low);
+                    var low = Convert.ToDouble(_low, CultureInfo.InvariantCulture);
                     var _high = node.Attributes["High"].Value;
-                    var high = Convert.ToDouble(_high);
+                    var high = Convert.ToDouble(_high, CultureInfo.InvariantCulture);
                     // Each row covers the half-open range [Low, High). A ratio equal to a row's
                     // High value falls into the next row.
                     if ((velocitycoefficientcalculation >= low) && (velocitycoefficientcalculation < high))
-                        return Convert.ToDouble(node.Attributes["Cv"].Value);
+                        return Convert.ToDouble(node.Attributes["Cv"].Value, CultureInfo.InvariantCulture);
                 }
             }
 
@@ -288,7 +290,7 @@ namespace LST300DTM
                 if (node.Attributes == null) continue;
                 var unit = node.Attributes["value"].Value;
                 if (unit.Equals(flowRateUnit.ToString()))
-                    return Convert.ToDouble(node.Attributes["factor"].Value);
+                    return Convert.ToDouble(node.Attributes["factor"].Value, CultureInfo.InvariantCulture);
             }
             // An unmatched flow unit gives a factor of 0, so the written full range becomes 0.
             return 0;
@@ -317,8 +319,8 @@ namespace LST300DTM
             {
                 var i = (1.0*j)/31;
                 calcvalues[0][0][j] = _spanVal * i;
-                // Units are read again on every row, so a unit change on the device between
-                // Calculate and Generate is still used here.
+                // Units are read again on every row. A unit change disables Generate until
+                // Calculate runs again.
                 var distanceUnitSelected = DTMHelper.GetUIntObjectValue("MVMeasurement_distance_Obj_unit", false);
                 var distanceFactor = GetDistanceFactor(distanceUnitSelected);
                 var convertdoubleSpan = calcvalues[0][0][j] * distanceFactor;
