@@ -79,6 +79,7 @@ namespace LST300DTM {
 
         internal void ChangeValueBasedonUnits(double factor)
         {
+            btnGenerate.Enabled = false;
             try
             {
                 var currentUnit = DTMHelper.GetDistanceUnit();
@@ -88,21 +89,21 @@ namespace LST300DTM {
                 txtSpan.CaptionUnit = currentUnit;
                 var dispVal = txtSpan.Text;
                 // Each field is rescaled in place by the factor, so calling this twice with the
-                // same factor applies it twice. An empty or non-numeric field throws, and the
-                // catch leaves the remaining fields unconverted.
-                var targetValu4 = Convert.ToString(Convert.ToDouble(dispVal) * factor, System.Globalization.CultureInfo.InvariantCulture);
+                // same factor applies it twice. Empty fields are left as they are. A non-numeric
+                // field throws, and the catch leaves the remaining fields unconverted.
+                var targetValu4 = string.IsNullOrEmpty(dispVal) ? dispVal : Convert.ToString(Convert.ToDouble(dispVal) * factor, System.Globalization.CultureInfo.CurrentCulture);
                 txtSpan.Text = targetValu4;
 
                 dispVal = txtHeightofweircrestaboveupstreambedlevelp1.Text;
-                targetValu4 = Convert.ToString(Convert.ToDouble(dispVal) * factor, System.Globalization.CultureInfo.InvariantCulture);
+                targetValu4 = string.IsNullOrEmpty(dispVal) ? dispVal : Convert.ToString(Convert.ToDouble(dispVal) * factor, System.Globalization.CultureInfo.CurrentCulture);
                 txtHeightofweircrestaboveupstreambedlevelp1.Text = targetValu4;
 
                 dispVal = txtLengthofthecrestindirectionflowL1.Text;
-                targetValu4 = Convert.ToString(Convert.ToDouble(dispVal) * factor, System.Globalization.CultureInfo.InvariantCulture);
+                targetValu4 = string.IsNullOrEmpty(dispVal) ? dispVal : Convert.ToString(Convert.ToDouble(dispVal) * factor, System.Globalization.CultureInfo.CurrentCulture);
                 txtLengthofthecrestindirectionflowL1.Text = targetValu4;
 
                 dispVal = txtWidthoftheweircrestb1.Text;
-                targetValu4 = Convert.ToString(Convert.ToDouble(dispVal) * factor, System.Globalization.CultureInfo.InvariantCulture);
+                targetValu4 = string.IsNullOrEmpty(dispVal) ? dispVal : Convert.ToString(Convert.ToDouble(dispVal) * factor, System.Globalization.CultureInfo.CurrentCulture);
                 txtWidthoftheweircrestb1.Text = targetValu4;
 
 
@@ -118,9 +119,9 @@ namespace LST300DTM {
             txtLengthofthecrestindirectionflowL1.CaptionUnit = currentUnit;
             txtWidthoftheweircrestb1.CaptionUnit = currentUnit;
             txtSpan.CaptionUnit = currentUnit;
-            // Span starts from the device's measurement span, formatted with the invariant
+            // Span starts from the device's measurement span, formatted with the current
             // culture.
-            txtSpan.Text = Convert.ToString(DTMHelper.GetFloatObjectValue("MVMeasurement_span_Obj_value_0", false), System.Globalization.CultureInfo.InvariantCulture);
+            txtSpan.Text = Convert.ToString(DTMHelper.GetFloatObjectValue("MVMeasurement_span_Obj_value_0", false), System.Globalization.CultureInfo.CurrentCulture);
 
         }
 
@@ -137,9 +138,8 @@ namespace LST300DTM {
                 return;
             }
             try {
-                // Parsed with the current culture, while ChangeValueBasedonUnits and SetUnits
-                // write text with the invariant culture. Under a comma-decimal culture, text
-                // written there can parse wrongly or raise FormatException here.
+                // Parsed with the current culture, the same culture ChangeValueBasedonUnits and
+                // SetUnits use to write the text.
                 _crestHeight = Convert.ToDouble(txtHeightofweircrestaboveupstreambedlevelp1.Text);
                 _crestLength = Convert.ToDouble(txtLengthofthecrestindirectionflowL1.Text);
                 _crestWidth = Convert.ToDouble(txtWidthoftheweircrestb1.Text);
@@ -157,7 +157,7 @@ namespace LST300DTM {
             _xmlDocument.Load(xmlFilePath);
             _maxFlowrateValue = GetMaxFlowrateValue();
             // A NaN result means the range check rejected the geometry. In that case nothing is
-            // written and Generate stays as it was.
+            // written and Generate is disabled.
             if (!double.IsNaN(_maxFlowrateValue)) {
                 btnGenerate.Enabled = true;
                 // Both the value and its _temp twin get the same number before the write sequence
@@ -165,6 +165,8 @@ namespace LST300DTM {
                 DTMHelper.PutObjectValue("MVMeasurement_dummyFlowFullRange_Obj_value_0", _maxFlowrateValue, DataTypeId.Float, false);
                 DTMHelper.PutObjectValue("MVMeasurement_dummyFlowFullRange_Obj_value_0_temp", _maxFlowrateValue, DataTypeId.Float, false);
                 DTMHelper.ObjAlwaysView.StartSequence("WriteFlowMaxRange", true);
+            } else {
+                btnGenerate.Enabled = false;
             }
         }
 
@@ -199,7 +201,7 @@ namespace LST300DTM {
             foreach (XmlNode factor in distancefactor[0]) {
                 if (factor.Attributes != null) {
                     var distance = factor.Attributes["value"].Value;
-                    if (distance.Equals(distanceUnit.ToString())) return Convert.ToDouble(factor.Attributes["factor"].Value);
+                    if (distance.Equals(distanceUnit.ToString())) return Convert.ToDouble(factor.Attributes["factor"].Value, System.Globalization.CultureInfo.InvariantCulture);
                 }
             }
             return 0;
@@ -268,13 +270,13 @@ namespace LST300DTM {
             foreach (XmlNode factor in velocityCoefficient[0]) {
                 if (factor.Attributes != null) {
                     var lowval1 = factor.Attributes["Low"].Value;
-                    var lowval = Convert.ToDouble(lowval1);
+                    var lowval = Convert.ToDouble(lowval1, System.Globalization.CultureInfo.InvariantCulture);
                     var highval1 = factor.Attributes["High"].Value;
-                    var highval = Convert.ToDouble(highval1);
+                    var highval = Convert.ToDouble(highval1, System.Globalization.CultureInfo.InvariantCulture);
                     // Ranges are half-open, with Low inclusive and High exclusive. The first
                     // matching row wins, and a value matching no row falls through to a
                     // coefficient of 1.
-                    if (velocitycoefficientcalculation >= lowval && velocitycoefficientcalculation < highval) return Convert.ToDouble(factor.Attributes["Cv"].Value);
+                    if (velocitycoefficientcalculation >= lowval && velocitycoefficientcalculation < highval) return Convert.ToDouble(factor.Attributes["Cv"].Value, System.Globalization.CultureInfo.InvariantCulture);
                 }
             }
             return 1;
@@ -306,7 +308,7 @@ namespace LST300DTM {
             foreach (XmlNode factor in flowUnit[0]) {
                 if (factor.Attributes != null) {
                     var flow = factor.Attributes["value"].Value;
-                    if (flow.Equals(flowRateUnit.ToString())) return Convert.ToDouble(factor.Attributes["factor"].Value);
+                    if (flow.Equals(flowRateUnit.ToString())) return Convert.ToDouble(factor.Attributes["factor"].Value, System.Globalization.CultureInfo.InvariantCulture);
                 }
 
             }
