@@ -31,11 +31,13 @@ namespace LST300DTM
 
         /// <summary>
         /// Rescales the displayed lengths by factor after a unit change. The side slope is a ratio
-        /// and is left alone. If one field fails to parse, the exception is swallowed: fields
-        /// converted before it keep their new values and later ones keep their old text.
+        /// and is left alone, and so are empty fields. If one field fails to parse, the exception is
+        /// swallowed: fields converted before it keep their new values and later ones keep their
+        /// old text. Generate waits for the next Calculate.
         /// </summary>
         internal void ChangeValueBasedonUnits(double factor)
         {
+            btnGenerate.Enabled = false;
             try
             {
                 string displayUnit = DTMHelper.GetDistanceUnit();
@@ -46,28 +48,28 @@ namespace LST300DTM
                 txtSpan.CaptionUnit = displayUnit;
 
                 var spanConverted = txtSpan.Text;
-                spanConverted = Convert.ToString(Convert.ToDouble(spanConverted) * factor,
-                    CultureInfo.InvariantCulture);
+                spanConverted = string.IsNullOrEmpty(spanConverted) ? spanConverted : Convert.ToString(Convert.ToDouble(spanConverted) * factor,
+                    CultureInfo.CurrentCulture);
                 txtSpan.Text = spanConverted;
 
                 spanConverted = txtHeightofthroatinvertaboveapproachchannelbedp2.Text;
-                spanConverted = Convert.ToString(Convert.ToDouble(spanConverted) * factor,
-                    CultureInfo.InvariantCulture);
+                spanConverted = string.IsNullOrEmpty(spanConverted) ? spanConverted : Convert.ToString(Convert.ToDouble(spanConverted) * factor,
+                    CultureInfo.CurrentCulture);
                 txtHeightofthroatinvertaboveapproachchannelbedp2.Text = spanConverted;
 
                 spanConverted = txtBasewidthofapproachchannelatgaugingsectionB2.Text;
-                spanConverted = Convert.ToString(Convert.ToDouble(spanConverted) * factor,
-                    CultureInfo.InvariantCulture);
+                spanConverted = string.IsNullOrEmpty(spanConverted) ? spanConverted : Convert.ToString(Convert.ToDouble(spanConverted) * factor,
+                    CultureInfo.CurrentCulture);
                 txtBasewidthofapproachchannelatgaugingsectionB2.Text = spanConverted;
 
                 spanConverted = txtBasewidthofthroatb2.Text;
-                spanConverted = Convert.ToString(Convert.ToDouble(spanConverted) * factor,
-                    CultureInfo.InvariantCulture);
+                spanConverted = string.IsNullOrEmpty(spanConverted) ? spanConverted : Convert.ToString(Convert.ToDouble(spanConverted) * factor,
+                    CultureInfo.CurrentCulture);
                 txtBasewidthofthroatb2.Text = spanConverted;
 
                 spanConverted = txtLengthofthroatL2.Text;
-                spanConverted = Convert.ToString(Convert.ToDouble(spanConverted) * factor,
-                    CultureInfo.InvariantCulture);
+                spanConverted = string.IsNullOrEmpty(spanConverted) ? spanConverted : Convert.ToString(Convert.ToDouble(spanConverted) * factor,
+                    CultureInfo.CurrentCulture);
                 txtLengthofthroatL2.Text = spanConverted;
             }
             catch (Exception)
@@ -83,9 +85,9 @@ namespace LST300DTM
             txtBasewidthofthroatb2.CaptionUnit = displayUnit;
             txtLengthofthroatL2.CaptionUnit = displayUnit;
             txtSpan.CaptionUnit = displayUnit;
-            // Span is read back from the device in invariant format, so it matches how
+            // Span is read back from the device in the current culture's format, so it matches how
             // ChangeValueBasedonUnits writes it.
-            txtSpan.Text = Convert.ToString(DTMHelper.GetFloatObjectValue("MVMeasurement_span_Obj_value_0", false), CultureInfo.InvariantCulture);
+            txtSpan.Text = Convert.ToString(DTMHelper.GetFloatObjectValue("MVMeasurement_span_Obj_value_0", false), CultureInfo.CurrentCulture);
         }
 
         private void BtnCalculate5Click(object sender, EventArgs e)
@@ -94,8 +96,7 @@ namespace LST300DTM
             if (!ValidateUserInput())
                 return;
             // Validation has already rejected empty fields; this only catches text that is not a
-            // number. Parsing uses the current culture, while the values written back use the
-            // invariant culture.
+            // number. Parsing uses the current culture, the one the values are written back in.
             try
             {
                 //Read from UI
@@ -136,6 +137,8 @@ namespace LST300DTM
                 //write Flowrate_100_Percent in DTM
                 DTMHelper.ObjAlwaysView.StartSequence("WriteFlowMaxRange", true);
             }
+            else
+                btnGenerate.Enabled = false;
         }
 
         private bool ValidateUserInput()
@@ -182,7 +185,7 @@ namespace LST300DTM
                 {
                     string unitFactor = xmlNode.Attributes["value"].Value;
                     if (unitFactor.Equals(distanceUnit.ToString()))
-                        return Convert.ToDouble(xmlNode.Attributes["factor"].Value);
+                        return Convert.ToDouble(xmlNode.Attributes["factor"].Value, CultureInfo.InvariantCulture);
                 }
             }
             return 0;
@@ -280,13 +283,13 @@ namespace LST300DTM
                 {
 
                     var minVal = xmlNode.Attributes["Low"].Value;
-                    var low = Convert.ToDouble(minVal);
+                    var low = Convert.ToDouble(minVal, CultureInfo.InvariantCulture);
 
                     var maxVal = xmlNode.Attributes["High"].Value;
-                    var high = Convert.ToDouble(maxVal);
+                    var high = Convert.ToDouble(maxVal, CultureInfo.InvariantCulture);
 
                     if (shapecoefficientcalculation >= low && shapecoefficientcalculation < high)
-                        return Convert.ToDouble(xmlNode.Attributes["Cs"].Value);
+                        return Convert.ToDouble(xmlNode.Attributes["Cs"].Value, CultureInfo.InvariantCulture);
                 }
             }
             return 1.02;
@@ -304,13 +307,13 @@ namespace LST300DTM
                 if (xmlNode.Attributes != null)
                 {
                     var minVal = xmlNode.Attributes["Low"].Value;
-                    var low = Convert.ToDouble(minVal);
+                    var low = Convert.ToDouble(minVal, CultureInfo.InvariantCulture);
 
                     var maxVal = xmlNode.Attributes["High"].Value;
-                    var high = Convert.ToDouble(maxVal);
+                    var high = Convert.ToDouble(maxVal, CultureInfo.InvariantCulture);
 
                     if (velocitycoefficientcalculation >= low && velocitycoefficientcalculation < high)
-                        return Convert.ToDouble(xmlNode.Attributes["Cv"].Value);
+                        return Convert.ToDouble(xmlNode.Attributes["Cv"].Value, CultureInfo.InvariantCulture);
                 }
             }
             return 1.0;
@@ -341,7 +344,7 @@ namespace LST300DTM
                 {
                     string unitFactor = xmlNode.Attributes["value"].Value;
                     if (unitFactor.Equals(flowRateUnit.ToString()))
-                        return Convert.ToDouble(xmlNode.Attributes["factor"].Value);
+                        return Convert.ToDouble(xmlNode.Attributes["factor"].Value, CultureInfo.InvariantCulture);
                 }
             }
             return 0;
