@@ -41,10 +41,11 @@ namespace LST300DTM
         /// <param name="factor">factor</param>
         internal void ChangeValueBasedonUnits(double factor)
         {
+            button1.Enabled = false;
             try
             {
                 string strVal = txtSpan.Text;
-                string strCalculatedValue = Convert.ToString(Convert.ToDouble(strVal) * factor, CultureInfo.InvariantCulture);
+                string strCalculatedValue = Convert.ToString(Convert.ToDouble(strVal) * factor, CultureInfo.CurrentCulture);
                 txtSpan.Text = strCalculatedValue;
             }
             catch (Exception) { }
@@ -65,7 +66,7 @@ namespace LST300DTM
             string distValue = DTMHelper.GetDistanceUnit();
             txtNotchAngle20100degreesa1.CaptionUnit = "deg";
               txtSpan.CaptionUnit = distValue;
-              txtSpan.Text = Convert.ToString(DTMHelper.GetFloatObjectValue("MVMeasurement_span_Obj_value_0", false), CultureInfo.InvariantCulture);
+              txtSpan.Text = Convert.ToString(DTMHelper.GetFloatObjectValue("MVMeasurement_span_Obj_value_0", false), CultureInfo.CurrentCulture);
         }
 
         /// <summary>
@@ -107,6 +108,8 @@ namespace LST300DTM
                 DTMHelper.ObjAlwaysView.StartSequence("WriteFlowMaxRange",true);
 
             }    
+            else
+                button1.Enabled = false;
         }
 
         /// <summary>
@@ -141,7 +144,7 @@ namespace LST300DTM
                 {
                     string distValue = xmlNode.Attributes["value"].Value;
                     if (distValue.Equals(distanceUnit.ToString()))
-                        return Convert.ToDouble(xmlNode.Attributes["factor"].Value);
+                        return Convert.ToDouble(xmlNode.Attributes["factor"].Value, CultureInfo.InvariantCulture);
                 }
             }
             return 0;
@@ -163,12 +166,12 @@ namespace LST300DTM
                 if (xmlNode.Attributes != null)
                 {
                     string lowValue = xmlNode.Attributes["Low"].Value;
-                    double low = Convert.ToDouble(lowValue);
+                    double low = Convert.ToDouble(lowValue, CultureInfo.InvariantCulture);
 
                     string highValue = xmlNode.Attributes["High"].Value;
-                    double high = Convert.ToDouble(highValue);
+                    double high = Convert.ToDouble(highValue, CultureInfo.InvariantCulture);
                     if (notchAngle >= low && notchAngle <= high)
-                        return Convert.ToDouble(xmlNode.Attributes["Cd"].Value);
+                        return Convert.ToDouble(xmlNode.Attributes["Cd"].Value, CultureInfo.InvariantCulture);
                 }
             }
             return -1.0;
@@ -191,12 +194,12 @@ namespace LST300DTM
                 if (xmlNode.Attributes != null)
                 {
                     string lowValue = xmlNode.Attributes["Low"].Value;
-                    double low = Convert.ToDouble(lowValue);
+                    double low = Convert.ToDouble(lowValue, CultureInfo.InvariantCulture);
 
                     string highValue = xmlNode.Attributes["High"].Value;
-                    double high = Convert.ToDouble(highValue);
+                    double high = Convert.ToDouble(highValue, CultureInfo.InvariantCulture);
                     if (notchAngle >= low && notchAngle <= high)
-                        return Convert.ToDouble(xmlNode.Attributes["Kh"].Value);
+                        return Convert.ToDouble(xmlNode.Attributes["Kh"].Value, CultureInfo.InvariantCulture);
                 }
             }
             return -1.0;
@@ -236,6 +239,8 @@ namespace LST300DTM
 
             double cd = GetCdFromRatio(_notchwidth);
             double kh = GetKhFromRatio(_notchwidth);
+            if (cd < 0)
+                return double.NaN;
 
             double hifMeas = span + kh;
 
@@ -275,7 +280,7 @@ namespace LST300DTM
                 {
                     string flowRateValue = xmlNode.Attributes["value"].Value;
                     if (flowRateValue.Equals(flowRateUnit.ToString()))
-                        return Convert.ToDouble(xmlNode.Attributes["factor"].Value);
+                        return Convert.ToDouble(xmlNode.Attributes["factor"].Value, CultureInfo.InvariantCulture);
                 }
             }
             return 0;
