@@ -245,10 +245,10 @@ namespace LST300SAV
                     additionalText = strResponseCode + intRespCode + "\n" + strCommand + intCommand +
                                      "\n" + strCommunicationErr + "," + strResponseMessage;
 
-                    // The mask keeps only bit 0x40, so the result is always 0x00 or 0x40. Only the
-                    // 0x00 and 0x40 cases can match; the other cases and the default are never
-                    // reached. For example, 0xC0 gives 0x40, the parity text and Error.
-                    switch (intRespCode & 0x40)
+                    // The mask keeps the low seven error bits, so each single error bit matches its
+                    // own case, and combined bits are an Error with the generic text. For example,
+                    // 0xC0 gives 0x40, the parity text and Error.
+                    switch (intRespCode & 0x7F)
                     {
                         case 0x00:
                             additionalText += strErrorNotIdentified;
@@ -291,8 +291,7 @@ namespace LST300SAV
                             break;
 
                         default:
-                            additionalText = string.Empty;
-                            recordState = RecordState.Success;
+                            recordState = RecordState.Error;
                             break;
                     }
 
