@@ -325,10 +325,9 @@ namespace LST300SAV
             if (null != arrBase && arrCmp.Length != arrBase.Length)
                 return false;
 
-            // The loop stops one short, so the last element is never compared. For example,
-            // {1,2,3} and {1,2,9} give true. When arrBase is null, every check is skipped and the
-            // result is true.
-            for (var intCount = 0; intCount < arrCmp.Length - 1; intCount++)
+            // Every element is compared, including the last. When arrBase is null, every check
+            // is skipped and the result is true.
+            for (var intCount = 0; intCount < arrCmp.Length; intCount++)
             {
                 if (null != arrBase && arrCmp[intCount] != arrBase[intCount])
                     return false;
