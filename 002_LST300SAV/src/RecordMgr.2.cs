@@ -291,7 +291,7 @@ namespace LST300SAV
             }
             else if (rState == RecordState.Submit)
                 currentRecord.DoAction(RecordState.Submit);
-            else
+            else if (rState != RecordState.Error)
                 currentRecord.DoAction(RecordState.OK);
         }
 
@@ -360,8 +360,8 @@ namespace LST300SAV
                                        "(" + strRecordName + ")\n" + _strCommunicationErr + "," + _strResponseMessage;
 
                     // Masking off the top bit leaves the error flags, e.g. 0x88 & 0x7F = 0x08 for
-                    // checksum. Only a single set flag is matched; combined flags such as 0x18 hit
-                    // the default case and are silently treated as OK.
+                    // checksum. Only a single set flag is matched by name; combined flags such as
+                    // 0x18 hit the default case and are reported as a communication error.
                     switch (responseStatus & 0x7F)
                     {
                         // The top bit alone with no flag (0x80) is reported as an unidentified
@@ -399,8 +399,13 @@ namespace LST300SAV
                             rState = RecordState.Error;
                             break;
                         default:
-                            errorMessage = string.Empty;
-                            rState = RecordState.OK;
+                            if (responseStatus == 255)
+                            {
+                                errorMessage = string.Empty;
+                                rState = RecordState.OK;
+                            }
+                            else
+                                rState = RecordState.Error;
                             break;
                     }
                 }
@@ -454,6 +459,7 @@ namespace LST300SAV
             switch (intRespCode)
             {
                 case 0: //RESPONSE_OK:
+                    _intRetryCount = 0;
                     rState = RecordState.OK;
                     // The record is moved on here already; the caller then applies DoAction(OK)
                     // again.
@@ -592,8 +598,8 @@ namespace LST300SAV
         /// <param name="rState">record state</param>
         private void ResponseDeviceBusy(DTGRecord currentRecord, int intRespCode, out RecordState rState)
         {
-            // The counter is shared by all records and is reset only by the error paths, so busy
-            // responses from different records add up toward the limit.
+            // The counter is shared by all records and is reset by the error paths and by a
+            // successful response.
             _intRetryCount++;
             // Up to three busy replies in a row cause a resubmit; the fourth marks the record as
             // Error and resets the count.
