@@ -189,6 +189,7 @@ namespace LST300SAV
                         if (objRecord.Identifier == "LoginService")
                             {
                             this.HandleLoginService(objRecordState);
+                            objRecord.DoAction(RecordState.CommandSuccess);
                             }
                         else
                         {
@@ -204,6 +205,7 @@ namespace LST300SAV
                             if (objRecord.Identifier == "LoginService")
                             {
                                 this.HandleLoginService(objRecordState);
+                                objRecord.DoAction(RecordState.CommandSuccess);
                             }
                            else
                             {
