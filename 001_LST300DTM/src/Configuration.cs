@@ -404,6 +404,10 @@ namespace LST300DTM
                 // hide close button.
                 dtgButtonControl1.ShowButton4 = false;
                 dtgButtonControl1.Button4Enabled = false;
+
+                dtgHeaderBar1.HeaderBarToolStripPrintButton.Enabled = true;
+                dtgHeaderBar1.PrintToolStripMenuItem.Enabled = true;
+                dtgHeaderBar1.SaveToDatabaseToolStripMenuItem.Enabled = true;
             }
 
             // This second block only refines header buttons while connected. When disconnected,
@@ -1584,9 +1588,10 @@ namespace LST300DTM
                 // ignored.
                 RadTreeNode parentByDepth = e.Node.GetParentByDepth(e.Node.Level - 1);
                 if (parentByDepth == null) return;
-                // For a child of the component node, the clicked node's own Tag picks the page.
-                // For deeper nodes, the page comes from the parent's Tag.
-                if (parentByDepth.Text == STR_COMPONENT_NAME)
+                // For a child of the component node (the root, whose text MakeTree replaces with a
+                // resource string), the clicked node's own Tag picks the page. For deeper nodes,
+                // the page comes from the parent's Tag.
+                if (parentByDepth.Text == STR_COMPONENT_NAME || parentByDepth.Level == 0)
                 {
                     if (e.Node.Tag != null)
                     {

@@ -506,9 +506,9 @@ namespace LST300DTM
                 if (objParentNode == null)
                     return;
 
-                // Children of "Access" carry their own page id in Tag. Deeper nodes show their
-                // parent's page instead.
-                if (objParentNode.Text == "Access")
+                // Children of "Access" (the root, whose text is replaced with a resource string)
+                // carry their own page id in Tag. Deeper nodes show their parent's page instead.
+                if (objParentNode.Text == "Access" || objParentNode.Level == 0)
                 {
                     if (e.Node.Tag != null)
                     {

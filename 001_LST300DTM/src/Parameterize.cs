@@ -250,6 +250,10 @@ namespace LST300DTM
                 dtgButtonControl1.ShowButton3 = true;
                 dtgButtonControl1.ShowButton4 = false;
                 dtgButtonControl1.Button4Enabled = false;
+
+                dtgHeaderBar1.HeaderBarToolStripPrintButton.Enabled = true;
+                dtgHeaderBar1.PrintToolStripMenuItem.Enabled = true;
+                dtgHeaderBar1.SaveToDatabaseToolStripMenuItem.Enabled = true;
             }
 
             // This block runs after the lock block on purpose, so that online role rules can
@@ -1071,10 +1075,10 @@ namespace LST300DTM
                 if (parentNode == null)
                     return;
 
-                // The root text is replaced with a resource string in MakeTree, so this matches
-                // only when that text equals the constant. Otherwise the parent's tag picks the
+                // The root text is replaced with a resource string in MakeTree, so the root is
+                // also recognised by its level. Otherwise the parent's tag picks the
                 // page.
-                if (parentNode.Text == STR_COMPONENT_NAME)
+                if (parentNode.Text == STR_COMPONENT_NAME || parentNode.Level == 0)
                 {
                     if (e.Node.Tag != null)
                     {

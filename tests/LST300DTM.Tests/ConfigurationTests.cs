@@ -190,6 +190,7 @@ namespace LST300DTM.Tests
             Assert.True(Bottom("Button3").Visible);
             Assert.False(Bottom("Button4").Visible);
             Assert.True(Header("ToDeviceButton").Enabled);
+            Assert.True(HeaderBar.HeaderBarToolStripPrintButton.Enabled);
 
             _host.FdtLocked = true;
 
