@@ -353,7 +353,7 @@ namespace LST300DTM
 						// duplicates are ignored.
 						if (value.Equals(distanceUnit.ToString()))
 						{
-							result = Convert.ToDouble(xmlNode.Attributes["factor"].Value);
+							result = Convert.ToDouble(xmlNode.Attributes["factor"].Value, System.Globalization.CultureInfo.InvariantCulture);
 							return result;
 						}
 					}

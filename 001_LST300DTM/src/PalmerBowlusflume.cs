@@ -40,6 +40,7 @@ SetUnits();
 
 internal void ChangeValueBasedonUnits(double factor)
 {
+btnGenerate.Enabled = false;
 try
 {
 string distanceUnit = DTMHelper.GetDistanceUnit();
@@ -49,25 +50,25 @@ txtHumpheightP1.CaptionUnit = distanceUnit;
 txtLengthofthethroatL1.CaptionUnit = distanceUnit;
 txtSpan.CaptionUnit = distanceUnit;
 String val = txtApproachthroatdiameterD1.Text;
-// Values are written back with invariant culture. If a field fails to parse, the empty catch
-// leaves it and every later field unchanged.
-String convertedval = Convert.ToString(Convert.ToDouble(val) * factor, CultureInfo.InvariantCulture);
+// Values are written back with the current culture, and empty fields are left as they are. If a
+// field fails to parse, the empty catch leaves it and every later field unchanged.
+String convertedval = String.IsNullOrEmpty(val) ? val : Convert.ToString(Convert.ToDouble(val) * factor, CultureInfo.CurrentCulture);
 txtApproachthroatdiameterD1.Text = convertedval;
 
 val = txtBottomthroatwidthB1.Text;
-convertedval = Convert.ToString(Convert.ToDouble(val) * factor, CultureInfo.InvariantCulture);
+convertedval = String.IsNullOrEmpty(val) ? val : Convert.ToString(Convert.ToDouble(val) * factor, CultureInfo.CurrentCulture);
 txtBottomthroatwidthB1.Text = convertedval;
 
 val = txtHumpheightP1.Text;
-convertedval = Convert.ToString(Convert.ToDouble(val) * factor, CultureInfo.InvariantCulture);
+convertedval = String.IsNullOrEmpty(val) ? val : Convert.ToString(Convert.ToDouble(val) * factor, CultureInfo.CurrentCulture);
 txtHumpheightP1.Text = convertedval;
 
 val = txtLengthofthethroatL1.Text;
-convertedval = Convert.ToString(Convert.ToDouble(val) * factor, CultureInfo.InvariantCulture);
+convertedval = String.IsNullOrEmpty(val) ? val : Convert.ToString(Convert.ToDouble(val) * factor, CultureInfo.CurrentCulture);
 txtLengthofthethroatL1.Text = convertedval;
 
 val = txtSpan.Text;
-convertedval = Convert.ToString(Convert.ToDouble(val) * factor, CultureInfo.InvariantCulture);
+convertedval = String.IsNullOrEmpty(val) ? val : Convert.ToString(Convert.ToDouble(val) * factor, CultureInfo.CurrentCulture);
 txtSpan.Text = convertedval;
 }
 catch (Exception)
@@ -83,8 +84,8 @@ txtBottomthroatwidthB1.CaptionUnit = distanceUnit;
 txtHumpheightP1.CaptionUnit = distanceUnit;
 txtLengthofthethroatL1.CaptionUnit = distanceUnit;
 txtSpan.CaptionUnit = distanceUnit;
-// The span is prefilled from the device's measurement span and is written with invariant culture.
-txtSpan.Text = Convert.ToString(DTMHelper.GetFloatObjectValue("MVMeasurement_span_Obj_value_0", false), CultureInfo.InvariantCulture);
+// The span is prefilled from the device's measurement span and is written with the current culture.
+txtSpan.Text = Convert.ToString(DTMHelper.GetFloatObjectValue("MVMeasurement_span_Obj_value_0", false), CultureInfo.CurrentCulture);
 }
 
 private void BtnCalculate9Click(object sender, System.EventArgs e)
@@ -125,6 +126,8 @@ DTMHelper.PutObjectValue("MVMeasurement_dummyFlowFullRange_Obj_value_0", _maxFlo
 DTMHelper.PutObjectValue("MVMeasurement_dummyFlowFullRange_Obj_value_0_temp", _maxFlowrateValue, DataTypeId.Float, false);
 DTMHelper.ObjAlwaysView.StartSequence("WriteFlowMaxRange", true);
 }
+else
+btnGenerate.Enabled = false;
 }
 
 /// Validate User Input<br/>
@@ -161,7 +164,7 @@ if (xmlNode.Attributes is object)
 {
 string value = xmlNode.Attributes["value"].Value;
 if (value.Equals(distanceUnit.ToString()))
-return Convert.ToDouble(xmlNode.Attributes["factor"].Value);
+return Convert.ToDouble(xmlNode.Attributes["factor"].Value, CultureInfo.InvariantCulture);
 }
 }
 // An unknown unit code yields 0. That scales every dimension to zero, and the tau check then
@@ -256,13 +259,13 @@ foreach (XmlNode xmlNode in pbCoefficientXmlNodelist[0])
 if (xmlNode.Attributes is object)
 {
 string sLow = xmlNode.Attributes["Low"].Value;
-double dLo = Convert.ToDouble(sLow);
+double dLo = Convert.ToDouble(sLow, CultureInfo.InvariantCulture);
 string sHigh = xmlNode.Attributes["High"].Value;
-double dHigh = Convert.ToDouble(sHigh);
+double dHigh = Convert.ToDouble(sHigh, CultureInfo.InvariantCulture);
 // Each row covers the half-open range [Low, High). When no row matches, the loop falls through to
 // the default 1.007.
 if (shapecoefficientcalculation >= dLo && shapecoefficientcalculation < dHigh)
-return Convert.ToDouble(xmlNode.Attributes["Cs"].Value);
+return Convert.ToDouble(xmlNode.Attributes["Cs"].Value, CultureInfo.InvariantCulture);
 }
 }
 return 1.007d;
@@ -278,13 +281,13 @@ foreach (XmlNode xmlNode in veloCoeffXmlNodelist[0])
 if (xmlNode.Attributes is object)
 {
 string sLow = xmlNode.Attributes["Low"].Value;
-double dLo = Convert.ToDouble(sLow);
+double dLo = Convert.ToDouble(sLow, CultureInfo.InvariantCulture);
 string sHigh = xmlNode.Attributes["High"].Value;
-double dHigh = Convert.ToDouble(sHigh);
+double dHigh = Convert.ToDouble(sHigh, CultureInfo.InvariantCulture);
 // Same half-open [Low, High) rule as the shape table. When no row matches, the default 1.002 is
 // returned.
 if (velocitycoefficientcalculation >= dLo && velocitycoefficientcalculation < dHigh)
-return Convert.ToDouble(xmlNode.Attributes["Cv"].Value);
+return Convert.ToDouble(xmlNode.Attributes["Cv"].Value, CultureInfo.InvariantCulture);
 }
 }
 return 1.002d;
@@ -311,7 +314,7 @@ if (xmlNode.Attributes is object)
 {
 string value = xmlNode.Attributes["value"].Value;
 if (value.Equals(flowRateUnit.ToString()))
-return Convert.ToDouble(xmlNode.Attributes["factor"].Value);
+return Convert.ToDouble(xmlNode.Attributes["factor"].Value, CultureInfo.InvariantCulture);
 }
 }
 // An unknown flow unit code yields 0, so the written maximum flow would be 0.

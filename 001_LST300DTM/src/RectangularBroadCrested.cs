@@ -42,11 +42,13 @@ namespace LST300DTM
        
 
         /// <summary>
-        /// All four fields are rescaled by the same factor. Once one field fails to parse, the
-        /// remaining fields keep their old values, because the exception ends the whole block.
+        /// All four fields are rescaled by the same factor; empty fields are left as they are. Once
+        /// one field fails to parse, the remaining fields keep their old values, because the
+        /// exception ends the whole block.
         /// </summary>
         internal void ChangeValueBasedonUnits(double factor)
         {
+            button1.Enabled = false;
             try
             {
                 string CurrUnit = DTMHelper.GetDistanceUnit();
@@ -55,16 +57,16 @@ namespace LST300DTM
                 txtLengthofweirinthedirectionofflowL1.CaptionUnit = CurrUnit;
                 txtSpan.CaptionUnit = CurrUnit;
                 string tempVal = txtHeightofthecrestrelativetothefloorp3.Text;
-                string convertedvalue = Convert.ToString(Convert.ToDouble(tempVal) * factor, CultureInfo.InvariantCulture);
+                string convertedvalue = string.IsNullOrEmpty(tempVal) ? tempVal : Convert.ToString(Convert.ToDouble(tempVal) * factor, CultureInfo.CurrentCulture);
                 txtHeightofthecrestrelativetothefloorp3.Text = convertedvalue;
                 tempVal = txtWidthofweircrestperpendiculartoflowdirectionb1.Text;
-                convertedvalue = Convert.ToString(Convert.ToDouble(tempVal) * factor, CultureInfo.InvariantCulture);
+                convertedvalue = string.IsNullOrEmpty(tempVal) ? tempVal : Convert.ToString(Convert.ToDouble(tempVal) * factor, CultureInfo.CurrentCulture);
                 txtWidthofweircrestperpendiculartoflowdirectionb1.Text = convertedvalue;
                 tempVal = txtLengthofweirinthedirectionofflowL1.Text;
-                convertedvalue = Convert.ToString(Convert.ToDouble(tempVal) * factor, CultureInfo.InvariantCulture);
+                convertedvalue = string.IsNullOrEmpty(tempVal) ? tempVal : Convert.ToString(Convert.ToDouble(tempVal) * factor, CultureInfo.CurrentCulture);
                 txtLengthofweirinthedirectionofflowL1.Text = convertedvalue;
                 tempVal = txtSpan.Text;
-                convertedvalue = Convert.ToString(Convert.ToDouble(tempVal) * factor, CultureInfo.InvariantCulture);
+                convertedvalue = string.IsNullOrEmpty(tempVal) ? tempVal : Convert.ToString(Convert.ToDouble(tempVal) * factor, CultureInfo.CurrentCulture);
                 txtSpan.Text = convertedvalue;
             }
             catch (Exception)
@@ -81,7 +83,7 @@ namespace LST300DTM
             txtSpan.CaptionUnit = CurrUnit;
             // The span is prefilled from the device's measurement span, so the level table is
             // based on it unless the user edits the field.
-            txtSpan.Text = Convert.ToString(DTMHelper.GetFloatObjectValue("MVMeasurement_span_Obj_value_0", false), CultureInfo.InvariantCulture);
+            txtSpan.Text = Convert.ToString(DTMHelper.GetFloatObjectValue("MVMeasurement_span_Obj_value_0", false), CultureInfo.CurrentCulture);
         }
 
         private void BtnCalculate3Click(object sender, EventArgs e)
@@ -106,7 +108,7 @@ namespace LST300DTM
             _xmlDocument.Load(xmlFilepath);
             _maxFlowrateValue = GetMaxFlowrateValue();
             // NaN means the span ratios failed validation. In that case nothing is written and
-            // Generate keeps its current state.
+            // Generate is disabled.
             if (!double.IsNaN(_maxFlowrateValue))
             {
                 button1.Enabled = true;
@@ -117,6 +119,8 @@ namespace LST300DTM
                 // write the flow range to the device
                 DTMHelper.ObjAlwaysView.StartSequence("WriteFlowMaxRange", true);
             }
+            else
+                button1.Enabled = false;
         }
 
         private bool ValidateUserInput()
@@ -154,7 +158,7 @@ namespace LST300DTM
                 {
                     string value = conversion.Attributes["value"].Value;
                     if (value.Equals(distanceUnit.ToString()))
-                        return Convert.ToDouble(conversion.Attributes["factor"].Value);
+                        return Convert.ToDouble(conversion.Attributes["factor"].Value, CultureInfo.InvariantCulture);
                 }
             }
             // 0 is returned for a unit code with no matching entry. Every length is then scaled to
@@ -173,7 +177,7 @@ namespace LST300DTM
                     string inputCellValueDC1 = conversion.Attributes["DC1"].Value;
                     // The DC1 keys are matched with the tolerance, not compared as text, because
                     // the rounded ratio is a double.
-                    if (Math.Abs(dc1 - Convert.ToDouble(inputCellValueDC1)) < TOLERANCE)
+                    if (Math.Abs(dc1 - Convert.ToDouble(inputCellValueDC1, CultureInfo.InvariantCulture)) < TOLERANCE)
                     {
                         string listDischargeCoefficients = conversion.Attributes["DC2values"].Value;
                         string[] discharge = listDischargeCoefficients.Split(',');
@@ -181,7 +185,7 @@ namespace LST300DTM
                         // this lookup, so dc2 * 10 gives 1..16 and the index 0..15. For example,
                         // dc2 = 0.3 gives index 2. Convert.ToInt32 rounds to the nearest integer,
                         // which absorbs float error such as 2.9999999.
-                        double result = Convert.ToDouble(discharge[Convert.ToInt32(dc2 * 10) - 1]);
+                        double result = Convert.ToDouble(discharge[Convert.ToInt32(dc2 * 10) - 1], CultureInfo.InvariantCulture);
                         return result;
                     }
                 }
@@ -247,7 +251,7 @@ namespace LST300DTM
                 {
                     string value = conversion.Attributes["value"].Value;
                     if (value.Equals(flowRateUnit.ToString()))
-                        return Convert.ToDouble(conversion.Attributes["factor"].Value);
+                        return Convert.ToDouble(conversion.Attributes["factor"].Value, CultureInfo.InvariantCulture);
                 }
             }
             return 0;

@@ -51,28 +51,29 @@ namespace LST300DTM
         /// <param name="factor">factor used to convert current unit to new value as per conversion factor</param>
         internal void ChangeValueBasedonUnits(double factor)
         {
+            btnGenerate.Enabled = false;
             try
             {
 
                 var textToBeChange = txtHeightofthecrestrelativetothefloorp1.Text;
-                // The fields are converted in order, and the first one that fails to parse leaves
-                // it and the fields after it unchanged. Values are written back with the invariant
-                // culture.
-                var newValue = Convert.ToString(Convert.ToDouble(textToBeChange) * factor, CultureInfo.InvariantCulture);
+                // The fields are converted in order, empty ones are skipped, and the first one that
+                // fails to parse leaves it and the fields after it unchanged. Values are written
+                // back with the current culture.
+                var newValue = string.IsNullOrEmpty(textToBeChange) ? textToBeChange : Convert.ToString(Convert.ToDouble(textToBeChange) * factor, CultureInfo.CurrentCulture);
                 txtHeightofthecrestrelativetothefloorp1.Text = newValue;
 
 
                 textToBeChange = txtWidthofApproachChannelB0.Text;
-                newValue = Convert.ToString(Convert.ToDouble(textToBeChange) * factor, CultureInfo.InvariantCulture);
+                newValue = string.IsNullOrEmpty(textToBeChange) ? textToBeChange : Convert.ToString(Convert.ToDouble(textToBeChange) * factor, CultureInfo.CurrentCulture);
                 txtWidthofApproachChannelB0.Text = newValue;
 
 
                 textToBeChange = txtMeasuredwidthofthenotchb1.Text;
-                newValue = Convert.ToString(Convert.ToDouble(textToBeChange) * factor, CultureInfo.InvariantCulture);
+                newValue = string.IsNullOrEmpty(textToBeChange) ? textToBeChange : Convert.ToString(Convert.ToDouble(textToBeChange) * factor, CultureInfo.CurrentCulture);
                 txtMeasuredwidthofthenotchb1.Text = newValue;
 
                 textToBeChange = txtSpan.Text;
-                newValue = Convert.ToString(Convert.ToDouble(textToBeChange) * factor, CultureInfo.InvariantCulture);
+                newValue = string.IsNullOrEmpty(textToBeChange) ? textToBeChange : Convert.ToString(Convert.ToDouble(textToBeChange) * factor, CultureInfo.CurrentCulture);
                 txtSpan.Text = newValue;
             }
             catch (Exception)
@@ -102,7 +103,7 @@ namespace LST300DTM
             txtSpan.CaptionUnit = captionUnit;
             // The span starts from the device value, so it is in the distance unit current at
             // construction.
-            txtSpan.Text = Convert.ToString(DTMHelper.GetFloatObjectValue("MVMeasurement_span_Obj_value_0", false), CultureInfo.InvariantCulture);
+            txtSpan.Text = Convert.ToString(DTMHelper.GetFloatObjectValue("MVMeasurement_span_Obj_value_0", false), CultureInfo.CurrentCulture);
         }
         /// <summary>
         /// This Function is used to calculate the  Flow rate 
@@ -142,7 +143,7 @@ namespace LST300DTM
             _maxFlowrateValue = GetMaxFlowrateValue();
 
             // Only a valid result enables Generate and writes to the device; an invalid ratio
-            // leaves the previous state unchanged.
+            // disables Generate.
             if (!double.IsNaN(_maxFlowrateValue))
             {
                 btnGenerate.Enabled = true;
@@ -153,6 +154,8 @@ namespace LST300DTM
                 DTMHelper.ObjAlwaysView.StartSequence("WriteFlowMaxRange", true);
 
             }
+            else
+                btnGenerate.Enabled = false;
         }
 
         /// <summary>
@@ -214,7 +217,7 @@ namespace LST300DTM
                     continue;
                 var attribute = node.Attributes["value"].Value;
                 if (attribute.Equals(distanceUnit.ToString(CultureInfo.InvariantCulture)))
-                    return Convert.ToDouble(node.Attributes["factor"].Value);
+                    return Convert.ToDouble(node.Attributes["factor"].Value, CultureInfo.InvariantCulture);
             }
             return 0;
 
@@ -236,7 +239,7 @@ namespace LST300DTM
                     continue;
                 var attribute = node.Attributes["ratio"].Value;
                 if (attribute.Equals(ratio.ToString(CultureInfo.InvariantCulture)))
-                    return Convert.ToDouble(node.Attributes["angle1"].Value);
+                    return Convert.ToDouble(node.Attributes["angle1"].Value, CultureInfo.InvariantCulture);
             }
             // A ratio missing from the RatioFactor table gives -1, which then feeds straight into
             // the discharge coefficient.
@@ -259,7 +262,7 @@ namespace LST300DTM
                     continue;
                 var attribute = node.Attributes["ratio"].Value;
                 if (attribute.Equals(ratio.ToString(CultureInfo.InvariantCulture)))
-                    return Convert.ToDouble(node.Attributes["angle2"].Value);
+                    return Convert.ToDouble(node.Attributes["angle2"].Value, CultureInfo.InvariantCulture);
             }
             return -1.0;
 
@@ -280,7 +283,7 @@ namespace LST300DTM
                     continue;
                 var attribute = node.Attributes["ratio"].Value;
                 if (attribute.Equals(ratio.ToString(CultureInfo.InvariantCulture)))
-                    return Convert.ToDouble(node.Attributes["Kb"].Value);
+                    return Convert.ToDouble(node.Attributes["Kb"].Value, CultureInfo.InvariantCulture);
             }
             return -1.0;
 
@@ -367,7 +370,7 @@ namespace LST300DTM
                     continue;
                 var attribute = node.Attributes["value"].Value;
                 if (attribute.Equals(flowRateUnit.ToString(CultureInfo.InvariantCulture)))
-                    return Convert.ToDouble(node.Attributes["factor"].Value);
+                    return Convert.ToDouble(node.Attributes["factor"].Value, CultureInfo.InvariantCulture);
             }
             // An unmatched flow unit gives a factor of 0, so the maximum flow written becomes 0.
             return 0;

@@ -60,19 +60,20 @@ namespace LST300DTM
 		
 		internal void ChangeValueBasedonUnits(double factor)
 		{
+			btnGenerate.Enabled = false;
 			try {
 				string degUnit = DTMHelper.GetDistanceUnit();
 				txtPipeinsidediameterD1.CaptionUnit = degUnit;
 				txtSpan.CaptionUnit = degUnit;
 				
 				string span = txtSpan.Text;
-				// Span and diameter are rescaled in place when the unit changes. Parse failures
-				// are swallowed and leave the text unchanged.
-				string value = Convert.ToString(Convert.ToDouble(span) * factor, CultureInfo.InvariantCulture);
+				// Span and diameter are rescaled in place when the unit changes; empty fields are
+				// left as they are. Parse failures are swallowed and leave the text unchanged.
+				string value = string.IsNullOrEmpty(span) ? span : Convert.ToString(Convert.ToDouble(span) * factor, CultureInfo.CurrentCulture);
 				txtSpan.Text = value;
 				
 				span = txtPipeinsidediameterD1.Text;
-				value = Convert.ToString(Convert.ToDouble(span) * factor, CultureInfo.InvariantCulture);
+				value = string.IsNullOrEmpty(span) ? span : Convert.ToString(Convert.ToDouble(span) * factor, CultureInfo.CurrentCulture);
 				txtPipeinsidediameterD1.Text = value;
 			} catch (Exception) {
 			}
@@ -83,7 +84,7 @@ namespace LST300DTM
 			string unit = DTMHelper.GetDistanceUnit();
 			txtPipeinsidediameterD1.CaptionUnit = unit;
 			txtSpan.CaptionUnit = unit;
-			txtSpan.Text = Convert.ToString(DTMHelper.GetFloatObjectValue("MVMeasurement_span_Obj_value_0", false), CultureInfo.InvariantCulture);
+			txtSpan.Text = Convert.ToString(DTMHelper.GetFloatObjectValue("MVMeasurement_span_Obj_value_0", false), CultureInfo.CurrentCulture);
 		}
 
 		void BtnCalculate11Click(object sender, EventArgs e)
@@ -101,8 +102,8 @@ namespace LST300DTM
 				return;
 			}
 			
-			// A NaN result, from the span check or from bad input, leaves Generate disabled and
-			// writes nothing to the device.
+			// A NaN result, from the span check or from bad input, disables Generate and writes
+			// nothing to the device.
 			_maxFlowrateValue = GetMaxFlowrateValue();
 			if (!double.IsNaN(_maxFlowrateValue)) {
 				btnGenerate.Enabled = true;
@@ -111,6 +112,8 @@ namespace LST300DTM
 			    DTMHelper.PutObjectValue("MVMeasurement_dummyFlowFullRange_Obj_value_0", _maxFlowrateValue, DataTypeId.Float, false);
 			    DTMHelper.PutObjectValue("MVMeasurement_dummyFlowFullRange_Obj_value_0_temp", _maxFlowrateValue, DataTypeId.Float, false);
 			    DTMHelper.ObjAlwaysView.StartSequence("WriteFlowMaxRange", true);
+			} else {
+				btnGenerate.Enabled = false;
 			}
 		}
 
@@ -139,8 +142,8 @@ namespace LST300DTM
 			// until a material is selected.
 			if (min == "-1" || max == "-1")
 				return true;
-			double minVal = Convert.ToDouble(min);
-			double maxVal = Convert.ToDouble(max);
+			double minVal = Convert.ToDouble(min, CultureInfo.InvariantCulture);
+			double maxVal = Convert.ToDouble(max, CultureInfo.InvariantCulture);
 			
 			if(val < minVal || val > maxVal) {
 				MessageBox.Show("Roughness Coefficient(n) is out of range");
@@ -159,7 +162,7 @@ namespace LST300DTM
 				if (xn.Attributes != null) {
 					string dUnit = xn.Attributes["value"].Value;
 					if (dUnit.Equals(distanceUnit.ToString()))
-						return Convert.ToDouble(xn.Attributes["factor"].Value);
+						return Convert.ToDouble(xn.Attributes["factor"].Value, CultureInfo.InvariantCulture);
 				}
 			}
 			// An unlisted unit gives factor 0, which makes d zero and the flow NaN.
@@ -231,7 +234,7 @@ namespace LST300DTM
 				if (xn.Attributes != null) {
 					string fUnit = xn.Attributes["value"].Value;
 					if (fUnit.Equals(flowRateUnit.ToString()))
-						return Convert.ToDouble(xn.Attributes["factor"].Value);
+						return Convert.ToDouble(xn.Attributes["factor"].Value, CultureInfo.InvariantCulture);
 				}
 			}
 			// An unlisted flow unit gives factor 0, so the maximum flow becomes 0.

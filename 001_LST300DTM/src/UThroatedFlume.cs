@@ -74,6 +74,7 @@ namespace LST300DTM
         /// <param name="factor"></param>
         internal void ChangeValueBasedonUnits(double factor)
         {
+            btnGenerate.Enabled = false;
             try
             {
                 string unit = DTMHelper.GetDistanceUnit();
@@ -83,26 +84,26 @@ namespace LST300DTM
                 txtLengthofthroatL3.CaptionUnit = unit;
                 txtSpan.CaptionUnit = unit;
                 string temp = txtSpan.Text;
-                // All fields are converted in place by the unit factor. An empty or non-numeric
-                // field throws, and the catch stops the remaining fields from being converted, so
-                // some fields can be left in the old unit.
-                string value = Convert.ToString(Convert.ToDouble(temp) * factor, System.Globalization.CultureInfo.InvariantCulture);
+                // All fields are converted in place by the unit factor; empty fields are left as
+                // they are. A non-numeric field throws, and the catch stops the remaining fields
+                // from being converted, so some fields can be left in the old unit.
+                string value = string.IsNullOrEmpty(temp) ? temp : Convert.ToString(Convert.ToDouble(temp) * factor, System.Globalization.CultureInfo.CurrentCulture);
                 txtSpan.Text = value;
 
                 temp = txtDiameterofapproachchannelatgaugingsectionDa1.Text;
-                value = Convert.ToString(Convert.ToDouble(temp) * factor, System.Globalization.CultureInfo.InvariantCulture);
+                value = string.IsNullOrEmpty(temp) ? temp : Convert.ToString(Convert.ToDouble(temp) * factor, System.Globalization.CultureInfo.CurrentCulture);
                 txtDiameterofapproachchannelatgaugingsectionDa1.Text = value;
 
                 temp = txtDiameterofthroatD1.Text;
-                value = Convert.ToString(Convert.ToDouble(temp) * factor, System.Globalization.CultureInfo.InvariantCulture);
+                value = string.IsNullOrEmpty(temp) ? temp : Convert.ToString(Convert.ToDouble(temp) * factor, System.Globalization.CultureInfo.CurrentCulture);
                 txtDiameterofthroatD1.Text = value;
 
                 temp = txtHeightofthroatinvertaboveapproachchannelbedp3.Text;
-                value = Convert.ToString(Convert.ToDouble(temp) * factor, System.Globalization.CultureInfo.InvariantCulture);
+                value = string.IsNullOrEmpty(temp) ? temp : Convert.ToString(Convert.ToDouble(temp) * factor, System.Globalization.CultureInfo.CurrentCulture);
                 txtHeightofthroatinvertaboveapproachchannelbedp3.Text = value;
 
                 temp = txtLengthofthroatL3.Text;
-                value = Convert.ToString(Convert.ToDouble(temp) * factor, System.Globalization.CultureInfo.InvariantCulture);
+                value = string.IsNullOrEmpty(temp) ? temp : Convert.ToString(Convert.ToDouble(temp) * factor, System.Globalization.CultureInfo.CurrentCulture);
                 txtLengthofthroatL3.Text = value;
             }
             catch (Exception)
@@ -124,7 +125,7 @@ namespace LST300DTM
             txtSpan.CaptionUnit = unit;
             // Span is read back from the device, while the flume dimensions keep whatever the user
             // typed.
-            txtSpan.Text = Convert.ToString(DTMHelper.GetFloatObjectValue("MVMeasurement_span_Obj_value_0", false), System.Globalization.CultureInfo.InvariantCulture);
+            txtSpan.Text = Convert.ToString(DTMHelper.GetFloatObjectValue("MVMeasurement_span_Obj_value_0", false), System.Globalization.CultureInfo.CurrentCulture);
         }
 
         #region Event Handling Methods
@@ -162,7 +163,6 @@ namespace LST300DTM
             _xmlDocument.Load(xmlPath);
             _maxFlowrateValue = GetMaxFlowrateValue();
             // The full range is written and Generate is enabled only when the flow is a number.
-            // Generate stays enabled after a later failed calculation.
             if (!double.IsNaN(_maxFlowrateValue))
             {
                 btnGenerate.Enabled = true;
@@ -173,6 +173,8 @@ namespace LST300DTM
                 // The sequence is started only after both values have been put.
                 DTMHelper.ObjAlwaysView.StartSequence("WriteFlowMaxRange", true);
             }
+            else
+                btnGenerate.Enabled = false;
         }
 
         private bool ValidateUserInput()
@@ -203,7 +205,7 @@ namespace LST300DTM
                 {
                     string val = channel.Attributes["value"].Value;
                     if (val.Equals(distanceUnit.ToString()))
-                        return Convert.ToDouble(channel.Attributes["factor"].Value);
+                        return Convert.ToDouble(channel.Attributes["factor"].Value, System.Globalization.CultureInfo.InvariantCulture);
                 }
             }
             // An unknown unit returns 0 here, not -1.
@@ -298,14 +300,14 @@ namespace LST300DTM
                 {
                     
                     string low = channel.Attributes["Low"].Value;
-                    double dlow = Convert.ToDouble(low);
+                    double dlow = Convert.ToDouble(low, System.Globalization.CultureInfo.InvariantCulture);
                     
                     string high = channel.Attributes["High"].Value;
-                    double dhigh = Convert.ToDouble(high);
+                    double dhigh = Convert.ToDouble(high, System.Globalization.CultureInfo.InvariantCulture);
                     // The ranges are half-open, with Low inclusive and High exclusive. A value
                     // matching no row falls back to 0.35.
                     if (shapecoefficientcalculation >= dlow && shapecoefficientcalculation < dhigh)
-                        return Convert.ToDouble(channel.Attributes["Cs"].Value);
+                        return Convert.ToDouble(channel.Attributes["Cs"].Value, System.Globalization.CultureInfo.InvariantCulture);
                 }
             }
             return 0.35;
@@ -321,12 +323,12 @@ namespace LST300DTM
                 if (channel.Attributes != null)
                 {
                     string low = channel.Attributes["Low"].Value;
-                    double dlow = Convert.ToDouble(low);
+                    double dlow = Convert.ToDouble(low, System.Globalization.CultureInfo.InvariantCulture);
 
                     string high = channel.Attributes["High"].Value;
-                    double dhigh = Convert.ToDouble(high);
+                    double dhigh = Convert.ToDouble(high, System.Globalization.CultureInfo.InvariantCulture);
                     if (velocitycoefficientcalculation >= dlow && velocitycoefficientcalculation < dhigh)
-                        return Convert.ToDouble(channel.Attributes["Cv"].Value);
+                        return Convert.ToDouble(channel.Attributes["Cv"].Value, System.Globalization.CultureInfo.InvariantCulture);
                 }
             }
             // A ratio matching no Low/High row falls back to a velocity coefficient of 1.
@@ -355,7 +357,7 @@ namespace LST300DTM
                     string val = channel.Attributes["value"].Value;
                     
                     if (val.Equals(flowRateUnit.ToString()))
-                        return Convert.ToDouble(channel.Attributes["factor"].Value);
+                        return Convert.ToDouble(channel.Attributes["factor"].Value, System.Globalization.CultureInfo.InvariantCulture);
                 }
             }
             // An unknown flow unit gives 0, which makes the maximum flow zero.

@@ -118,10 +118,11 @@ namespace LST300DTM.Tests
             Assert.Equal(0.3, Convert.ToDouble(_host.Device["MVMeasurement_linearizationInputPoint32_Obj_value"]), 4);
             Assert.Equal(100.0, Convert.ToDouble(_host.Device["MVMeasurement_linearizationOutputPoint32_Obj_value"]), 2);
 
-            // A notch wider than the channel is refused; Qmax stays.
+            // A notch wider than the channel is refused; Qmax stays, and Generate waits for a valid Calculate.
             Type(panel, "txtMeasuredwidthofthenotchb1", "1.2");
             Assert.Equal("Notch Width (b) to Channel Width (B) ratio is invalid, please enter valid values.", Click(panel, "btnCalculate1"));
             Assert.Equal(1134.48, Qmax(), 1);
+            Assert.False(panel.Controls.Find("btnGenerate", true).Single().Enabled);
         }
 
         [Fact]
@@ -233,16 +234,24 @@ namespace LST300DTM.Tests
             Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
             try
             {
+                _host.Device["MVMeasurement_span_Obj_value_0"] = 0.2f;
                 Control panel = Open(5);
-                Type(panel, "txtDiameterofapproachchannelatgaugingsectionDa1", "2");
-                Type(panel, "txtDiameterofthroatD1", "1");
+                Type(panel, "txtDiameterofapproachchannelatgaugingsectionDa1", "0,3");
+                Type(panel, "txtDiameterofthroatD1", "0,2");
+                Type(panel, "txtHeightofthroatinvertaboveapproachchannelbedp3", "0,1");
+                Type(panel, "txtLengthofthroatL3", "0,4");
+                // The span shown from the device ("0.2" was read as 2) and the data file's coefficients are read right.
+                Assert.Null(Click(panel, "btnCalculate6"));
+                Assert.Equal(95.17, Qmax(), 1);
+
                 _host.Device["MVMeasurement_distance_Obj_unit"] = 44u;
                 StartUpload();
-                // m -> ft: the factor text "3.28083989501312" (invariant) was read as 328083989501312. (The span is
-                // taken from the device again.)
+                // m -> ft: the factor text "3.28083989501312" (invariant) was read as 328083989501312; the values are
+                // written back as the user reads and types them. Generate waits for a Calculate in the new unit.
                 Assert.Equal("ft", ((DTGLabelTextUnit)panel.Controls.Find("txtSpan", true).Single()).CaptionUnit);
-                Assert.Equal(6.5617, double.Parse(panel.Controls.Find("txtDiameterofapproachchannelatgaugingsectionDa1", true).Single().Text, CultureInfo.InvariantCulture), 4);
-                Assert.Equal(3.2808, double.Parse(panel.Controls.Find("txtDiameterofthroatD1", true).Single().Text, CultureInfo.InvariantCulture), 4);
+                Assert.Equal(0.9843, double.Parse(panel.Controls.Find("txtDiameterofapproachchannelatgaugingsectionDa1", true).Single().Text), 4);
+                Assert.Equal(0.6562, double.Parse(panel.Controls.Find("txtDiameterofthroatD1", true).Single().Text), 4);
+                Assert.False(panel.Controls.Find("btnGenerate", true).Single().Enabled);
             }
             finally
             {
