@@ -91,9 +91,9 @@ namespace LST300DTM
 			try
 			{
 				Hashtable normalMenuData = objSvItems.GetNormalMenuData(strParam);
-				string text = normalMenuData["Sections"].ToString();
+				string sections = normalMenuData["Sections"].ToString();
 				sFunc = normalMenuData["FunctionName"].ToString();
-				string[] array = text.Trim().Split(new char[]
+				string[] entries = sections.Trim().Split(new char[]
 				{
 					','
 				});
@@ -101,22 +101,21 @@ namespace LST300DTM
 				{
 					sFunc = sFunc.Substring(sFunc.LastIndexOf('.') + 1);
 				}
-				string[] array2 = array;
-				foreach (string text2 in array2)
+				foreach (string entry in entries)
 				{
 					// The resource string is loaded before the blank check, so it is also
 					// requested for blank entries.
-					string text3 = _objAlwaysView.LoadResString(text2);
-					if (!string.IsNullOrEmpty(text2.Trim()))
+					string entryText = _objAlwaysView.LoadResString(entry);
+					if (!string.IsNullOrEmpty(entry.Trim()))
 					{
-						if (!objSvItems.CheckForMenuItem(text2))
+						if (!objSvItems.CheckForMenuItem(entry))
 						{
 							RadTreeNode radTreeNode = new RadTreeNode
 							{
-								Text = text3
+								Text = entryText
 							};
-							radTreeNode.Text = text3;
-							radTreeNode.Name = text3;
+							radTreeNode.Text = entryText;
+							radTreeNode.Name = entryText;
 							// A leaf inherits its parent's tag when the parent has one. Only
 							// leaves under an untagged parent get their own normalised resource
 							// name. TreeMouseClick returns this tag as the page key.
@@ -126,22 +125,22 @@ namespace LST300DTM
 							}
 							else
 							{
-								radTreeNode.Tag = GetValidResourceName(text2);
+								radTreeNode.Tag = GetValidResourceName(entry);
 							}
 							objTnode.Nodes.Add(radTreeNode);
 						}
 						else
 						{
-							RadTreeNode radTreeNode2 = new RadTreeNode(_objAlwaysView.LoadResString(text2));
-							string text4 = string.Empty;
+							RadTreeNode subMenuNode = new RadTreeNode(_objAlwaysView.LoadResString(entry));
+							string subMenuFunction = string.Empty;
 							// This renames the current parent after each submenu entry, so the
 							// parent ends up named after the last submenu entry.
-							objTnode.Name = text2;
-							radTreeNode2.Tag = GetValidResourceName(text2);
+							objTnode.Name = entry;
+							subMenuNode.Tag = GetValidResourceName(entry);
 							// The submenu's function name goes to a local and is discarded, so
 							// only the root's function name reaches the caller.
-							FillTree(radTreeNode2, text2, ref text4);
-							objTnode.Nodes.Add(radTreeNode2);
+							FillTree(subMenuNode, entry, ref subMenuFunction);
+							objTnode.Nodes.Add(subMenuNode);
 						}
 					}
 				}
@@ -161,7 +160,7 @@ namespace LST300DTM
 		/// </summary>
 		public static string GetValidResourceName(string resourceValue)
 		{
-			string[] array = new string[30]
+			string[] invalidCharacters = new string[30]
 			{
 				"\\",
 				"/",
@@ -194,18 +193,17 @@ namespace LST300DTM
 				"|",
 				","
 			};
-			string[] array2 = array;
-			foreach (string text in array2)
+			foreach (string invalidCharacter in invalidCharacters)
 			{
-				if (resourceValue.Contains(text))
+				if (resourceValue.Contains(invalidCharacter))
 				{
-					if (text == " ")
+					if (invalidCharacter == " ")
 					{
-						resourceValue = resourceValue.Replace(text, "_");
+						resourceValue = resourceValue.Replace(invalidCharacter, "_");
 					}
 					else
 					{
-						resourceValue = resourceValue.Replace(text, string.Empty);
+						resourceValue = resourceValue.Replace(invalidCharacter, string.Empty);
 					}
 				}
 			}
@@ -225,9 +223,9 @@ namespace LST300DTM
 				if (!string.IsNullOrEmpty(rootName))
 				{
 					RadTreeNode radTreeNode = new RadTreeNode(_objAlwaysView.LoadResString(rootName));
-					string text = string.Empty;
-					FillTree(radTreeNode, rootName, ref text);
-					radTreeNode.Tag = text;
+					string functionName = string.Empty;
+					FillTree(radTreeNode, rootName, ref functionName);
+					radTreeNode.Tag = functionName;
 					radTreeView.Nodes.Add(radTreeNode);
 				}
 			}
@@ -263,11 +261,10 @@ namespace LST300DTM
 		{
 			try
 			{
-				byte[] array = new byte[value.Length - 1 + 1];
-				int num = value.Length - 1;
-				for (int i = 0; i <= num; i++)
+				byte[] octets = new byte[value.Length];
+				for (int i = 0; i < value.Length; i++)
 				{
-					array[i] = Convert.ToByte(value[i]);
+					octets[i] = Convert.ToByte(value[i]);
 				}
 				if (_objAlwaysView != null)
 				{
@@ -279,7 +276,7 @@ namespace LST300DTM
 					}
 					else
 					{
-						generalCodes = _objAlwaysView.GetIAppletItemManager.PutOctetsValue(itemHandle, array, false);
+						generalCodes = _objAlwaysView.GetIAppletItemManager.PutOctetsValue(itemHandle, octets, false);
 						if (generalCodes != 0)
 						{
 							ObjDebugger.DTGDebugMessage("DRAVEVIO QUADEVEX Helper", Severity.Error, "Failed to update the value for " + objectName);
@@ -332,17 +329,14 @@ namespace LST300DTM
 		private static double GetDistanceFactor(int distanceUnit, string fromUnit)
 		{
 			XmlNodeList xmlNodeList = _xmlDocument.SelectNodes("//" + fromUnit);
-			double result;
 			if (xmlNodeList == null)
 			{
-				result = -1.0;
-				return result;
+				return -1.0;
 			}
 			XmlNodeList childNodes = xmlNodeList[0].ChildNodes;
 			checked
 			{
-				int num = childNodes.Count - 1;
-				for (int i = 0; i <= num; i++)
+				for (int i = 0; i < childNodes.Count; i++)
 				{
 					XmlNode xmlNode = childNodes[i];
 					if (xmlNode.Attributes != null)
@@ -353,13 +347,11 @@ namespace LST300DTM
 						// duplicates are ignored.
 						if (value.Equals(distanceUnit.ToString()))
 						{
-							result = Convert.ToDouble(xmlNode.Attributes["factor"].Value, System.Globalization.CultureInfo.InvariantCulture);
-							return result;
+							return Convert.ToDouble(xmlNode.Attributes["factor"].Value, System.Globalization.CultureInfo.InvariantCulture);
 						}
 					}
 				}
-				result = 0.0;
-				return result;
+				return 0.0;
 			}
 		}
 
@@ -371,8 +363,8 @@ namespace LST300DTM
 		/// </summary>
 		internal static void LoadUnitConversionXml()
 		{
-			string text = objDlg.GetInstallationRoot + ObjSvItems.FetchHelpFileName();
-			string fileName = text.Substring(0, text.LastIndexOf('\\') + 1) + "\\OpenChannelData\\UnitConversions.xml";
+			string helpFilePath = objDlg.GetInstallationRoot + ObjSvItems.FetchHelpFileName();
+			string fileName = helpFilePath.Substring(0, helpFilePath.LastIndexOf('\\') + 1) + "\\OpenChannelData\\UnitConversions.xml";
 			if (!(fileName == string.Empty))
 			{
 				// With a null resolver, Load does not fetch external DTDs or entities.
@@ -895,13 +887,13 @@ namespace LST300DTM
 				{
 					nodeInfo.Node.GetParentByDepth(nodeInfo.Node.Level - 3).Font = new Font(font, FontStyle.Bold);
 				}
-				string result = string.Empty;
-				bool flag = false;
+				string pageKey = string.Empty;
+				bool parentPage = false;
 				if (nodeInfo.Node.Tag == null)
 				{
 					radTreeView.SelectedNode = nodeInfo.Node.GetParentByDepth(nodeInfo.Node.Level - 1);
 					nodeInfo.Node.GetParentByDepth(nodeInfo.Node.Level - 1).Font = new Font(font, FontStyle.Bold);
-					result = nodeInfo.Node.GetParentByDepth(nodeInfo.Node.Level - 1).Tag.ToString();
+					pageKey = nodeInfo.Node.GetParentByDepth(nodeInfo.Node.Level - 1).Tag.ToString();
 					if (nodeInfo.Node.GetParentByDepth(nodeInfo.Node.Level - 1).Text == _objAlwaysView.LoadResString("FEX_GrpName_DeviceInfogrpSensor") || nodeInfo.Node.GetParentByDepth(nodeInfo.Node.Level - 1).Text == _objAlwaysView.LoadResString("FEX_GrpName_grpTransmitter"))
 					{
 						nodeInfo.Node.GetParentByDepth(nodeInfo.Node.Level - 1).Font = new Font(font, FontStyle.Bold);
@@ -910,26 +902,24 @@ namespace LST300DTM
 					{
 						nodeInfo.Node.Font = new Font(font, FontStyle.Bold);
 					}
-					flag = true;
+					parentPage = true;
 				}
-				if (!flag)
+				if (!parentPage)
 				{
-					Font font2 = new Font(font, FontStyle.Bold);
-					nodeInfo.Node.Font = font2;
-					result = nodeInfo.Node.Tag.ToString();
+					nodeInfo.Node.Font = new Font(font, FontStyle.Bold);
+					pageKey = nodeInfo.Node.Tag.ToString();
 					if (nodeInfo.Node.Text == _objAlwaysView.LoadResString("FEX_GrpName_DeviceInfogrpSensor") || nodeInfo.Node.Text == _objAlwaysView.LoadResString("FEX_GrpName_grpTransmitter"))
 					{
 						nodeInfo.Node.Font = new Font(font, FontStyle.Bold);
 					}
 				}
 				radTreeView.InvalidateLayout();
-				return result;
+				return pageKey;
 			}
 			catch (NullReferenceException ex)
 			{
 				ObjDebugger.DTGTraceMessage(STR_COMPONENT_NAME, Severity.Error, ex.Message + ex.StackTrace);
-				string result = string.Empty;
-				return result;
+				return string.Empty;
 			}
 		}
 
