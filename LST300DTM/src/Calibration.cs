@@ -1189,9 +1189,9 @@ namespace LST300DTM
                 // The parent one level up is taken so that a click on a page node or on a child
                 // below it resolves to the page; when it has the root's text, the clicked node
                 // itself is the page and its Tag is used.
-                RadTreeNode sender1 = e.Node.GetParentByDepth(e.Node.Level - 1);
-                if (sender1 == null) return;
-                if (sender1.Text == STR_COMPONENT_NAME)
+                RadTreeNode parentNode = e.Node.GetParentByDepth(e.Node.Level - 1);
+                if (parentNode == null) return;
+                if (parentNode.Text == STR_COMPONENT_NAME)
                 {
                     if (e.Node.Tag != null)
                     {
@@ -1200,9 +1200,9 @@ namespace LST300DTM
                 }
                 else
                 {
-                    if (sender1.Tag != null)
+                    if (parentNode.Tag != null)
                     {
-                        ShowControl(sender1.Tag.ToString());
+                        ShowControl(parentNode.Tag.ToString());
                     }
                 }
             }

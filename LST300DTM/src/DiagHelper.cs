@@ -45,7 +45,7 @@ namespace LST300DTM
             // Starts at 0, but only used as a key when TryParse succeeded, so a missing or bad
             // DiagnosisBit never registers bit 0.
             int intDiagnosticsbit = 0;
-            int intFF32ConstantVloat = 0;
+            int intSimlnBit = 0;
 
             /*  Hashtable to store the configuration bit and diagnosis bit information with its configuration status flag and diagnosis bit  */
             Hashtable htab = new Hashtable();
@@ -118,9 +118,9 @@ namespace LST300DTM
             var xSimlnBit = XMLHelper.GetSpecificNode(xNode, "SimulationBit");
             if (xSimlnBit != null)
             {
-                if (int.TryParse(XMLHelper.GetNodeValue(xSimlnBit), NumberStyles.Number, new CultureInfo(1033), out intFF32ConstantVloat))
+                if (int.TryParse(XMLHelper.GetNodeValue(xSimlnBit), NumberStyles.Number, new CultureInfo(1033), out intSimlnBit))
                 {
-                    htab.Add("SimulationBit", intFF32ConstantVloat);
+                    htab.Add("SimulationBit", intSimlnBit);
                     boolSimln = true;
                 }
             }
@@ -159,7 +159,7 @@ namespace LST300DTM
             // A bit value of -1 marks an entry that is never registered. Hashtable.Add throws on a
             // repeated bit, which the catch logs, keeping the first definition.
             if (boolPresent && intDiagnosticsbit != NO_ICON_INDEX) HtActiveDiagData.Add(intDiagnosticsbit, htab);
-            if (boolSimln && intFF32ConstantVloat != NO_ICON_INDEX) HtSimlnDiagData.Add(intFF32ConstantVloat, htab);
+            if (boolSimln && intSimlnBit != NO_ICON_INDEX) HtSimlnDiagData.Add(intSimlnBit, htab);
           }
           catch(System.Exception exception)
           {

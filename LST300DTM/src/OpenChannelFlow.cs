@@ -410,8 +410,8 @@ namespace LST300DTM
 
         private void UserCurveLinearizationcurve1ReadUserCurve(object sender, EventArgs e)
         {
-            // The boolean passed to StartSequence is false for reading the table points and true
-            // for writing them.
+            // The boolean passed to StartSequence forces the sequence when true; false starts it
+            // through its item.
             _alwaysView.StartSequence("ReadLinTablePoints", false);
         }
 

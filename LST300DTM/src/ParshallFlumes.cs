@@ -52,7 +52,7 @@ namespace LST300DTM
             try
             {
                 string captionUnit = DTMHelper.GetDistanceUnit();
-                ((DTGIntermediateTextBox) txtSpan).CaptionUnit = captionUnit;
+                txtSpan.CaptionUnit = captionUnit;
                 lblDistanceUnit.Text = captionUnit;
                 FillCombobasedOnUnit();
                 string distanceVal = txtSpan.Text;
@@ -73,7 +73,7 @@ namespace LST300DTM
         {
             string captionUnit = DTMHelper.GetDistanceUnit();
             lblDistanceUnit.Text = captionUnit;
-            ((DTGIntermediateTextBox) txtSpan).CaptionUnit = captionUnit;
+            txtSpan.CaptionUnit = captionUnit;
             // The span field starts from the value stored on the device, written with the
             // current culture.
             string val =

@@ -91,20 +91,20 @@ namespace LST300DTM {
                 // Each field is rescaled in place by the factor, so calling this twice with the
                 // same factor applies it twice. Empty fields are left as they are. A non-numeric
                 // field throws, and the catch leaves the remaining fields unconverted.
-                var targetValu4 = string.IsNullOrEmpty(dispVal) ? dispVal : Convert.ToString(Convert.ToDouble(dispVal) * factor, System.Globalization.CultureInfo.CurrentCulture);
-                txtSpan.Text = targetValu4;
+                var convertedValue = string.IsNullOrEmpty(dispVal) ? dispVal : Convert.ToString(Convert.ToDouble(dispVal) * factor, System.Globalization.CultureInfo.CurrentCulture);
+                txtSpan.Text = convertedValue;
 
                 dispVal = txtHeightofweircrestaboveupstreambedlevelp1.Text;
-                targetValu4 = string.IsNullOrEmpty(dispVal) ? dispVal : Convert.ToString(Convert.ToDouble(dispVal) * factor, System.Globalization.CultureInfo.CurrentCulture);
-                txtHeightofweircrestaboveupstreambedlevelp1.Text = targetValu4;
+                convertedValue = string.IsNullOrEmpty(dispVal) ? dispVal : Convert.ToString(Convert.ToDouble(dispVal) * factor, System.Globalization.CultureInfo.CurrentCulture);
+                txtHeightofweircrestaboveupstreambedlevelp1.Text = convertedValue;
 
                 dispVal = txtLengthofthecrestindirectionflowL1.Text;
-                targetValu4 = string.IsNullOrEmpty(dispVal) ? dispVal : Convert.ToString(Convert.ToDouble(dispVal) * factor, System.Globalization.CultureInfo.CurrentCulture);
-                txtLengthofthecrestindirectionflowL1.Text = targetValu4;
+                convertedValue = string.IsNullOrEmpty(dispVal) ? dispVal : Convert.ToString(Convert.ToDouble(dispVal) * factor, System.Globalization.CultureInfo.CurrentCulture);
+                txtLengthofthecrestindirectionflowL1.Text = convertedValue;
 
                 dispVal = txtWidthoftheweircrestb1.Text;
-                targetValu4 = string.IsNullOrEmpty(dispVal) ? dispVal : Convert.ToString(Convert.ToDouble(dispVal) * factor, System.Globalization.CultureInfo.CurrentCulture);
-                txtWidthoftheweircrestb1.Text = targetValu4;
+                convertedValue = string.IsNullOrEmpty(dispVal) ? dispVal : Convert.ToString(Convert.ToDouble(dispVal) * factor, System.Globalization.CultureInfo.CurrentCulture);
+                txtWidthoftheweircrestb1.Text = convertedValue;
 
 
 

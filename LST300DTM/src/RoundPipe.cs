@@ -62,18 +62,18 @@ namespace LST300DTM
 		{
 			btnGenerate.Enabled = false;
 			try {
-				string degUnit = DTMHelper.GetDistanceUnit();
-				txtPipeinsidediameterD1.CaptionUnit = degUnit;
-				txtSpan.CaptionUnit = degUnit;
+				string unit = DTMHelper.GetDistanceUnit();
+				txtPipeinsidediameterD1.CaptionUnit = unit;
+				txtSpan.CaptionUnit = unit;
 				
-				string span = txtSpan.Text;
+				string text = txtSpan.Text;
 				// Span and diameter are rescaled in place when the unit changes; empty fields are
 				// left as they are. Parse failures are swallowed and leave the text unchanged.
-				string value = string.IsNullOrEmpty(span) ? span : Convert.ToString(Convert.ToDouble(span) * factor, CultureInfo.CurrentCulture);
+				string value = string.IsNullOrEmpty(text) ? text : Convert.ToString(Convert.ToDouble(text) * factor, CultureInfo.CurrentCulture);
 				txtSpan.Text = value;
 				
-				span = txtPipeinsidediameterD1.Text;
-				value = string.IsNullOrEmpty(span) ? span : Convert.ToString(Convert.ToDouble(span) * factor, CultureInfo.CurrentCulture);
+				text = txtPipeinsidediameterD1.Text;
+				value = string.IsNullOrEmpty(text) ? text : Convert.ToString(Convert.ToDouble(text) * factor, CultureInfo.CurrentCulture);
 				txtPipeinsidediameterD1.Text = value;
 			} catch (Exception) {
 			}
@@ -252,18 +252,18 @@ namespace LST300DTM
 			lookupTable[0][0][0] = 0;
 			lookupTable[0][1][0] = 0;
 
-			for (int dummy1 = 1; dummy1 < 32; dummy1++) {
+			for (int point = 1; point < 32; point++) {
 
 				// The table has 32 points from 0 to the full span. Example: index 16 gives 16/31 ≈
 				// 0.516 of span. Point 0 is fixed at zero because theta would be zero there.
-				double fillpercentage = dummy1 * 1.0 / (32 - 1);
-				lookupTable[0][0][dummy1] = _spanVal * fillpercentage;
+				double fillpercentage = point * 1.0 / (32 - 1);
+				lookupTable[0][0][point] = _spanVal * fillpercentage;
 				
 				int distanceUnit = DTMHelper.GetUIntObjectValue("MVMeasurement_distance_Obj_unit", false);
 				double distanceUnitFactor = GetDistanceFactor(distanceUnit);
 				
 				double d = _pipeinsidediameter * distanceUnitFactor;
-				double span = lookupTable[0][0][dummy1] * distanceUnitFactor;
+				double span = lookupTable[0][0][point] * distanceUnitFactor;
 				double theta = 2 * Math.Acos(1 - 2 * span / d);
 				double area = d * (theta - Math.Sin(theta)) / (4 * theta);
 				double wettedArea = d * d / 8 * (theta - Math.Sin(theta));
@@ -282,7 +282,7 @@ namespace LST300DTM
 				// The percentage is relative to the stored full-range flow. If that value is zero,
 				// the quotient is not finite and is still written.
 				float maxval = DTMHelper.GetFloatObjectValue("MVMeasurement_dummyFlowFullRange_Obj_value_0", false);
-				lookupTable[0][1][dummy1] = realFlow / maxval *100;
+				lookupTable[0][1][point] = realFlow / maxval *100;
 			}
 
 			if (GenerateTable != null)

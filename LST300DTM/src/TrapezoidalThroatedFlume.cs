@@ -47,30 +47,30 @@ namespace LST300DTM
                 txtLengthofthroatL2.CaptionUnit = displayUnit;
                 txtSpan.CaptionUnit = displayUnit;
 
-                var spanConverted = txtSpan.Text;
-                spanConverted = string.IsNullOrEmpty(spanConverted) ? spanConverted : Convert.ToString(Convert.ToDouble(spanConverted) * factor,
+                var converted = txtSpan.Text;
+                converted = string.IsNullOrEmpty(converted) ? converted : Convert.ToString(Convert.ToDouble(converted) * factor,
                     CultureInfo.CurrentCulture);
-                txtSpan.Text = spanConverted;
+                txtSpan.Text = converted;
 
-                spanConverted = txtHeightofthroatinvertaboveapproachchannelbedp2.Text;
-                spanConverted = string.IsNullOrEmpty(spanConverted) ? spanConverted : Convert.ToString(Convert.ToDouble(spanConverted) * factor,
+                converted = txtHeightofthroatinvertaboveapproachchannelbedp2.Text;
+                converted = string.IsNullOrEmpty(converted) ? converted : Convert.ToString(Convert.ToDouble(converted) * factor,
                     CultureInfo.CurrentCulture);
-                txtHeightofthroatinvertaboveapproachchannelbedp2.Text = spanConverted;
+                txtHeightofthroatinvertaboveapproachchannelbedp2.Text = converted;
 
-                spanConverted = txtBasewidthofapproachchannelatgaugingsectionB2.Text;
-                spanConverted = string.IsNullOrEmpty(spanConverted) ? spanConverted : Convert.ToString(Convert.ToDouble(spanConverted) * factor,
+                converted = txtBasewidthofapproachchannelatgaugingsectionB2.Text;
+                converted = string.IsNullOrEmpty(converted) ? converted : Convert.ToString(Convert.ToDouble(converted) * factor,
                     CultureInfo.CurrentCulture);
-                txtBasewidthofapproachchannelatgaugingsectionB2.Text = spanConverted;
+                txtBasewidthofapproachchannelatgaugingsectionB2.Text = converted;
 
-                spanConverted = txtBasewidthofthroatb2.Text;
-                spanConverted = string.IsNullOrEmpty(spanConverted) ? spanConverted : Convert.ToString(Convert.ToDouble(spanConverted) * factor,
+                converted = txtBasewidthofthroatb2.Text;
+                converted = string.IsNullOrEmpty(converted) ? converted : Convert.ToString(Convert.ToDouble(converted) * factor,
                     CultureInfo.CurrentCulture);
-                txtBasewidthofthroatb2.Text = spanConverted;
+                txtBasewidthofthroatb2.Text = converted;
 
-                spanConverted = txtLengthofthroatL2.Text;
-                spanConverted = string.IsNullOrEmpty(spanConverted) ? spanConverted : Convert.ToString(Convert.ToDouble(spanConverted) * factor,
+                converted = txtLengthofthroatL2.Text;
+                converted = string.IsNullOrEmpty(converted) ? converted : Convert.ToString(Convert.ToDouble(converted) * factor,
                     CultureInfo.CurrentCulture);
-                txtLengthofthroatL2.Text = spanConverted;
+                txtLengthofthroatL2.Text = converted;
             }
             catch (Exception)
             {
