@@ -374,6 +374,16 @@ namespace LST300DTM
 		}
 
 		/// <summary>
+		/// Scales a length typed in a calculator field by a unit factor. The text is read and
+		/// written in the current culture, the one the user types in; an empty field stays empty.
+		/// Text that is not a number throws FormatException.
+		/// </summary>
+		internal static string ScaleLength(string text, double factor)
+		{
+			return string.IsNullOrEmpty(text) ? text : Convert.ToString(Convert.ToDouble(text) * factor, System.Globalization.CultureInfo.CurrentCulture);
+		}
+
+		/// <summary>
 		/// Returns the factor from the unit held in oldUnit to the unit currently set on the
 		/// device. It is -1.0 when oldUnit is not one of the five distance codes handled here.
 		/// oldUnit starts at 0, so it yields -1.0 until a caller stores the previous unit.

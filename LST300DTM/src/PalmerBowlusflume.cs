@@ -52,23 +52,23 @@ txtSpan.CaptionUnit = distanceUnit;
 String val = txtApproachthroatdiameterD1.Text;
 // Values are written back with the current culture, and empty fields are left as they are. If a
 // field fails to parse, the empty catch leaves it and every later field unchanged.
-String convertedval = String.IsNullOrEmpty(val) ? val : Convert.ToString(Convert.ToDouble(val) * factor, CultureInfo.CurrentCulture);
+String convertedval = DTMHelper.ScaleLength(val, factor);
 txtApproachthroatdiameterD1.Text = convertedval;
 
 val = txtBottomthroatwidthB1.Text;
-convertedval = String.IsNullOrEmpty(val) ? val : Convert.ToString(Convert.ToDouble(val) * factor, CultureInfo.CurrentCulture);
+convertedval = DTMHelper.ScaleLength(val, factor);
 txtBottomthroatwidthB1.Text = convertedval;
 
 val = txtHumpheightP1.Text;
-convertedval = String.IsNullOrEmpty(val) ? val : Convert.ToString(Convert.ToDouble(val) * factor, CultureInfo.CurrentCulture);
+convertedval = DTMHelper.ScaleLength(val, factor);
 txtHumpheightP1.Text = convertedval;
 
 val = txtLengthofthethroatL1.Text;
-convertedval = String.IsNullOrEmpty(val) ? val : Convert.ToString(Convert.ToDouble(val) * factor, CultureInfo.CurrentCulture);
+convertedval = DTMHelper.ScaleLength(val, factor);
 txtLengthofthethroatL1.Text = convertedval;
 
 val = txtSpan.Text;
-convertedval = String.IsNullOrEmpty(val) ? val : Convert.ToString(Convert.ToDouble(val) * factor, CultureInfo.CurrentCulture);
+convertedval = DTMHelper.ScaleLength(val, factor);
 txtSpan.Text = convertedval;
 }
 catch (Exception)

@@ -57,16 +57,16 @@ namespace LST300DTM
                 txtLengthofweirinthedirectionofflowL1.CaptionUnit = CurrUnit;
                 txtSpan.CaptionUnit = CurrUnit;
                 string tempVal = txtHeightofthecrestrelativetothefloorp3.Text;
-                string convertedvalue = string.IsNullOrEmpty(tempVal) ? tempVal : Convert.ToString(Convert.ToDouble(tempVal) * factor, CultureInfo.CurrentCulture);
+                string convertedvalue = DTMHelper.ScaleLength(tempVal, factor);
                 txtHeightofthecrestrelativetothefloorp3.Text = convertedvalue;
                 tempVal = txtWidthofweircrestperpendiculartoflowdirectionb1.Text;
-                convertedvalue = string.IsNullOrEmpty(tempVal) ? tempVal : Convert.ToString(Convert.ToDouble(tempVal) * factor, CultureInfo.CurrentCulture);
+                convertedvalue = DTMHelper.ScaleLength(tempVal, factor);
                 txtWidthofweircrestperpendiculartoflowdirectionb1.Text = convertedvalue;
                 tempVal = txtLengthofweirinthedirectionofflowL1.Text;
-                convertedvalue = string.IsNullOrEmpty(tempVal) ? tempVal : Convert.ToString(Convert.ToDouble(tempVal) * factor, CultureInfo.CurrentCulture);
+                convertedvalue = DTMHelper.ScaleLength(tempVal, factor);
                 txtLengthofweirinthedirectionofflowL1.Text = convertedvalue;
                 tempVal = txtSpan.Text;
-                convertedvalue = string.IsNullOrEmpty(tempVal) ? tempVal : Convert.ToString(Convert.ToDouble(tempVal) * factor, CultureInfo.CurrentCulture);
+                convertedvalue = DTMHelper.ScaleLength(tempVal, factor);
                 txtSpan.Text = convertedvalue;
             }
             catch (Exception)

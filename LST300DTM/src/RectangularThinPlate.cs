@@ -59,21 +59,21 @@ namespace LST300DTM
                 // The fields are converted in order, empty ones are skipped, and the first one that
                 // fails to parse leaves it and the fields after it unchanged. Values are written
                 // back with the current culture.
-                var newValue = string.IsNullOrEmpty(textToBeChange) ? textToBeChange : Convert.ToString(Convert.ToDouble(textToBeChange) * factor, CultureInfo.CurrentCulture);
+                var newValue = DTMHelper.ScaleLength(textToBeChange, factor);
                 txtHeightofthecrestrelativetothefloorp1.Text = newValue;
 
 
                 textToBeChange = txtWidthofApproachChannelB0.Text;
-                newValue = string.IsNullOrEmpty(textToBeChange) ? textToBeChange : Convert.ToString(Convert.ToDouble(textToBeChange) * factor, CultureInfo.CurrentCulture);
+                newValue = DTMHelper.ScaleLength(textToBeChange, factor);
                 txtWidthofApproachChannelB0.Text = newValue;
 
 
                 textToBeChange = txtMeasuredwidthofthenotchb1.Text;
-                newValue = string.IsNullOrEmpty(textToBeChange) ? textToBeChange : Convert.ToString(Convert.ToDouble(textToBeChange) * factor, CultureInfo.CurrentCulture);
+                newValue = DTMHelper.ScaleLength(textToBeChange, factor);
                 txtMeasuredwidthofthenotchb1.Text = newValue;
 
                 textToBeChange = txtSpan.Text;
-                newValue = string.IsNullOrEmpty(textToBeChange) ? textToBeChange : Convert.ToString(Convert.ToDouble(textToBeChange) * factor, CultureInfo.CurrentCulture);
+                newValue = DTMHelper.ScaleLength(textToBeChange, factor);
                 txtSpan.Text = newValue;
             }
             catch (Exception)

@@ -60,19 +60,19 @@ namespace LST300DTM
                 // Each field is scaled by the unit factor and written back in the current culture.
                 // Empty fields are left as they are. A field that fails to parse throws, and the
                 // catch leaves the following fields unconverted.
-                string convertToString = string.IsNullOrEmpty(text) ? text : Convert.ToString(Convert.ToDouble(text) * factor, CultureInfo.CurrentCulture);
+                string convertToString = DTMHelper.ScaleLength(text, factor);
                 txtHeightofthroatinvertaboveapproachchannelbedp1.Text = convertToString;
                 text = txtBasewidthofapproachchannelatgaugingsectionB1.Text;
-                convertToString = string.IsNullOrEmpty(text) ? text : Convert.ToString(Convert.ToDouble(text) * factor, CultureInfo.CurrentCulture);
+                convertToString = DTMHelper.ScaleLength(text, factor);
                 txtBasewidthofapproachchannelatgaugingsectionB1.Text = convertToString;
                 text = txtBasewidthofthroatb1.Text;
-                convertToString = string.IsNullOrEmpty(text) ? text : Convert.ToString(Convert.ToDouble(text) * factor, CultureInfo.CurrentCulture);
+                convertToString = DTMHelper.ScaleLength(text, factor);
                 txtBasewidthofthroatb1.Text = convertToString;
                 text = txtLengthofthroatL1.Text;
-                convertToString = string.IsNullOrEmpty(text) ? text : Convert.ToString(Convert.ToDouble(text) * factor, CultureInfo.CurrentCulture);
+                convertToString = DTMHelper.ScaleLength(text, factor);
                 txtLengthofthroatL1.Text = convertToString;
                 text = txtSpan.Text;
-                convertToString = string.IsNullOrEmpty(text) ? text : Convert.ToString(Convert.ToDouble(text) * factor, CultureInfo.CurrentCulture);
+                convertToString = DTMHelper.ScaleLength(text, factor);
                 txtSpan.Text = convertToString;
             }
             catch (Exception)

@@ -91,19 +91,19 @@ namespace LST300DTM {
                 // Each field is rescaled in place by the factor, so calling this twice with the
                 // same factor applies it twice. Empty fields are left as they are. A non-numeric
                 // field throws, and the catch leaves the remaining fields unconverted.
-                var convertedValue = string.IsNullOrEmpty(dispVal) ? dispVal : Convert.ToString(Convert.ToDouble(dispVal) * factor, System.Globalization.CultureInfo.CurrentCulture);
+                var convertedValue = DTMHelper.ScaleLength(dispVal, factor);
                 txtSpan.Text = convertedValue;
 
                 dispVal = txtHeightofweircrestaboveupstreambedlevelp1.Text;
-                convertedValue = string.IsNullOrEmpty(dispVal) ? dispVal : Convert.ToString(Convert.ToDouble(dispVal) * factor, System.Globalization.CultureInfo.CurrentCulture);
+                convertedValue = DTMHelper.ScaleLength(dispVal, factor);
                 txtHeightofweircrestaboveupstreambedlevelp1.Text = convertedValue;
 
                 dispVal = txtLengthofthecrestindirectionflowL1.Text;
-                convertedValue = string.IsNullOrEmpty(dispVal) ? dispVal : Convert.ToString(Convert.ToDouble(dispVal) * factor, System.Globalization.CultureInfo.CurrentCulture);
+                convertedValue = DTMHelper.ScaleLength(dispVal, factor);
                 txtLengthofthecrestindirectionflowL1.Text = convertedValue;
 
                 dispVal = txtWidthoftheweircrestb1.Text;
-                convertedValue = string.IsNullOrEmpty(dispVal) ? dispVal : Convert.ToString(Convert.ToDouble(dispVal) * factor, System.Globalization.CultureInfo.CurrentCulture);
+                convertedValue = DTMHelper.ScaleLength(dispVal, factor);
                 txtWidthoftheweircrestb1.Text = convertedValue;
 
 

@@ -69,11 +69,11 @@ namespace LST300DTM
 				string text = txtSpan.Text;
 				// Span and diameter are rescaled in place when the unit changes; empty fields are
 				// left as they are. Parse failures are swallowed and leave the text unchanged.
-				string value = string.IsNullOrEmpty(text) ? text : Convert.ToString(Convert.ToDouble(text) * factor, CultureInfo.CurrentCulture);
+				string value = DTMHelper.ScaleLength(text, factor);
 				txtSpan.Text = value;
 				
 				text = txtPipeinsidediameterD1.Text;
-				value = string.IsNullOrEmpty(text) ? text : Convert.ToString(Convert.ToDouble(text) * factor, CultureInfo.CurrentCulture);
+				value = DTMHelper.ScaleLength(text, factor);
 				txtPipeinsidediameterD1.Text = value;
 			} catch (Exception) {
 			}

@@ -48,28 +48,23 @@ namespace LST300DTM
                 txtSpan.CaptionUnit = displayUnit;
 
                 var converted = txtSpan.Text;
-                converted = string.IsNullOrEmpty(converted) ? converted : Convert.ToString(Convert.ToDouble(converted) * factor,
-                    CultureInfo.CurrentCulture);
+                converted = DTMHelper.ScaleLength(converted, factor);
                 txtSpan.Text = converted;
 
                 converted = txtHeightofthroatinvertaboveapproachchannelbedp2.Text;
-                converted = string.IsNullOrEmpty(converted) ? converted : Convert.ToString(Convert.ToDouble(converted) * factor,
-                    CultureInfo.CurrentCulture);
+                converted = DTMHelper.ScaleLength(converted, factor);
                 txtHeightofthroatinvertaboveapproachchannelbedp2.Text = converted;
 
                 converted = txtBasewidthofapproachchannelatgaugingsectionB2.Text;
-                converted = string.IsNullOrEmpty(converted) ? converted : Convert.ToString(Convert.ToDouble(converted) * factor,
-                    CultureInfo.CurrentCulture);
+                converted = DTMHelper.ScaleLength(converted, factor);
                 txtBasewidthofapproachchannelatgaugingsectionB2.Text = converted;
 
                 converted = txtBasewidthofthroatb2.Text;
-                converted = string.IsNullOrEmpty(converted) ? converted : Convert.ToString(Convert.ToDouble(converted) * factor,
-                    CultureInfo.CurrentCulture);
+                converted = DTMHelper.ScaleLength(converted, factor);
                 txtBasewidthofthroatb2.Text = converted;
 
                 converted = txtLengthofthroatL2.Text;
-                converted = string.IsNullOrEmpty(converted) ? converted : Convert.ToString(Convert.ToDouble(converted) * factor,
-                    CultureInfo.CurrentCulture);
+                converted = DTMHelper.ScaleLength(converted, factor);
                 txtLengthofthroatL2.Text = converted;
             }
             catch (Exception)

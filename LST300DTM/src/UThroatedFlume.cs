@@ -87,23 +87,23 @@ namespace LST300DTM
                 // All fields are converted in place by the unit factor; empty fields are left as
                 // they are. A non-numeric field throws, and the catch stops the remaining fields
                 // from being converted, so some fields can be left in the old unit.
-                string value = string.IsNullOrEmpty(temp) ? temp : Convert.ToString(Convert.ToDouble(temp) * factor, System.Globalization.CultureInfo.CurrentCulture);
+                string value = DTMHelper.ScaleLength(temp, factor);
                 txtSpan.Text = value;
 
                 temp = txtDiameterofapproachchannelatgaugingsectionDa1.Text;
-                value = string.IsNullOrEmpty(temp) ? temp : Convert.ToString(Convert.ToDouble(temp) * factor, System.Globalization.CultureInfo.CurrentCulture);
+                value = DTMHelper.ScaleLength(temp, factor);
                 txtDiameterofapproachchannelatgaugingsectionDa1.Text = value;
 
                 temp = txtDiameterofthroatD1.Text;
-                value = string.IsNullOrEmpty(temp) ? temp : Convert.ToString(Convert.ToDouble(temp) * factor, System.Globalization.CultureInfo.CurrentCulture);
+                value = DTMHelper.ScaleLength(temp, factor);
                 txtDiameterofthroatD1.Text = value;
 
                 temp = txtHeightofthroatinvertaboveapproachchannelbedp3.Text;
-                value = string.IsNullOrEmpty(temp) ? temp : Convert.ToString(Convert.ToDouble(temp) * factor, System.Globalization.CultureInfo.CurrentCulture);
+                value = DTMHelper.ScaleLength(temp, factor);
                 txtHeightofthroatinvertaboveapproachchannelbedp3.Text = value;
 
                 temp = txtLengthofthroatL3.Text;
-                value = string.IsNullOrEmpty(temp) ? temp : Convert.ToString(Convert.ToDouble(temp) * factor, System.Globalization.CultureInfo.CurrentCulture);
+                value = DTMHelper.ScaleLength(temp, factor);
                 txtLengthofthroatL3.Text = value;
             }
             catch (Exception)
