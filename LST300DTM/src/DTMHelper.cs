@@ -375,12 +375,13 @@ namespace LST300DTM
 
 		/// <summary>
 		/// Scales a length typed in a calculator field by a unit factor. The text is read and
-		/// written in the current culture, the one the user types in; an empty field stays empty.
-		/// Text that is not a number throws FormatException.
+		/// written in the current culture, the one the user types in; an empty field, or text that
+		/// is not a number, stays as it is, so the fields after it are still converted.
 		/// </summary>
 		internal static string ScaleLength(string text, double factor)
 		{
-			return string.IsNullOrEmpty(text) ? text : Convert.ToString(Convert.ToDouble(text) * factor, System.Globalization.CultureInfo.CurrentCulture);
+			double value;
+			return !double.TryParse(text, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.CurrentCulture, out value) ? text : Convert.ToString(value * factor, System.Globalization.CultureInfo.CurrentCulture);
 		}
 
 		/// <summary>
@@ -547,8 +548,7 @@ namespace LST300DTM
 
 		/// <summary>
 		/// Clears the finish flag before the download sequence starts. Apply starts the sequence,
-		/// and any other caller forces it. The sequence code is not passed back, and the caller
-		/// always receives Succeeded.
+		/// and any other caller forces it. The caller receives the code of the start or force.
 		/// </summary>
 		internal static GeneralCodes DownloadToDevice(EnumCaller caller, DTGSVItems svItems, LST300SAV.IAlwaysView objAlwaysView)
 		{
@@ -563,7 +563,7 @@ namespace LST300DTM
 				objAlwaysView.ParameterizeDownloadFinish = false;
 				generalCodes = svItems.ForceSequence("Parameterize_Download");
 			}
-			return GeneralCodes.Succeeded;
+			return generalCodes;
 		}
 
 		internal static void ParameterizeCloseGUI(DTGSVItems svItems, string strInvokeID)

@@ -50,8 +50,8 @@ txtHumpheightP1.CaptionUnit = distanceUnit;
 txtLengthofthethroatL1.CaptionUnit = distanceUnit;
 txtSpan.CaptionUnit = distanceUnit;
 String val = txtApproachthroatdiameterD1.Text;
-// Values are written back with the current culture, and empty fields are left as they are. If a
-// field fails to parse, the empty catch leaves it and every later field unchanged.
+// Values are written back with the current culture. Empty fields and fields that fail to parse
+// are left as they are, and every later field is still converted.
 String convertedval = DTMHelper.ScaleLength(val, factor);
 txtApproachthroatdiameterD1.Text = convertedval;
 

@@ -42,9 +42,8 @@ namespace LST300DTM
        
 
         /// <summary>
-        /// All four fields are rescaled by the same factor; empty fields are left as they are. Once
-        /// one field fails to parse, the remaining fields keep their old values, because the
-        /// exception ends the whole block.
+        /// All four fields are rescaled by the same factor; empty fields and fields that fail to
+        /// parse are left as they are, and the remaining fields are still converted.
         /// </summary>
         internal void ChangeValueBasedonUnits(double factor)
         {

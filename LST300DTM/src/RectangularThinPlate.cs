@@ -56,9 +56,8 @@ namespace LST300DTM
             {
 
                 var textToBeChange = txtHeightofthecrestrelativetothefloorp1.Text;
-                // The fields are converted in order, empty ones are skipped, and the first one that
-                // fails to parse leaves it and the fields after it unchanged. Values are written
-                // back with the current culture.
+                // The fields are converted in order; empty ones and ones that fail to parse are
+                // left as they are. Values are written back with the current culture.
                 var newValue = DTMHelper.ScaleLength(textToBeChange, factor);
                 txtHeightofthecrestrelativetothefloorp1.Text = newValue;
 

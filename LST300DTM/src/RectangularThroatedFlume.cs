@@ -58,8 +58,8 @@ namespace LST300DTM
                 txtSpan.CaptionUnit = value;
                 string text = txtHeightofthroatinvertaboveapproachchannelbedp1.Text;
                 // Each field is scaled by the unit factor and written back in the current culture.
-                // Empty fields are left as they are. A field that fails to parse throws, and the
-                // catch leaves the following fields unconverted.
+                // Empty fields and fields that fail to parse are left as they are, and the following
+                // fields are still converted.
                 string convertToString = DTMHelper.ScaleLength(text, factor);
                 txtHeightofthroatinvertaboveapproachchannelbedp1.Text = convertToString;
                 text = txtBasewidthofapproachchannelatgaugingsectionB1.Text;

@@ -89,8 +89,8 @@ namespace LST300DTM {
                 txtSpan.CaptionUnit = currentUnit;
                 var dispVal = txtSpan.Text;
                 // Each field is rescaled in place by the factor, so calling this twice with the
-                // same factor applies it twice. Empty fields are left as they are. A non-numeric
-                // field throws, and the catch leaves the remaining fields unconverted.
+                // same factor applies it twice. Empty or non-numeric fields are left as they are,
+                // and the remaining fields are still converted.
                 var convertedValue = DTMHelper.ScaleLength(dispVal, factor);
                 txtSpan.Text = convertedValue;
 

@@ -68,7 +68,7 @@ namespace LST300DTM
 				
 				string text = txtSpan.Text;
 				// Span and diameter are rescaled in place when the unit changes; empty fields are
-				// left as they are. Parse failures are swallowed and leave the text unchanged.
+				// left as they are, and so is text that does not parse.
 				string value = DTMHelper.ScaleLength(text, factor);
 				txtSpan.Text = value;
 				

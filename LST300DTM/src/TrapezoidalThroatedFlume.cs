@@ -31,9 +31,8 @@ namespace LST300DTM
 
         /// <summary>
         /// Rescales the displayed lengths by factor after a unit change. The side slope is a ratio
-        /// and is left alone, and so are empty fields. If one field fails to parse, the exception is
-        /// swallowed: fields converted before it keep their new values and later ones keep their
-        /// old text. Generate waits for the next Calculate.
+        /// and is left alone, and so are empty fields and fields that do not parse; the others are
+        /// still converted. Generate waits for the next Calculate.
         /// </summary>
         internal void ChangeValueBasedonUnits(double factor)
         {

@@ -84,9 +84,8 @@ namespace LST300DTM
                 txtLengthofthroatL3.CaptionUnit = unit;
                 txtSpan.CaptionUnit = unit;
                 string temp = txtSpan.Text;
-                // All fields are converted in place by the unit factor; empty fields are left as
-                // they are. A non-numeric field throws, and the catch stops the remaining fields
-                // from being converted, so some fields can be left in the old unit.
+                // All fields are converted in place by the unit factor; empty and non-numeric
+                // fields are left as they are, and the remaining fields are still converted.
                 string value = DTMHelper.ScaleLength(temp, factor);
                 txtSpan.Text = value;
 

@@ -252,6 +252,13 @@ namespace LST300DTM.Tests
                 Assert.Equal(0.9843, double.Parse(panel.Controls.Find("txtDiameterofapproachchannelatgaugingsectionDa1", true).Single().Text), 4);
                 Assert.Equal(0.6562, double.Parse(panel.Controls.Find("txtDiameterofthroatD1", true).Single().Text), 4);
                 Assert.False(panel.Controls.Find("btnGenerate", true).Single().Enabled);
+
+                // ft -> m with a field that is no number: it stays as typed, the fields after it are still converted.
+                Type(panel, "txtDiameterofthroatD1", "?");
+                _host.Device["MVMeasurement_distance_Obj_unit"] = 45u;
+                StartUpload();
+                Assert.Equal("?", panel.Controls.Find("txtDiameterofthroatD1", true).Single().Text);
+                Assert.Equal(0.4, double.Parse(panel.Controls.Find("txtLengthofthroatL3", true).Single().Text), 4);
             }
             finally
             {
