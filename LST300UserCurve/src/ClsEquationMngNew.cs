@@ -1145,8 +1145,11 @@ namespace LST300DTM
                 {
                     strOperator = strarrOutput[intPosn];
 
+                    // The variable, also negated ("-x" after an operator), is replaced by its value
+                    // as it is pushed, so a lone "x" gives x as well.
                     if (CheckOperator(strOperator) == 0)
-                        PushValue(strOperator);
+                        PushValue(strOperator == "x" ? xValue.ToString(this.objUserCurve.objDefaultCultureInfo)
+                            : strOperator == "-x" ? (-xValue).ToString(this.objUserCurve.objDefaultCultureInfo) : strOperator);
                     else
                     {
                         // The first value popped is the right-hand operand, which is why
@@ -1203,14 +1206,22 @@ namespace LST300DTM
                 // The flag goes into the field only on this path. DrawSelectEquation reads it
                 // right after each call and stores 0 as y when it is set.
                 this.blnSolveError = blnSolveError;
-                // If parsing fails, TryParse leaves 0, so the result falls back to 0.
-                double.TryParse(this.PopValue(), NumberStyles.Number, this.objUserCurve.objDefaultCultureInfo, out dblCalculatedYValue);
+                // The result may be in exponent form, such as 1E-05. If parsing fails, TryParse
+                // leaves 0, so the result falls back to 0.
+                double.TryParse(this.PopValue(), NumberStyles.Number | NumberStyles.AllowExponent, this.objUserCurve.objDefaultCultureInfo, out dblCalculatedYValue);
                 return dblCalculatedYValue;
             }
             catch (NullReferenceException exp)
             {
                 LST300UserCurve.objDebugger.DTGTraceMessage(this.objUserCurve.Name, Severity.Error, exp.Message + exp.StackTrace);
                 this.blnSolveError = blnSolveError;
+                return 0;
+            }
+            catch (FormatException exp)
+            {
+                // An operand that is neither a number nor the variable, such as an unknown symbol.
+                LST300UserCurve.objDebugger.DTGTraceMessage(this.objUserCurve.Name, Severity.Error, exp.Message + exp.StackTrace);
+                this.blnSolveError = true;
                 return 0;
             }
         }

@@ -1467,8 +1467,8 @@ namespace LST300DTM
                     {
                         if ((dgvDataGrid[0, intRowCount].Value != null) && (dgvDataGrid[1, intRowCount].Value != null))
                         {
-                            double.TryParse(dgvDataGrid[0, intRowCount].Value.ToString(), out dblXValue);
-                            double.TryParse(dgvDataGrid[1, intRowCount].Value.ToString(), out dblYValue);
+                            double.TryParse(Convert.ToString(dgvDataGrid[0, intRowCount].Value, objCurrentCultureInfo), NumberStyles.Any, objCurrentCultureInfo.NumberFormat, out dblXValue);
+                            double.TryParse(Convert.ToString(dgvDataGrid[1, intRowCount].Value, objCurrentCultureInfo), NumberStyles.Any, objCurrentCultureInfo.NumberFormat, out dblYValue);
                             tempPoint = new ChartPoint(dblXValue, dblYValue);
                             // Each applet item is updated with the grid row index, so the device
                             // objects follow the grid order.
@@ -1528,7 +1528,7 @@ namespace LST300DTM
                 for (int intRowIndex = 0; intRowIndex < intRowCount; intRowIndex++)                
                     for (int intColumnIndex = 0; intColumnIndex <= 1; intColumnIndex++)
                         if (dgvDataGrid[intColumnIndex, intRowIndex].Value != null)
-                            dgvDataGrid[intColumnIndex, intRowIndex].Value = Convert.ToDouble(dgvDataGrid[intColumnIndex, intRowIndex].Value.ToString(),
+                            dgvDataGrid[intColumnIndex, intRowIndex].Value = Convert.ToDouble(dgvDataGrid[intColumnIndex, intRowIndex].Value,
                                 objCurrentCultureInfo.NumberFormat);
                 // Sort moves rows, which can raise RowsRemoved. The flag makes
                 // dataGrid_RowsRemoved ignore that, so the chart and the applet items are not
@@ -1564,7 +1564,7 @@ namespace LST300DTM
                     for (int intColumnIndex = 0; intColumnIndex <= 1; intColumnIndex++)
                         if (dgvDataGrid[intColumnIndex, intRowIndex].Value != null)
                             dgvDataGrid[intColumnIndex, intRowIndex].Value = 
-                                DRAVEVIO.DTM500.Library.DTGHelper.ConvertToCultureSpecificNumericValue(objCurrentCultureInfo, dgvDataGrid[intColumnIndex, intRowIndex].Value.ToString(),-1);
+                                DRAVEVIO.DTM500.Library.DTGHelper.ConvertToCultureSpecificNumericValue(objCurrentCultureInfo, Convert.ToString(dgvDataGrid[intColumnIndex, intRowIndex].Value, objCurrentCultureInfo),-1);
                 // The flag is cleared here as well, because an exception thrown inside Sort would
                 // skip the reset above and leave RowsRemoved disabled for good.
                 blnRecursion = false;
@@ -1586,8 +1586,8 @@ namespace LST300DTM
                     {
                         if ((dgvDataGrid[0, intRowCount].Value != null) && (dgvDataGrid[1, intRowCount].Value != null))
                         {
-                            double.TryParse(dgvDataGrid[0, intRowCount].Value.ToString(), out dblTempXvalue);
-                            double.TryParse(dgvDataGrid[1, intRowCount].Value.ToString(), out dblTempYvalue);
+                            double.TryParse(Convert.ToString(dgvDataGrid[0, intRowCount].Value, objCurrentCultureInfo), NumberStyles.Any, objCurrentCultureInfo.NumberFormat, out dblTempXvalue);
+                            double.TryParse(Convert.ToString(dgvDataGrid[1, intRowCount].Value, objCurrentCultureInfo), NumberStyles.Any, objCurrentCultureInfo.NumberFormat, out dblTempYvalue);
                             GridDataPoint gDataPoint = new GridDataPoint(dblTempXvalue, dblTempYvalue);
                             arrGridPoints.Add(gDataPoint);
                         }
@@ -2285,7 +2285,7 @@ namespace LST300DTM
                 string strLine;
                 char[] delimiter = new char[] { ';' };
                 string[] lineArray;
-                using (System.IO.FileStream fsStream = new System.IO.FileStream(strFileName, System.IO.FileMode.Open))
+                using (System.IO.FileStream fsStream = new System.IO.FileStream(strFileName, System.IO.FileMode.Open, System.IO.FileAccess.Read))
                 {
                     System.IO.StreamReader srStreamReader = new System.IO.StreamReader(fsStream);
                     strLine = srStreamReader.ReadLine();

@@ -90,14 +90,17 @@ namespace LST300DTM.Tests
         [Fact]
         public void CsvSavedUnderACommaCultureLoadsTheSamePoints()
         {
-            TypePoint("2.5", "50.5");
-            string[] points = ChartPoints();
             string file = Path.GetTempFileName();
             ComDlg.TestFileName = () => file;
             CultureInfo culture = Thread.CurrentThread.CurrentCulture;
             Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            string[] points;
             try
             {
+                // Typed in the device's culture (en-US) while the program runs under a comma culture.
+                TypePoint("2.5", "50.5");
+                points = ChartPoints();
+                Assert.Empty(Reports(0).Concat(Reports(1)));
                 ClickCurve("Save");
             }
             finally
@@ -171,6 +174,15 @@ namespace LST300DTM.Tests
             _curve.Equation.SelectEquation(1);
 
             Assert.Equal(Enumerable.Range(0, 11).Select(x => Point(x, 2 * Math.Pow(x, 1.5))).ToArray(), ChartPoints());
+
+            // The variable alone, negated, a result in exponent form, and an unknown symbol (its points are 0).
+            Assert.True(_curve.Equation.AddEquation(2));
+            Assert.True(_curve.Equation.AddEquationPart(2, "x", 0, 2, 1));
+            Assert.True(_curve.Equation.AddEquationPart(2, "x * -x", 3, 4, 1));
+            Assert.True(_curve.Equation.AddEquationPart(2, "x * 10000000000000000", 5, 6, 1));
+            Assert.True(_curve.Equation.AddEquationPart(2, "x + y", 7, 8, 1));
+            _curve.Equation.SelectEquation(2);
+            Assert.Equal(new[] { "0;0", "1;1", "2;2", "3;-9", "4;-16", "5;5E+16", "6;6E+16", "7;0", "8;0" }, ChartPoints());
         }
     }
 }
