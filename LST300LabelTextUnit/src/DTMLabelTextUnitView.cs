@@ -232,11 +232,11 @@ namespace LST300DTM
 
                         }
 
-                        // Notifications can arrive off the UI thread. BeginInvoke marshals the
-                        // text update without blocking the caller, so the text may not yet be set
-                        // when the following lines run.
+                        // Notifications can arrive off the UI thread. Invoke marshals the text
+                        // update and waits for it, so the text is set when the following lines
+                        // take it as the baseline.
                         if (myControl.InvokeRequired)
-                            myControl.BeginInvoke(new Lst300LabelTextUnit.SetTextDelegate(myControl.CallSetText), new object[] { strObjName.Trim(new char[] { '\0' }) });
+                            myControl.Invoke(new Lst300LabelTextUnit.SetTextDelegate(myControl.CallSetText), new object[] { strObjName.Trim(new char[] { '\0' }) });
                         else
                             myControl.CallSetText(strObjName.Trim(new char[] { '\0' }));
 
@@ -479,8 +479,9 @@ namespace LST300DTM
                         if (enmDataTypeText == DRAVEVIO.DTM500.Library.DataTypeId.PackedASCII)
                             strObjName = strObjName.TrimEnd(' ');
 
+                        // Invoke waits for the text, which is taken as the baseline below.
                         if (myControl.InvokeRequired)
-                            myControl.BeginInvoke(new Lst300LabelTextUnit.SetTextDelegate(myControl.CallSetText), new object[] { strObjName });
+                            myControl.Invoke(new Lst300LabelTextUnit.SetTextDelegate(myControl.CallSetText), new object[] { strObjName });
                         else
                             myControl.CallSetText(strObjName);
 
@@ -859,7 +860,8 @@ namespace LST300DTM
 
             // Registration of text comes first because it sets the data type, format, handles and
             // access status that the unit, display and icon logic below depend on.
-            if (RegisterItemText() == GeneralCodes.OK)
+            eRetCode = RegisterItemText();
+            if (eRetCode == GeneralCodes.OK)
             {
                 eRetCode = RegisterForImport();
                 if (eRetCode != GeneralCodes.OK)

@@ -3,6 +3,7 @@
 // always view is the resource). The device stand-in's values come in by an upload, an edit goes into the data set by
 // the handler's commit and to the device by a download.
 using System;
+using System.Threading;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
 using Frame;
@@ -105,6 +106,19 @@ namespace LST300DTM.Tests
             Assert.Equal(DataState.Unmodified, _handler.ControlDataModifiedStatus());
             Download();
             Assert.Equal(7.5f, _host.Device["MVMeasurement_span_Obj_value_0"]);
+
+            // The device's data set shown (as the window's device button sets it): a value read on another thread than the
+            // window's is shown and taken as the unmodified value.
+            _host.DataSet.PutValue("&&private&&CurrentSource", (int)DataSetLevel.DeviceDataSet);
+            _page.CreateControl();
+            _host.Device["MVMeasurement_span_Obj_value_0"] = 8f;
+            Thread reader = new Thread(() => ((LST300SAV.IAlwaysView)_host.AlwaysView).StartSequence("Upload", false));
+            reader.Start();
+            while (reader.IsAlive)
+                Application.DoEvents();
+            Application.DoEvents();
+            Assert.Equal("8", field.Text);
+            Assert.Equal(DataState.Unmodified, _handler.ControlDataModifiedStatus());
 
             _host.UserLevel = SV4USER.VIEWING;
 
