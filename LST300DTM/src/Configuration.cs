@@ -1261,7 +1261,9 @@ namespace LST300DTM
         {
             try
             {
-                var controlName = _objAlwaysView.LoadResString(controlNameID);
+                // The page Tag and the id are compared as resource names ("Device Setup" and
+                // "DEVICE_SETUP" alike), whatever text the language gives them.
+                var controlName = DTMHelper.GetValidResourceName(controlNameID);
 
                 //The below listed code should be in the same sequence otherwise 
                 //it will not identify the selected control (that has some problems)
@@ -1272,7 +1274,7 @@ namespace LST300DTM
                 {
                     if(control.Tag!=null)
                     {
-                        if (control.Tag.ToString().ToUpper() == controlName.ToUpper())
+                        if (DTMHelper.GetValidResourceName(control.Tag.ToString()) == controlName)
                             control.Visible = true;
                     }
               

@@ -222,7 +222,8 @@ namespace LST300DTM
                                configBit = Convert.ToInt32(dataHt["ConfigurationBit"]);
                             }
 
-                            var category = _objAlwaysView.LoadResString((string)dataHt["Category"]);
+                            // The category is matched by its key, whatever the language of its text.
+                            var category = (string)dataHt["Category"];
                             switch (category)
                             {
                                 case "Configuration Status":

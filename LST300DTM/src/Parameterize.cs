@@ -894,16 +894,16 @@ namespace LST300DTM
         {
             try
             {
-                // Panels are matched by the localized caption against the designer Tag, ignoring
-                // case. A page appears only if the resource text equals its Tag.
-                string controlName = _objAlwaysView.LoadResString(controlNameID);
+                // Panels are matched by the designer Tag and the id as resource names ("Input
+                // Output" and "INPUT_OUTPUT" alike), whatever text the language gives them.
+                string controlName = DTMHelper.GetValidResourceName(controlNameID);
 
                 HideAllUserControls();
 
                 foreach (Control control in pnlControls.Controls)
                 {
                     if (control.Tag != null)
-                        if (control.Tag.ToString().ToUpper() == controlName.ToUpper())
+                        if (DTMHelper.GetValidResourceName(control.Tag.ToString()) == controlName)
 
                             control.Visible = true;
                 }

@@ -2,9 +2,12 @@
 // echo, noise, temperature and output values) and Masking (the maskable diagnoses of the
 // diagnosis configuration XML, checked from the device's mask, written back with Apply). Results are read from the
 // data set and the device stand-in.
+using System;
 using System.Collections;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using System.Xml;
 using DRAVEVIO.DTM500.Library;
 using Telerik.WinControls.UI;
 using Xunit;
@@ -86,6 +89,36 @@ namespace LST300DTM.Tests
             ClickNode("Monitor");
             ClickNode("Masking");
             Assert.Equal(new[] { "Simulation active", "Sensor temperature too high", "Totalizer overflow" }, Checked(masking));
+        }
+
+        [Fact]
+        public void UnderAnotherLanguageThePagesShowAndTheDiagnosesAreListed()
+        {
+            // The DTM's resource strings in another language: the page and category texts differ from their ids.
+            string help = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Help");
+            string translated = Path.Combine(help, "DRAVEVIO DTM LST300-HART.en-US.xml");
+            XmlDocument resources = new XmlDocument();
+            resources.Load(Path.Combine(help, "DRAVEVIO DTM LST300-HART.xml"));
+            string[] ids = { "Device Setup", "DEVICE_SETUP", "Masking", "MASKING", "Configuration Status", "Electronics", "Operating conditions", "Process" };
+            foreach (XmlElement text in resources.DocumentElement.SelectNodes("String"))
+                if (ids.Contains(text.GetAttribute("id")))
+                    text.InnerText = "DE " + text.InnerText;
+            resources.Save(translated);
+            try
+            {
+                OpenView("Configuration");
+                Assert.True(Part<Control>("ctrDeviceSetup1").Visible);
+
+                Header("FromDeviceButton").PerformClick();
+                ClickNode("DE Masking");
+                Control masking = Part<Control>("ctrDiagnosisConfiguration1");
+                Assert.True(masking.Visible);
+                Assert.Equal(17, Diagnoses(masking).Length);
+            }
+            finally
+            {
+                File.Delete(translated);
+            }
         }
 
         [Fact]
