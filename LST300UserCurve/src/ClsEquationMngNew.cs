@@ -1164,11 +1164,6 @@ namespace LST300DTM
                         if (strPop2 == "#")
                             strPop2 = "0";
 
-                        if (strPop1 == "x")
-                            strPop1 = xValue.ToString(this.objUserCurve.objDefaultCultureInfo);
-                        if (strPop2 == "x")
-                            strPop2 = xValue.ToString(this.objUserCurve.objDefaultCultureInfo);
-
                         dblTemp1 = Convert.ToDouble(strPop1, this.objUserCurve.objDefaultCultureInfo);
                         dblTemp2 = Convert.ToDouble(strPop2, this.objUserCurve.objDefaultCultureInfo);
 
