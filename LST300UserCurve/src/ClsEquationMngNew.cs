@@ -235,12 +235,12 @@ namespace LST300DTM
                             arrintColBounds[intCol] = (int)Math.Round(e.Graphics.MeasureString(dgvDataGrid.Columns[intCol].Name, fntDataGridPrint).Width);
                     }
 
-                    // Move to the first page that should be printed
+                    // Move to the first page that should be printed. A page holds 25 rows.
                     if (PrinterSettings.PrintRange == System.Drawing.Printing.PrintRange.SomePages)
                     {
                         while (intCurrPage < PrinterSettings.FromPage - 1)
                         {
-                            intCurrRow += intLinesPerPage;
+                            intCurrRow += 25;
                             intCurrPage++;
                             if (intCurrRow > intRows)
                                 return;
@@ -735,6 +735,12 @@ namespace LST300DTM
         /// <param name="equationCode"></param>
         internal void DrawSelectEquation(int equationCode, bool blnDisplayNew)
         {
+            // Called off the UI thread, the drawing runs on the UI thread and the call waits for it.
+            if (this.objUserCurve.InvokeRequired)
+            {
+                this.objUserCurve.Invoke(new MethodInvoker(delegate() { DrawSelectEquation(equationCode, blnDisplayNew); }));
+                return;
+            }
             // Cancelled the operation if user selects the same curve again as they are invoking all the graph procedures again.
             if (equationCode == intEquationCode && !blnDisplayNew) return;
             else
@@ -881,8 +887,8 @@ namespace LST300DTM
 
 
 
-                        // When called off the UI thread, the reset is only queued with BeginInvoke
-                        // and is not waited for before the curve is displayed.
+                        // The method runs on the UI thread (see its start), so the reset below runs
+                        // at once, before the curve is displayed.
                         if (this.objUserCurve.InvokeRequired)
                         {
                             MethodInvoker delShowDialog = new MethodInvoker(delegate()

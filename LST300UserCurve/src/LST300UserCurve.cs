@@ -345,9 +345,12 @@ namespace LST300DTM
         private void dataGrid_CellBeginEdit(object sender, System.Windows.Forms.DataGridViewCellCancelEventArgs e)
         {
             DataGridView dgvSenderDataGrid = (DataGridView)sender;
-            // The value is kept so that a failed parse at the end of editing can put it back.
+            // The value is kept so that a failed parse at the end of editing can put it back. An
+            // empty cell keeps null.
             if (dgvSenderDataGrid[e.ColumnIndex, e.RowIndex].Value != null)
                 strCellValue = dgvSenderDataGrid[e.ColumnIndex, e.RowIndex].Value.ToString();
+            else
+                strCellValue = null;
         }
 
         /// <summary>
@@ -512,8 +515,8 @@ namespace LST300DTM
                 }
                 else
                     dgvSenderDataGrid[e.ColumnIndex, e.RowIndex].Value = strCellValue;
-                // The chart is refilled before sorting, so the chart points stay in the order the
-                // grid had when editing ended.
+                // The chart is refilled before sorting, and again after a sort, so the chart
+                // points stay in the order of the grid rows.
                 FillChart();
                 if (blnDownloadDisabled)
                     blnDownloadDisabled = false;
@@ -522,6 +525,7 @@ namespace LST300DTM
                 if (dgvSenderDataGrid.RowCount > 2)
                 {
                     SortGrid();
+                    FillChart();
                     objmyClass.UpdatePointCount(dgvSenderDataGrid.RowCount - 1);
                 }
                 else
@@ -2162,12 +2166,12 @@ namespace LST300DTM
                     // that many X and Y values.
                     for (int intDimension = 0; intDimension < intMaxNoOfRows; intDimension++)
                         chartControl1.Series[0].Points.Add(linearCurves[index][0][intDimension], linearCurves[index][1][intDimension]);
-                    // This call does not wait for the grid update when it runs from another
-                    // thread. The check that follows can therefore run before the grid is rebuilt.
+                    // From another thread, this call waits for the grid update, so the objects
+                    // below are updated from the rebuilt grid.
                     if (this.InvokeRequired)
                     {
                         this.updateGrid = () => this.UpdateDataGrid(); // Call method.
-                        this.BeginInvoke(this.updateGrid);
+                        this.Invoke(this.updateGrid);
                     }
                     else
                         this.UpdateDataGrid();
@@ -2306,12 +2310,12 @@ namespace LST300DTM
                         AddNewSeries();
                     double dblTempX, dblTempY;
                     // Reading stops at the first empty line. Each line is "X;Y" in the current
-                    // culture, and a field that does not parse becomes 0.
+                    // culture, and a field that does not parse or is missing becomes 0.
                     while (!string.IsNullOrEmpty(strLine))
                     {
                         lineArray = strLine.Split(delimiter, StringSplitOptions.RemoveEmptyEntries);
-                        Double.TryParse(lineArray[0], NumberStyles.Any, objCurrentCultureInfo, out dblTempX);
-                        Double.TryParse(lineArray[1], NumberStyles.Any, objCurrentCultureInfo, out dblTempY);
+                        Double.TryParse(lineArray.Length > 0 ? lineArray[0] : null, NumberStyles.Any, objCurrentCultureInfo, out dblTempX);
+                        Double.TryParse(lineArray.Length > 1 ? lineArray[1] : null, NumberStyles.Any, objCurrentCultureInfo, out dblTempY);
                         chartControl1.Series[0].Points.Add(dblTempX, dblTempY);
                         strLine = srStreamReader.ReadLine();
                     }

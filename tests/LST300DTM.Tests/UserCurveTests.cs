@@ -7,6 +7,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
 using Syncfusion.Windows.Forms.Chart;
 using Xunit;
@@ -58,6 +59,16 @@ namespace LST300DTM.Tests
             return new[] { Enumerable.Range(0, n).Select(i => i * 0.5).ToArray(), Enumerable.Range(0, n).Select(i => i * 3.0).ToArray() };
         }
 
+        /// <summary>Types text into one grid cell, as the user does (edit, then leave the cell).</summary>
+        private void TypeCell(int column, int row, string text)
+        {
+            Grid.CurrentCell = Grid[column, row];
+            Grid.BeginEdit(true);
+            Grid.EditingControl.Text = text;
+            Grid.EndEdit();
+            Application.DoEvents();
+        }
+
         [Fact]
         public void TypedPointsAreChartedAndValidated()
         {
@@ -85,6 +96,15 @@ namespace LST300DTM.Tests
             Assert.Equal(32u, _host.Value(COUNT));
             Assert.Equal(15.5f, _host.Value(string.Format(X, 32)));
             Assert.Equal(93f, _host.Value(string.Format(Y, 32)));
+
+            // An X edit that moves its row, then a deleted row: the chart loses that row's point.
+            TypeCell(0, 31, "0.25");
+            Grid.Rows.RemoveAt(1);
+            string[] points = ChartPoints();
+            Assert.Equal(Enumerable.Range(0, Grid.RowCount - 1).Select(r => Point(Convert.ToDouble(Grid[0, r].Value), Convert.ToDouble(Grid[1, r].Value))).ToArray(), points);
+            // Text that is no number, typed into an empty cell, is not taken.
+            TypePoint("20", "-");
+            Assert.Equal(points, ChartPoints());
         }
 
         [Fact]
@@ -115,6 +135,11 @@ namespace LST300DTM.Tests
             Assert.Contains("2.5;50.5", points);
             Assert.Equal(points, ChartPoints());
             Assert.Equal(3, Grid.RowCount - 1);
+
+            // A line with one field gives a point with Y 0.
+            File.WriteAllLines(file, new[] { "UserCurve", "1;10", "2", "3;30" });
+            ClickCurve("Load");
+            Assert.Equal(new[] { "1;10", "2;0", "3;30" }, ChartPoints());
             File.Delete(file);
         }
 
@@ -183,6 +208,10 @@ namespace LST300DTM.Tests
             Assert.True(_curve.Equation.AddEquationPart(2, "x + y", 7, 8, 1));
             _curve.Equation.SelectEquation(2);
             Assert.Equal(new[] { "0;0", "1;1", "2;2", "3;-9", "4;-16", "5;5E+16", "6;6E+16", "7;0", "8;0" }, ChartPoints());
+
+            // Selected on another thread than the window's.
+            OnAnotherThread(() => _curve.Equation.SelectEquation(1));
+            Assert.Equal(Enumerable.Range(0, 11).Select(x => Point(x, 2 * Math.Pow(x, 1.5))).ToArray(), ChartPoints());
         }
     }
 }

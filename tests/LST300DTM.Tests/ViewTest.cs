@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
 using Frame;
@@ -53,6 +54,25 @@ namespace LST300DTM.Tests
             _form.Show();
             Application.DoEvents();
             return _view;
+        }
+
+        /// <summary>Runs the action on another thread than the window's, as the frame may notify, while the window's
+        /// messages are handled; a control touched from that thread throws.</summary>
+        protected static void OnAnotherThread(ThreadStart action)
+        {
+            Control.CheckForIllegalCrossThreadCalls = true;
+            try
+            {
+                Thread thread = new Thread(action);
+                thread.Start();
+                while (thread.IsAlive)
+                    Application.DoEvents();
+                Application.DoEvents();
+            }
+            finally
+            {
+                Control.CheckForIllegalCrossThreadCalls = false;
+            }
         }
 
         /// <summary>The frame reads the device through the always view's Upload sequence.</summary>
