@@ -1031,10 +1031,14 @@ namespace LST300DTM
                         }
                         break;
                     case "&&private_Fdt&&Locked":
-                        // Every change of the lock flag re-applies the button rules at once.
+                        // Every change of the lock flag re-applies the button rules, on the UI
+                        // thread.
                         _blnFdtLocked = Convert.ToBoolean(itemObject, ObjCurrentCultureInfo.NumberFormat);
 
-                        CheckAccess();
+                        if (this.InvokeRequired)
+                            this.BeginInvoke(new MethodInvoker(CheckAccess));
+                        else
+                            CheckAccess();
                         break;
                     case "Coordinator_selectionMask":
                         // The conversion uses the current thread culture, not
@@ -1478,7 +1482,11 @@ namespace LST300DTM
 
         private void ObjAlwaysViewUserLevelUpdate(object sender, CustomEventArgs e)
         {
-            CheckAccess();
+            // Frame events can come on a worker thread, so the update is queued to the UI thread.
+            if (InvokeRequired)
+                BeginInvoke(new MethodInvoker(CheckAccess));
+            else
+                CheckAccess();
         }
 
         /// <summary>

@@ -869,7 +869,11 @@ namespace LST300DTM
         }
         private void ObjAlwaysViewUserLevelUpdate(object sender, CustomEventArgs e)
         {
-            UpdateGuiForUserLevel();
+            // Frame events can come on a worker thread, so the update is queued to the UI thread.
+            if (InvokeRequired)
+                BeginInvoke(new MethodInvoker(UpdateGuiForUserLevel));
+            else
+                UpdateGuiForUserLevel();
         }
 
         private void objAlwaysView_OnCultureChanged(object sender, CultureArgsEventArgs ca)

@@ -734,9 +734,13 @@ namespace LST300DTM
                         }
                         break;
                     case Constants.localSVItems.PrivateFDTLocked:
-                        // The lock flag is stored before CheckAccess, which reads it.
+                        // The lock flag is stored before CheckAccess, which reads it, on the UI
+                        // thread.
                         _blnFdtLocked = Convert.ToBoolean(value, _objAlwaysView.CurrentFrameCulture);
-                        CheckAccess();
+                        if (InvokeRequired)
+                            BeginInvoke(new MethodInvoker(CheckAccess));
+                        else
+                            CheckAccess();
                         break;
                 }
 
@@ -993,7 +997,11 @@ namespace LST300DTM
 
         private void ObjAlwaysViewUserLevelUpdate(object sender, CustomEventArgs e)
         {
-            CheckAccess();
+            // Frame events can come on a worker thread, so the update is queued to the UI thread.
+            if (InvokeRequired)
+                BeginInvoke(new MethodInvoker(CheckAccess));
+            else
+                CheckAccess();
         }
 
         private void ToolBarToolStripMenuItemClick(object sender, EventArgs e)

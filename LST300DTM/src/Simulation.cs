@@ -460,7 +460,11 @@ namespace LST300DTM
         /// <param name="e"></param>
         private void ObjAlwaysViewUserLevelUpdate(object sender, CustomEventArgs e)
         {
-            UpdateGuiForUserLevel();
+            // Frame events can come on a worker thread, so the update is queued to the UI thread.
+            if (InvokeRequired)
+                BeginInvoke(new MethodInvoker(UpdateGuiForUserLevel));
+            else
+                UpdateGuiForUserLevel();
         }
         /// <summary>
         /// To check if the culture 

@@ -202,6 +202,11 @@ namespace LST300DTM.Tests
             _host.Connect();
 
             Assert.False(Header("ToDeviceButton").Enabled);
+
+            // Unlocked on another thread than the window's: the window stays and applies the rule.
+            OnAnotherThread(() => _host.FdtLocked = false);
+            Assert.True(Bottom("Button3").Visible);
+            Assert.True(Header("ToDeviceButton").Enabled);
         }
 
         [Fact]

@@ -51,6 +51,11 @@ namespace LST300DTM.Tests
             Assert.Equal(4u, _host.Device["Hmi_displayMode_2"]);
             Assert.Equal(new[] { true, false, false, false, true }, new[] { "cmbLine12", "cmbLine22", "cmbLine32", "cmbLine42", "cmbBaragraph2" }.Select(n => Find<Control>(n).Enabled));
             Assert.False(Closed);
+
+            // Locked on another thread than the window's: the window stays and offers only Close.
+            OnAnotherThread(() => _host.FdtLocked = true);
+            Assert.False(Closed);
+            Assert.False(Bottom("Button3").Visible);
         }
 
         [Fact]
