@@ -165,7 +165,6 @@ namespace LST300DTM
 
         bool blnInitialized;
 
-        int intLinesPerPage;
 
         int[] arrintColBounds;
         int intRowsPrinted;
@@ -213,7 +212,6 @@ namespace LST300DTM
                 if (!blnInitialized)
                 {
 
-                    intLinesPerPage = (int)(e.MarginBounds.Height / fntDataGridPrint.GetHeight(e.Graphics));
 
                     arrintColBounds = new int[intColumns];
                     for (int intCol = 0; intCol < intColumns; intCol++)
@@ -887,23 +885,9 @@ namespace LST300DTM
 
 
 
-                        // The method runs on the UI thread (see its start), so the reset below runs
-                        // at once, before the curve is displayed.
-                        if (this.objUserCurve.InvokeRequired)
-                        {
-                            MethodInvoker delShowDialog = new MethodInvoker(delegate()
-                            {
-                                this.objUserCurve.ResetChartSeries();
-
-                            });
-                            this.objUserCurve.BeginInvoke(delShowDialog);
-
-                        }
-                        else
-                        {
-
-                            this.objUserCurve.ResetChartSeries();
-                        }
+                        // The method runs on the UI thread (see its start), so the reset runs at
+                        // once, before the curve is displayed.
+                        this.objUserCurve.ResetChartSeries();
 
                         if (dbarr2DValues != null)
                             this.objUserCurve.DisplayUserCurve(dbarr2DValues);

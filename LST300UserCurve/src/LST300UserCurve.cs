@@ -515,13 +515,12 @@ namespace LST300DTM
                 }
                 else
                     dgvSenderDataGrid[e.ColumnIndex, e.RowIndex].Value = strCellValue;
-                // The chart is refilled before sorting, and again after a sort, so the chart
-                // points stay in the order of the grid rows.
-                FillChart();
                 if (blnDownloadDisabled)
                     blnDownloadDisabled = false;
                 // More than two rows means at least two points besides the new-entry row. Only
                 // then is sorting needed.
+                // The chart is refilled after any sort, so the chart points stay in the order of
+                // the grid rows.
                 if (dgvSenderDataGrid.RowCount > 2)
                 {
                     SortGrid();
@@ -529,7 +528,10 @@ namespace LST300DTM
                     objmyClass.UpdatePointCount(dgvSenderDataGrid.RowCount - 1);
                 }
                 else
+                {
+                    FillChart();
                     ValidateValuesOfGrid();
+                }
             }
             catch (System.NullReferenceException ex)
             {

@@ -7,7 +7,6 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading;
-using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
 using Syncfusion.Windows.Forms.Chart;
 using Xunit;
@@ -57,16 +56,6 @@ namespace LST300DTM.Tests
         private static double[][] Points(int n)
         {
             return new[] { Enumerable.Range(0, n).Select(i => i * 0.5).ToArray(), Enumerable.Range(0, n).Select(i => i * 3.0).ToArray() };
-        }
-
-        /// <summary>Types text into one grid cell, as the user does (edit, then leave the cell).</summary>
-        private void TypeCell(int column, int row, string text)
-        {
-            Grid.CurrentCell = Grid[column, row];
-            Grid.BeginEdit(true);
-            Grid.EditingControl.Text = text;
-            Grid.EndEdit();
-            Application.DoEvents();
         }
 
         [Fact]

@@ -193,14 +193,18 @@ namespace LST300DTM.Tests
         protected void TypePoint(string x, string y)
         {
             int row = Grid.RowCount - 1;
-            foreach (KeyValuePair<int, string> cell in new[] { new KeyValuePair<int, string>(0, x), new KeyValuePair<int, string>(1, y) })
-            {
-                Grid.CurrentCell = Grid[cell.Key, row];
-                Grid.BeginEdit(true);
-                Grid.EditingControl.Text = cell.Value;
-                Grid.EndEdit();
-                Application.DoEvents();
-            }
+            TypeCell(0, row, x);
+            TypeCell(1, row, y);
+        }
+
+        /// <summary>Types text into one curve grid cell, as the user does (edit, then leave the cell).</summary>
+        protected void TypeCell(int column, int row, string text)
+        {
+            Grid.CurrentCell = Grid[column, row];
+            Grid.BeginEdit(true);
+            Grid.EditingControl.Text = text;
+            Grid.EndEdit();
+            Application.DoEvents();
         }
 
         protected void TypePoint(double x, double y)
